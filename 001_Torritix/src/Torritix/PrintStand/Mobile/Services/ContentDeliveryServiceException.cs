@@ -1,0 +1,9 @@
+using System;
+
+namespace Torritix.PrintStand.Mobile.Services
+{
+    public class ContentDeliveryServiceException : Exception
+    {
+        public ContentDeliveryServiceException(string message) : base(message){}
+    }
+}

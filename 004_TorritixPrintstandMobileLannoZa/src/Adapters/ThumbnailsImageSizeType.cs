@@ -1,0 +1,12 @@
+namespace Torritix.Printstand.Mobile.LannoZa.Adapters
+{
+	public enum ThumbnailsImageSizeType
+	{
+		/// <summary>
+		/// Values are explicit and not consecutive, so keep them when stored or cast as numbers.
+		/// </summary>
+		Small = 1,
+		Large = 3,
+		ExtraLarge = 4
+	}
+}

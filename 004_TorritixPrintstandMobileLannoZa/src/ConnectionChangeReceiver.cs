@@ -1,0 +1,33 @@
+namespace Torritix.Printstand.Mobile.LannoZa
+{
+    using Android.Content;
+    using Android.Net;
+    using Torritix.PrintStand.Mobile.Services;
+    using ValvoLin.Utilities;
+
+    /// <summary>
+    /// Handles connectivity broadcasts and forwards them to the app's network state listener.
+    /// </summary>
+    public class ConnectionChangeReceiver : BroadcastReceiver
+    {
+        public ConnectionChangeReceiver()
+        {
+           
+        }
+    
+        public override void OnReceive(Context context, Intent intent)
+        {    
+            ConnectivityManager c =
+                  (ConnectivityManager)context.GetSystemService(Context.ConnectivityService);
+            NetworkInfo activeNetwork = c.ActiveNetworkInfo;
+            NetworkInfo mobileNetwork = c.GetNetworkInfo(ConnectivityType.Mobile);
+
+            // These flags are computed but not passed on; the listener is always told the state is
+            // Online.
+            bool isConnected = activeNetwork != null && activeNetwork.IsConnected;
+            bool isMobileAvailable = mobileNetwork != null && mobileNetwork.IsAvailable;
+
+            ServiceFactory.Instance.NetworkStateListener.NotifyNeworkStateChanged(null, ReachabilityState.Online);
+        }
+    }
+}

@@ -1,0 +1,10 @@
+using Android.Runtime;
+
+namespace Torritix.PrintStand.Mobile.Controls
+{
+    /// <summary>
+    /// Preserve keeps the linker from stripping this delegate.
+    /// </summary>
+    [Preserve]
+    public delegate void ScreenChangedEventHandler(object sender, ScreenChangedEventArgs e);
+}
