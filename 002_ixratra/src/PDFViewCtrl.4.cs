@@ -702,46 +702,6 @@ namespace ixratra
 			return cb_onDoubleTap_Landroid_view_MotionEvent_;
 		}
 
-		/// <summary>
-		/// Each method ID stays zero until its method's first call on this instance.
-		/// </summary>
-		IntPtr id_onDoubleTap_Landroid_view_MotionEvent_;
-		static Delegate cb_onDoubleTapEnd_Landroid_view_MotionEvent_;
-		IntPtr id_onDoubleTapEnd_Landroid_view_MotionEvent_;
-		static Delegate cb_onDown_Landroid_view_MotionEvent_;
-		IntPtr id_onDown_Landroid_view_MotionEvent_;
-		static Delegate cb_onDraw_Landroid_graphics_Canvas_Landroid_graphics_Matrix_;
-		IntPtr id_onDraw_Landroid_graphics_Canvas_Landroid_graphics_Matrix_;
-		static Delegate cb_onFlingStop;
-		IntPtr id_onFlingStop;
-		static Delegate cb_onLayout_ZIIII;
-		IntPtr id_onLayout_ZIIII;
-		static Delegate cb_onLongPress_Landroid_view_MotionEvent_;
-		IntPtr id_onLongPress_Landroid_view_MotionEvent_;
-		static Delegate cb_onMove_Landroid_view_MotionEvent_Landroid_view_MotionEvent_FF;
-		IntPtr id_onMove_Landroid_view_MotionEvent_Landroid_view_MotionEvent_FF;
-		static Delegate cb_onPageTurning_II;
-		IntPtr id_onPageTurning_II;
-		static Delegate cb_onPostSingleTapConfirmed;
-		IntPtr id_onPostSingleTapConfirmed;
-		static Delegate cb_onScale_FF;
-		IntPtr id_onScale_FF;
-		static Delegate cb_onScaleBegin_FF;
-		IntPtr id_onScaleBegin_FF;
-		static Delegate cb_onScaleEnd_FF;
-		IntPtr id_onScaleEnd_FF;
-		static Delegate cb_onScrollChanged_IIII;
-		IntPtr id_onScrollChanged_IIII;
-		static Delegate cb_onSetDoc;
-		IntPtr id_onSetDoc;
-		static Delegate cb_onShowPress_Landroid_view_MotionEvent_;
-		IntPtr id_onShowPress_Landroid_view_MotionEvent_;
-		static Delegate cb_onSingleTapConfirmed_Landroid_view_MotionEvent_;
-		IntPtr id_onSingleTapConfirmed_Landroid_view_MotionEvent_;
-		static Delegate cb_onSingleTapUp_Landroid_view_MotionEvent_;
-		IntPtr id_onSingleTapUp_Landroid_view_MotionEvent_;
-		static Delegate cb_onUp_Landroid_view_MotionEvent_I;
-		IntPtr id_onUp_Landroid_view_MotionEvent_I;
 	}
     }
 }

@@ -1,0 +1,58 @@
+// Stand-in for the JNI and (Context, IAttributeSet) constructors of android.view.View and ViewGroup, and the members
+// the PDF viewer's binding and its caller reach on them (OnConfigurationChanged, OnLayout, DispatchDraw).
+using System;
+using Android.Content;
+using Android.Runtime;
+using Android.Util;
+
+namespace Android.Views
+{
+	public partial class View
+	{
+		protected View (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer)
+		{
+		}
+
+		public View (Context context, IAttributeSet attrs)
+		{
+			OnCreate (context, attrs);
+		}
+
+		public View (Context context, IAttributeSet attrs, int defStyle)
+		{
+			OnCreate (context, attrs);
+		}
+
+		/// <summary>
+		/// Where another part of the stand-in keeps the context and attributes a view is made with.
+		/// </summary>
+		partial void OnCreate (Context context, IAttributeSet attrs);
+
+		protected virtual void OnConfigurationChanged (Android.Content.Res.Configuration newConfig)
+		{
+		}
+	}
+
+	public partial class ViewGroup
+	{
+		protected ViewGroup (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer)
+		{
+		}
+
+		public ViewGroup (Context context, IAttributeSet attrs) : base (context, attrs)
+		{
+		}
+
+		public ViewGroup (Context context, IAttributeSet attrs, int defStyle) : base (context, attrs, defStyle)
+		{
+		}
+
+		protected virtual void OnLayout (bool changed, int l, int t, int r, int b)
+		{
+		}
+
+		protected virtual void DispatchDraw (Android.Graphics.Canvas canvas)
+		{
+		}
+	}
+}
