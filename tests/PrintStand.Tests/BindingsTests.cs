@@ -49,9 +49,17 @@ namespace PrintStand.Tests
 			return path;
 		}
 
+		/// <summary>
+		/// A managed subclass, as the app's viewer is: its calls take the binding's nonvirtual path.
+		/// </summary>
+		class ReaderView : PDFViewCtrl
+		{
+			public ReaderView (Context context) : base (context, null) { }
+		}
+
 		PDFViewCtrl ViewerWith (params string[] pages)
 		{
-			var view = new PDFViewCtrl (new Context (), null);
+			var view = new ReaderView (new Context ());
 			view.Doc = new PDFDoc (WritePdf (pages));
 			return view;
 		}
