@@ -62,10 +62,6 @@ namespace Android.Runtime
 		static readonly Dictionary<string, JniMethod> methods = new Dictionary<string, JniMethod> ();
 		static readonly Dictionary<object, JniObject> by_instance = new Dictionary<object, JniObject> (ReferenceEqualityComparer.Instance);
 
-		public static IntPtr Handle {
-			get { return new IntPtr (1); }
-		}
-
 		static IntPtr NewHandle (object entry)
 		{
 			IntPtr h = new IntPtr (0x10000 + ++next_handle);
@@ -157,12 +153,13 @@ namespace Android.Runtime
 		}
 
 		/// <summary>
-		/// Records the managed peer of a Java object (from Java.Lang.Object's constructor and SetHandle).
+		/// Records the managed peer of a Java object (from Java.Lang.Object's constructor and SetHandle); the first
+		/// peer stays, a later wrapper of another type does not replace it.
 		/// </summary>
 		internal static void SetPeer (IntPtr handle, IJavaObject peer)
 		{
 			JniObject jo = GetJniObject (handle);
-			if (jo != null)
+			if (jo != null && jo.Peer == null)
 				jo.Peer = peer;
 		}
 
@@ -328,8 +325,6 @@ namespace Android.Runtime
 		public static IntPtr NewArray (int[] array) { return NewArrayOf ("[I", array); }
 		public static IntPtr NewArray (double[] array) { return NewArrayOf ("[D", array); }
 		public static IntPtr NewArray (byte[] array) { return NewArrayOf ("[B", array); }
-		public static IntPtr NewArray (float[] array) { return NewArrayOf ("[F", array); }
-		public static IntPtr NewArray (long[] array) { return NewArrayOf ("[J", array); }
 		public static IntPtr NewArray (string[] array) { return NewArrayOf ("[Ljava/lang/String;", array); }
 
 		static void CopyFrom (IntPtr src, Array dest)
@@ -351,9 +346,7 @@ namespace Android.Runtime
 		public static void CopyArray (IntPtr src, double[] dest) { CopyFrom (src, dest); }
 		public static void CopyArray (double[] src, IntPtr dest) { CopyTo (src, dest); }
 		public static void CopyArray (IntPtr src, byte[] dest) { CopyFrom (src, dest); }
-		public static void CopyArray (byte[] src, IntPtr dest) { CopyTo (src, dest); }
 		public static void CopyArray (IntPtr src, string[] dest) { CopyFrom (src, dest); }
-		public static void CopyArray (string[] src, IntPtr dest) { CopyTo (src, dest); }
 
 		// ---- creating instances ----
 
@@ -488,7 +481,6 @@ namespace Android.Runtime
 		public static bool CallBooleanMethod (IntPtr jobject, IntPtr jmethod, params JValue[] parms) { return Result<bool> (Call (jobject, jmethod, parms)); }
 		public static int CallIntMethod (IntPtr jobject, IntPtr jmethod, params JValue[] parms) { return Result<int> (Call (jobject, jmethod, parms)); }
 		public static long CallLongMethod (IntPtr jobject, IntPtr jmethod, params JValue[] parms) { return Result<long> (Call (jobject, jmethod, parms)); }
-		public static float CallFloatMethod (IntPtr jobject, IntPtr jmethod, params JValue[] parms) { return Result<float> (Call (jobject, jmethod, parms)); }
 		public static double CallDoubleMethod (IntPtr jobject, IntPtr jmethod, params JValue[] parms) { return Result<double> (Call (jobject, jmethod, parms)); }
 		public static IntPtr CallObjectMethod (IntPtr jobject, IntPtr jmethod, params JValue[] parms) { return ResultHandle (Call (jobject, jmethod, parms)); }
 
@@ -496,15 +488,10 @@ namespace Android.Runtime
 		public static bool CallNonvirtualBooleanMethod (IntPtr jobject, IntPtr jclass, IntPtr jmethod, params JValue[] parms) { return Result<bool> (Call (jobject, jmethod, parms)); }
 		public static int CallNonvirtualIntMethod (IntPtr jobject, IntPtr jclass, IntPtr jmethod, params JValue[] parms) { return Result<int> (Call (jobject, jmethod, parms)); }
 		public static long CallNonvirtualLongMethod (IntPtr jobject, IntPtr jclass, IntPtr jmethod, params JValue[] parms) { return Result<long> (Call (jobject, jmethod, parms)); }
-		public static float CallNonvirtualFloatMethod (IntPtr jobject, IntPtr jclass, IntPtr jmethod, params JValue[] parms) { return Result<float> (Call (jobject, jmethod, parms)); }
 		public static double CallNonvirtualDoubleMethod (IntPtr jobject, IntPtr jclass, IntPtr jmethod, params JValue[] parms) { return Result<double> (Call (jobject, jmethod, parms)); }
 		public static IntPtr CallNonvirtualObjectMethod (IntPtr jobject, IntPtr jclass, IntPtr jmethod, params JValue[] parms) { return ResultHandle (Call (jobject, jmethod, parms)); }
 
 		public static void CallStaticVoidMethod (IntPtr jclass, IntPtr jmethod, params JValue[] parms) { CallStatic (jclass, jmethod, parms); }
-		public static bool CallStaticBooleanMethod (IntPtr jclass, IntPtr jmethod, params JValue[] parms) { return Result<bool> (CallStatic (jclass, jmethod, parms)); }
-		public static int CallStaticIntMethod (IntPtr jclass, IntPtr jmethod, params JValue[] parms) { return Result<int> (CallStatic (jclass, jmethod, parms)); }
-		public static long CallStaticLongMethod (IntPtr jclass, IntPtr jmethod, params JValue[] parms) { return Result<long> (CallStatic (jclass, jmethod, parms)); }
-		public static double CallStaticDoubleMethod (IntPtr jclass, IntPtr jmethod, params JValue[] parms) { return Result<double> (CallStatic (jclass, jmethod, parms)); }
 		public static IntPtr CallStaticObjectMethod (IntPtr jclass, IntPtr jmethod, params JValue[] parms) { return ResultHandle (CallStatic (jclass, jmethod, parms)); }
 	}
 }

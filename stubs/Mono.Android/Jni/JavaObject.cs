@@ -76,8 +76,12 @@ namespace Java.Lang
 			Type target = JavaTypes.ManagedTypeFor (jo.Class, type);
 			if (target.IsInterface || target.IsAbstract)
 				target = JavaTypes.InvokerFor (target) ?? target;
-			var made = (IJavaObject) Activator.CreateInstance (target, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic,
-				null, new object[] { handle, transfer }, null);
+			const BindingFlags ctors = BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic;
+			if (target.GetConstructor (ctors, null, new[] { typeof (IntPtr), typeof (JniHandleOwnership) }, null) != null)
+				return (IJavaObject) Activator.CreateInstance (target, ctors, null, new object[] { handle, transfer }, null);
+			// A platform type of the stand-in that has no JNI constructor: a plain one, tied to the handle.
+			var made = (Java.Lang.Object) Activator.CreateInstance (target, true);
+			made.SetHandleOnly (handle);
 			JNIEnv.SetPeer (handle, made);
 			return made;
 		}

@@ -9,7 +9,6 @@ namespace Android.Runtime
 	{
 		DoNotTransfer = 0,
 		TransferLocalRef = 1,
-		TransferGlobalRef = 2,
 	}
 
 	public partial interface IJavaObject : IDisposable
@@ -21,7 +20,7 @@ namespace Android.Runtime
 	/// Ties a managed type or member to its Java name and JNI signature; the stand-in's table reads it to map
 	/// Java classes to managed types and Java method names to managed members.
 	/// </summary>
-	[AttributeUsage (AttributeTargets.Class | AttributeTargets.Constructor | AttributeTargets.Field | AttributeTargets.Interface | AttributeTargets.Method | AttributeTargets.Property, AllowMultiple = false)]
+	[AttributeUsage (AttributeTargets.Class | AttributeTargets.Constructor | AttributeTargets.Field | AttributeTargets.Interface | AttributeTargets.Method, AllowMultiple = false)]
 	public sealed partial class RegisterAttribute : Attribute
 	{
 		public RegisterAttribute (string name)
@@ -50,9 +49,6 @@ namespace Android.Runtime
 		internal readonly object Value;
 
 		public JValue (bool value) { Value = value; }
-		public JValue (sbyte value) { Value = value; }
-		public JValue (char value) { Value = value; }
-		public JValue (short value) { Value = value; }
 		public JValue (int value) { Value = value; }
 		public JValue (long value) { Value = value; }
 		public JValue (float value) { Value = value; }

@@ -15,18 +15,18 @@ namespace Android.Views
 
 		public View (Context context, IAttributeSet attrs)
 		{
-			OnCreate (context, attrs);
+			Created (context, attrs);
 		}
 
 		public View (Context context, IAttributeSet attrs, int defStyle)
 		{
-			OnCreate (context, attrs);
+			Created (context, attrs);
 		}
 
 		/// <summary>
 		/// Where another part of the stand-in keeps the context and attributes a view is made with.
 		/// </summary>
-		partial void OnCreate (Context context, IAttributeSet attrs);
+		partial void Created (Context context, IAttributeSet attrs);
 
 		protected virtual void OnConfigurationChanged (Android.Content.Res.Configuration newConfig)
 		{
