@@ -4,7 +4,7 @@ using Android.Runtime;
 
 namespace PDFNetStandIn
 {
-	public static class JavaLibrary
+	public static partial class JavaLibrary
 	{
 		static readonly object gate = new object ();
 		static bool registered;
@@ -29,7 +29,7 @@ namespace PDFNetStandIn
 	/// What the library throws (pdftron/Common/PDFNetException); it reaches the binding's callers as a Java exception.
 	/// </summary>
 	[Register ("pdftron/Common/PDFNetException")]
-	public class PDFNetException : Java.Lang.Exception
+	public partial class PDFNetException : Java.Lang.Exception
 	{
 		public PDFNetException (string message) : base (message)
 		{

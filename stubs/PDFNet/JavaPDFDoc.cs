@@ -6,7 +6,7 @@ using System.Xml.Linq;
 
 namespace PDFNetStandIn
 {
-	public class JavaPDFDoc
+	public partial class JavaPDFDoc
 	{
 		/// <summary>
 		/// fdfExtract's flags: e_forms_only, e_annots_only, e_both.
@@ -62,7 +62,7 @@ namespace PDFNetStandIn
 	/// <summary>
 	/// Stand-in for pdftron/FDF/FDFDoc: annotations kept as XFDF elements, read from and saved to XFDF files.
 	/// </summary>
-	public class JavaFDFDoc
+	public partial class JavaFDFDoc
 	{
 		internal static readonly XNamespace Xfdf = "http://ns.adobe.com/xfdf/";
 

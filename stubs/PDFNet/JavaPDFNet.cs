@@ -2,7 +2,7 @@
 // no key is made and nothing is unlocked, so the library runs as it does unlicensed.
 namespace PDFNetStandIn
 {
-	public static class JavaPDFNet
+	public static partial class JavaPDFNet
 	{
 		static string licenseKey;
 		static bool diskCaching;

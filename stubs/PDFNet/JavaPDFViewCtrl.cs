@@ -10,7 +10,7 @@ using Android.Runtime;
 
 namespace PDFNetStandIn
 {
-	public class JavaPDFViewCtrl
+	public partial class JavaPDFViewCtrl
 	{
 		// setZoomLimits' modes and getPagePresentationMode's values, as the binding's enums give them.
 		const int ZoomLimitNone = 0;
@@ -223,7 +223,7 @@ namespace PDFNetStandIn
 	/// <summary>
 	/// Stand-in for pdftron/PDF/Tools/ToolManager: the tool in use, by default the pan tool, and the listeners handed to it.
 	/// </summary>
-	public class JavaToolManager
+	public partial class JavaToolManager
 	{
 		readonly object viewCtrl;
 		object tool;
@@ -261,7 +261,7 @@ namespace PDFNetStandIn
 	/// <summary>
 	/// Stand-in for a tool of pdftron/PDF/Tools: its mode number.
 	/// </summary>
-	public class JavaTool
+	public partial class JavaTool
 	{
 		/// <summary>
 		/// The pan tool's mode, the plain panning its callers test for.

@@ -11,7 +11,7 @@ using System.Text.RegularExpressions;
 
 namespace PDFNetStandIn
 {
-	internal sealed class PdfFile
+	internal sealed partial class PdfFile
 	{
 		internal int PageCount;
 		internal readonly List<string> PageTexts = new List<string> ();

@@ -13,7 +13,7 @@ namespace Android.Runtime
 	/// <summary>
 	/// A Java class of the table: its name, its super class and the C# type that plays its Java side, if one is registered.
 	/// </summary>
-	internal sealed class JniClass
+	internal sealed partial class JniClass
 	{
 		internal IntPtr Handle;
 		internal string Name;
@@ -44,7 +44,7 @@ namespace Android.Runtime
 	/// <summary>
 	/// A method id of the table.
 	/// </summary>
-	internal sealed class JniMethod
+	internal sealed partial class JniMethod
 	{
 		internal IntPtr Handle;
 		internal JniClass Class;

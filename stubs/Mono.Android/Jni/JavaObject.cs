@@ -122,7 +122,7 @@ namespace Java.Lang
 	/// Java class name to managed type, read from the [Register] attributes of the loaded bindings and from the
 	/// packages their __TypeRegistrations hand to TypeManager.
 	/// </summary>
-	internal static class JavaTypes
+	internal static partial class JavaTypes
 	{
 		static readonly object gate = new object ();
 		static readonly HashSet<Assembly> scanned = new HashSet<Assembly> ();

@@ -81,7 +81,7 @@ namespace Android.Runtime
 	/// <summary>
 	/// A JNI method signature, "(Ljava/lang/String;I)V": its parameter descriptors and return descriptor.
 	/// </summary>
-	internal sealed class JniSignature
+	internal sealed partial class JniSignature
 	{
 		internal readonly List<string> Parameters = new List<string> ();
 		internal string Return;

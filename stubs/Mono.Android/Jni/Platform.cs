@@ -81,16 +81,16 @@ namespace Android.App
 	}
 }
 
-namespace Android.OS { internal static class JniNamespacePlaceholder { } }
-namespace Android.Text.Method { internal static class JniNamespacePlaceholder { } }
-namespace Android.Widget { internal static class JniNamespacePlaceholder { } }
-namespace Android.Media { internal static class JniNamespacePlaceholder { } }
-namespace Android.Views.Animations { internal static class JniNamespacePlaceholder { } }
-namespace Android.Graphics.Drawables { internal static class JniNamespacePlaceholder { } }
-namespace Android.Locations { internal static class JniNamespacePlaceholder { } }
-namespace Android.Hardware { internal static class JniNamespacePlaceholder { } }
-namespace Android.Webkit { internal static class JniNamespacePlaceholder { } }
-namespace Android.Database { internal static class JniNamespacePlaceholder { } }
-namespace Android.Provider { internal static class JniNamespacePlaceholder { } }
-namespace Java.Nio { internal static class JniNamespacePlaceholder { } }
-namespace Java.Text { internal static class JniNamespacePlaceholder { } }
+namespace Android.OS { internal static partial class JniNamespacePlaceholder { } }
+namespace Android.Text.Method { internal static partial class JniNamespacePlaceholder { } }
+namespace Android.Widget { internal static partial class JniNamespacePlaceholder { } }
+namespace Android.Media { internal static partial class JniNamespacePlaceholder { } }
+namespace Android.Views.Animations { internal static partial class JniNamespacePlaceholder { } }
+namespace Android.Graphics.Drawables { internal static partial class JniNamespacePlaceholder { } }
+namespace Android.Locations { internal static partial class JniNamespacePlaceholder { } }
+namespace Android.Hardware { internal static partial class JniNamespacePlaceholder { } }
+namespace Android.Webkit { internal static partial class JniNamespacePlaceholder { } }
+namespace Android.Database { internal static partial class JniNamespacePlaceholder { } }
+namespace Android.Provider { internal static partial class JniNamespacePlaceholder { } }
+namespace Java.Nio { internal static partial class JniNamespacePlaceholder { } }
+namespace Java.Text { internal static partial class JniNamespacePlaceholder { } }
