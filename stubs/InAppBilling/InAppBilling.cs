@@ -83,11 +83,6 @@ namespace Xamarin.InAppBilling
 			if (handler != null)
 				handler ();
 		}
-
-		public void Disconnect ()
-		{
-			Connected = false;
-		}
 	}
 
 	public partial class BillingHandler

@@ -1,5 +1,6 @@
-// Stand-in for MonoDroid.Dialog's Android.Dialog.ImageLoader (and its IImageUpdated callback): loads a local image file, or a
-// remote image (downloaded once into a cache folder, then the caller is told through IImageUpdated), into a Drawable.
+// Stand-in for MonoDroid.Dialog's Android.Dialog.ImageLoader: loads a local image file, or a remote image (downloaded once into a
+// cache folder, then the caller is told through IImageUpdated), into a Drawable. The library's IImageUpdated is the app's first-commit
+// copy (004 src/Android/Dialog/Android.Dialog.IImageUpdated.cs), built here, in the library it belongs to.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -11,12 +12,6 @@ using Android.Graphics.Drawables;
 
 namespace Android.Dialog
 {
-	/// <summary>Told when the image at a given Uri has been updated.</summary>
-	public interface IImageUpdated
-	{
-		void UpdatedImage (Uri uri);
-	}
-
 	public partial class ImageLoader
 	{
 		static readonly object locker = new object ();

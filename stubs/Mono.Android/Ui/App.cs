@@ -132,19 +132,11 @@ namespace Android.App
 		{
 		}
 
-		protected virtual void OnStart ()
-		{
-		}
-
 		protected virtual void OnResume ()
 		{
 		}
 
 		protected virtual void OnPause ()
-		{
-		}
-
-		protected virtual void OnStop ()
 		{
 		}
 
@@ -174,11 +166,6 @@ namespace Android.App
 			return true;
 		}
 
-		public virtual bool OnOptionsItemSelected (IMenuItem item)
-		{
-			return false;
-		}
-
 		public virtual void OnLowMemory ()
 		{
 		}
@@ -194,7 +181,6 @@ namespace Android.App
 		{
 			IsFinishing = false;
 			OnCreate (savedInstanceState);
-			OnStart ();
 		}
 
 		public void PerformResume ()
@@ -210,7 +196,6 @@ namespace Android.App
 
 		public void PerformDestroy ()
 		{
-			OnStop ();
 			OnDestroy ();
 		}
 
@@ -222,15 +207,6 @@ namespace Android.App
 		public void PerformConfigurationChanged (Configuration newConfig)
 		{
 			OnConfigurationChanged (newConfig);
-		}
-
-		/// <summary>Selects an options menu item as a tap on it would: its Click handlers, then OnOptionsItemSelected.</summary>
-		public bool PerformOptionsItemSelected (IMenuItem item)
-		{
-			var menuItem = item as MenuItem;
-			if (menuItem != null && menuItem.PerformClick ())
-				return true;
-			return OnOptionsItemSelected (item);
 		}
 
 		void PerformCreateOptionsMenu ()

@@ -33,13 +33,6 @@ namespace Android.Net
 			return new Uri (text);
 		}
 
-		public string Scheme {
-			get {
-				var colon = text.IndexOf (':');
-				return colon > 0 ? text.Substring (0, colon) : null;
-			}
-		}
-
 		public override string ToString ()
 		{
 			return text;
@@ -421,23 +414,7 @@ namespace Android.Views.Animations
 {
 	public abstract partial class Animation : Java.Lang.Object
 	{
-		IAnimationListener listener;
-
 		public long Duration { get; set; }
-
-		public void SetAnimationListener (IAnimationListener listener)
-		{
-			this.listener = listener;
-		}
-
-		/// <summary>Runs the animation at once (start, then end), as the device does not animate.</summary>
-		internal void Run ()
-		{
-			if (listener != null)
-				listener.OnAnimationStart (this);
-			if (listener != null)
-				listener.OnAnimationEnd (this);
-		}
 
 		public partial interface IAnimationListener : Android.Runtime.IJavaObject
 		{
@@ -498,6 +475,23 @@ namespace Android.Util
 			var line = level + "/" + tag + ": " + msg;
 			Console.Error.WriteLine (line);
 			return line.Length;
+		}
+	}
+}
+
+namespace Android
+{
+	/// <summary>The platform's own resource ids (android.R) that the app names.</summary>
+	public sealed partial class Resource
+	{
+		public sealed partial class Attribute
+		{
+			public const int ActionBarSize = 16843499;
+		}
+
+		public sealed partial class Drawable
+		{
+			public const int StatBarThrobber = 17301513;
 		}
 	}
 }

@@ -78,12 +78,6 @@ namespace Android.OS
 			object value;
 			return map.TryGetValue (key, out value) && value is bool ? (bool)value : defaultValue;
 		}
-
-		public Java.Lang.Object GetParcelable (string key)
-		{
-			object value;
-			return map.TryGetValue (key, out value) ? value as Java.Lang.Object : null;
-		}
 	}
 }
 

@@ -69,10 +69,6 @@ namespace Android.Views
 
 		public event EventHandler Click;
 
-		public event EventHandler<LongClickEventArgs> LongClick;
-
-		public event EventHandler<TouchEventArgs> Touch;
-
 		/// <summary>Raises Click as a tap would; returns whether anything listened.</summary>
 		public virtual bool PerformClick ()
 		{
@@ -83,31 +79,17 @@ namespace Android.Views
 			return true;
 		}
 
-		/// <summary>Raises LongClick (or the long-click listener) as a long press would.</summary>
+		/// <summary>Hands a long press to the long-click listener, as the device does.</summary>
 		public virtual bool PerformLongClick ()
 		{
-			if (longClickListener != null)
-				return longClickListener.OnLongClick (this);
-			var handler = LongClick;
-			if (handler == null)
-				return false;
-			var args = new LongClickEventArgs (true);
-			handler (this, args);
-			return args.Handled;
+			return longClickListener != null && longClickListener.OnLongClick (this);
 		}
 
-		/// <summary>Hands a touch to the touch listener, the Touch event, then OnTouchEvent, as the device does.</summary>
+		/// <summary>Hands a touch to the touch listener, then OnTouchEvent, as the device does.</summary>
 		public virtual bool DispatchTouchEvent (MotionEvent e)
 		{
 			if (touchListener != null && touchListener.OnTouch (this, e))
 				return true;
-			var handler = Touch;
-			if (handler != null) {
-				var args = new TouchEventArgs (true, e);
-				handler (this, args);
-				if (args.Handled)
-					return true;
-			}
 			return OnTouchEvent (e);
 		}
 
@@ -164,6 +146,10 @@ namespace Android.Views
 		{
 		}
 
+		public void DestroyDrawingCache ()
+		{
+		}
+
 		public bool RequestFocus ()
 		{
 			return Enabled && Visibility == ViewStates.Visible;
@@ -176,13 +162,6 @@ namespace Android.Views
 		public void StartAnimation (Android.Views.Animations.Animation animation)
 		{
 			Animation = animation;
-			animation.Run ();
-		}
-
-		public bool Post (Action action)
-		{
-			Android.App.DeviceHost.RunOnUi (action);
-			return true;
 		}
 
 		public bool PostDelayed (Action action, long delayMillis)
@@ -265,10 +244,6 @@ namespace Android.Views
 				return measureSpec & ~ModeMask;
 			}
 
-			public static MeasureSpecMode GetMode (int measureSpec)
-			{
-				return (MeasureSpecMode)(measureSpec & ModeMask);
-			}
 		}
 
 		public partial interface IOnTouchListener : Android.Runtime.IJavaObject
@@ -279,29 +254,6 @@ namespace Android.Views
 		public partial interface IOnLongClickListener : Android.Runtime.IJavaObject
 		{
 			bool OnLongClick (View v);
-		}
-
-		public partial class LongClickEventArgs : EventArgs
-		{
-			public LongClickEventArgs (bool handled)
-			{
-				Handled = handled;
-			}
-
-			public bool Handled { get; set; }
-		}
-
-		public partial class TouchEventArgs : EventArgs
-		{
-			public TouchEventArgs (bool handled, MotionEvent e)
-			{
-				Handled = handled;
-				Event = e;
-			}
-
-			public bool Handled { get; set; }
-
-			public MotionEvent Event { get; private set; }
 		}
 	}
 
@@ -348,6 +300,10 @@ namespace Android.Views
 		{
 			if (children.Remove (child))
 				child.Parent = null;
+		}
+
+		public void ClearDisappearingChildren ()
+		{
 		}
 
 		public virtual void RemoveAllViews ()
