@@ -68,7 +68,7 @@ namespace Android.Content
 		{
 		}
 
-		public override object GetSystemService (string name)
+		public override Java.Lang.Object GetSystemService (string name)
 		{
 			return DeviceHost.GetSystemService (this, name) ?? base.GetSystemService (name);
 		}

@@ -49,7 +49,7 @@ namespace Android.App
 		public static readonly List<string> Toasts = new List<string> ();
 
 		/// <summary>The system services of the UI part of the stand-in by Context.*Service name; null for the others.</summary>
-		public static object GetSystemService (Context context, string name)
+		public static Java.Lang.Object GetSystemService (Context context, string name)
 		{
 			switch (name) {
 			case Context.LayoutInflaterService:

@@ -40,6 +40,22 @@ namespace Android.Net
 	}
 }
 
+namespace Android.Net
+{
+	public partial class ConnectivityManager
+	{
+		/// <summary>The connected network, or null when none is (as Android gives).</summary>
+		public virtual NetworkInfo ActiveNetworkInfo {
+			get {
+				foreach (var info in GetAllNetworkInfo ())
+					if (info.IsConnected)
+						return info;
+				return null;
+			}
+		}
+	}
+}
+
 namespace Java.Lang
 {
 	static partial class Uri
@@ -444,14 +460,6 @@ namespace Android.Animation
 {
 	/// <summary>Only named by a using in the app; a namespace needs one type to exist.</summary>
 	internal static class AnimationUiPlaceholder
-	{
-	}
-}
-
-namespace Android.Provider
-{
-	/// <summary>Only named by a using in the app; a namespace needs one type to exist.</summary>
-	internal static class ProviderUiPlaceholder
 	{
 	}
 }

@@ -647,9 +647,6 @@ namespace Android.Views
 
 	public partial class MotionEvent
 	{
-		float x;
-		float y;
-
 		/// <summary>A touch the device makes (as Android's obtain does).</summary>
 		public static MotionEvent Obtain (long downTime, long eventTime, MotionEventActions action, float x, float y, int metaState)
 		{
@@ -663,16 +660,6 @@ namespace Android.Views
 		public MotionEventActions Action { get; private set; }
 
 		public MotionEventActions ActionMasked { get { return Action & MotionEventActions.Mask; } }
-
-		public float GetX ()
-		{
-			return x;
-		}
-
-		public float GetY ()
-		{
-			return y;
-		}
 	}
 
 	[Flags]
