@@ -242,7 +242,7 @@ namespace Android.Content.Res
 
 		/// <summary>
 		/// The resource values by id: a string, a Color, a bool, an int, an int[] or a float (dimension in pixels).
-		/// The step that reads the app's values XML through its Resource class fills it; an id not in it gives the type's default.
+		/// AppResources fills it from the app's values XML; an id not in it gives the type's default.
 		/// </summary>
 		public static Func<int, object> Values;
 
@@ -252,6 +252,8 @@ namespace Android.Content.Res
 
 		object Value (int id)
 		{
+			if (Values == null)
+				AppResources.EnsureInstalled ();
 			return Values != null ? Values (id) : null;
 		}
 
@@ -335,7 +337,7 @@ namespace Android.Content.Res
 	{
 		Dictionary<int, object> values = new Dictionary<int, object> ();
 
-		/// <summary>The attribute values of a view's XML, by styleable index (the inflater step fills them).</summary>
+		/// <summary>The attribute values of a view's XML, by styleable index (AppResources fills them).</summary>
 		public static Func<IAttributeSet, int[], Dictionary<int, object>> AttributeValues;
 
 		internal static TypedArray Obtain (Resources resources, IAttributeSet set, int[] attrs)

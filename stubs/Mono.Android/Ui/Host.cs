@@ -24,7 +24,8 @@ namespace Android.App
 		/// <summary>The app's package name (the manifest's).</summary>
 		public static string PackageName = "torritix.printstand.mobile.presentation";
 
-		/// <summary>Builds the views of a layout resource: (context, layoutId, root, attachToRoot) to the view. Null: an empty frame.</summary>
+		/// <summary>Builds the views of a layout resource: (context, layoutId, root, attachToRoot) to the view. Null: the app's
+		/// layout XML is read through AppResources if it can be found, else an empty frame.</summary>
 		public static Func<Context, int, ViewGroup, bool, View> Inflate;
 
 		/// <summary>Builds the items of a menu resource into a menu: (context, menuId, menu).</summary>
@@ -85,6 +86,8 @@ namespace Android.App
 
 		internal static View InflateLayout (Context context, int layoutId, ViewGroup root, bool attachToRoot)
 		{
+			if (Inflate == null)
+				Android.Content.Res.AppResources.EnsureInstalled ();
 			View view = Inflate != null ? Inflate (context, layoutId, root, attachToRoot) : new Android.Widget.FrameLayout (context);
 			if (view != null && root != null && attachToRoot && view.Parent == null)
 				root.AddView (view);

@@ -175,6 +175,10 @@ namespace Android.Webkit
 		{
 		}
 
+		public WebView (Context context, Android.Util.IAttributeSet attrs) : base (context, attrs)
+		{
+		}
+
 		public WebView (Context context, Android.Util.IAttributeSet attrs, int defStyle) : base (context, attrs, defStyle)
 		{
 		}
@@ -354,6 +358,10 @@ namespace Android.Widget
 	public partial class AbsoluteLayout : ViewGroup
 	{
 		public AbsoluteLayout (Context context) : base (context)
+		{
+		}
+
+		public AbsoluteLayout (Context context, Android.Util.IAttributeSet attrs) : base (context, attrs)
 		{
 		}
 

@@ -228,17 +228,15 @@ namespace Android.Support.V4.App
 
 		public override Fragment FindFragmentById (int id)
 		{
-			var fragment = added.FindLast (f => f.Id == id);
-			if (fragment == null && FragmentForId != null && activity != null) {
-				fragment = FragmentForId (activity, id);
-				if (fragment != null) {
-					fragment.Id = id;
-					fragment.FragmentManager = this;
-					fragment.Activity = activity;
-					added.Add (fragment);
-				}
-			}
-			return fragment;
+			return added.FindLast (f => f.Id == id);
+		}
+
+		/// <summary>Adds a fragment that a layout's &lt;fragment&gt; element made; its view goes into the element's frame.</summary>
+		internal void AddInflated (Fragment fragment, ViewGroup frame)
+		{
+			fragment.Id = frame.Id;
+			added.Add (fragment);
+			fragment.PerformAdd (this, activity, frame);
 		}
 
 		public override Fragment FindFragmentByTag (string tag)
@@ -346,12 +344,6 @@ namespace Android.Support.V4.App
 			manager.Run (ops, addToBackStack, backStackName);
 			return addToBackStack ? ++lastId : -1;
 		}
-	}
-
-	public partial class FragmentManagerImpl
-	{
-		/// <summary>Creates the fragment a layout's &lt;fragment android:id=...&gt; names, for FindFragmentById (the inflater step fills it).</summary>
-		public static Func<FragmentActivity, int, Fragment> FragmentForId;
 	}
 
 	/// <summary>Pages fragments: each page is the adapter's fragment, added to the pager's child list when instantiated.</summary>

@@ -399,6 +399,8 @@ namespace Android.Views
 
 		public void Inflate (int menuRes, IMenu menu)
 		{
+			if (Android.App.DeviceHost.InflateMenu == null)
+				Android.Content.Res.AppResources.EnsureInstalled ();
 			if (Android.App.DeviceHost.InflateMenu != null)
 				Android.App.DeviceHost.InflateMenu (context, menuRes, menu);
 		}
