@@ -101,19 +101,9 @@ namespace Android.Content.Res
 					return;
 				tried = true;
 			}
-			foreach (var assembly in AppDomain.CurrentDomain.GetAssemblies ()) {
-				Type[] types;
-				try {
-					types = assembly.GetTypes ();
-				} catch (ReflectionTypeLoadException e) {
-					types = e.Types;
-				}
-				var resource = types.FirstOrDefault (t => t != null && t.Name == "Resource" && !t.IsNested && t.GetNestedType ("Layout") != null);
-				if (resource != null) {
-					Install (resource);
-					return;
-				}
-			}
+			var resource = DeviceHost.LoadedTypes ().FirstOrDefault (t => t.Name == "Resource" && !t.IsNested && t.GetNestedType ("Layout") != null);
+			if (resource != null)
+				Install (resource);
 		}
 
 		static bool TryId (string kind, string name, out int id)
@@ -423,26 +413,22 @@ namespace Android.Content.Res
 				}
 			}
 			Type bySimpleName = null;
-			foreach (var assembly in AppDomain.CurrentDomain.GetAssemblies ()) {
-				if (assembly == typeof (View).Assembly)
+			foreach (var type in DeviceHost.LoadedTypes ()) {
+				if (type.Assembly == typeof (View).Assembly)
 					continue;
-				Type[] types;
-				try {
-					types = assembly.GetTypes ();
-				} catch (ReflectionTypeLoadException e) {
-					types = e.Types;
-				}
-				foreach (var type in types) {
-					if (type == null)
-						continue;
-					var register = type.GetCustomAttributesData ().FirstOrDefault (a => a.AttributeType == typeof (RegisterAttribute));
-					if (register != null && register.ConstructorArguments.Count > 0 && (string)register.ConstructorArguments [0].Value == javaName.Replace ('$', '.'))
-						return type;
-					if (bySimpleName == null && type.Name == simple && (typeof (View).IsAssignableFrom (type) || typeof (Android.Support.V4.App.Fragment).IsAssignableFrom (type)))
-						bySimpleName = type;
-				}
+				if (RegisteredAs (type) == javaName.Replace ('$', '.'))
+					return type;
+				if (bySimpleName == null && type.Name == simple && (typeof (View).IsAssignableFrom (type) || typeof (Android.Support.V4.App.Fragment).IsAssignableFrom (type)))
+					bySimpleName = type;
 			}
 			return bySimpleName;
+		}
+
+		/// <summary>The Java name a type's [Register] gives it, or null.</summary>
+		static string RegisteredAs (Type type)
+		{
+			var register = type.GetCustomAttributesData ().FirstOrDefault (a => a.AttributeType == typeof (RegisterAttribute));
+			return register != null && register.ConstructorArguments.Count > 0 ? register.ConstructorArguments [0].Value as string : null;
 		}
 
 		// Menus: each item by id, title, visibility and action provider.
@@ -474,21 +460,9 @@ namespace Android.Content.Res
 
 		static Type FindProviderType (string javaName)
 		{
-			foreach (var assembly in AppDomain.CurrentDomain.GetAssemblies ()) {
-				Type[] types;
-				try {
-					types = assembly.GetTypes ();
-				} catch (ReflectionTypeLoadException e) {
-					types = e.Types;
-				}
-				foreach (var type in types) {
-					if (type == null || !typeof (ActionProvider).IsAssignableFrom (type))
-						continue;
-					var register = type.GetCustomAttributesData ().FirstOrDefault (a => a.AttributeType == typeof (RegisterAttribute));
-					if (register != null && register.ConstructorArguments.Count > 0 && (string)register.ConstructorArguments [0].Value == javaName)
-						return type;
-				}
-			}
+			var provider = DeviceHost.LoadedTypes ().FirstOrDefault (t => typeof (ActionProvider).IsAssignableFrom (t) && RegisteredAs (t) == javaName);
+			if (provider != null)
+				return provider;
 			return javaName.EndsWith ("ShareActionProvider", StringComparison.Ordinal) ? typeof (Android.Support.V7.Widget.ShareActionProvider) : null;
 		}
 	}

@@ -63,6 +63,22 @@ namespace Android.App
 			return null;
 		}
 
+		/// <summary>The types of every loaded assembly (those an assembly could load, where some could not).</summary>
+		internal static IEnumerable<Type> LoadedTypes ()
+		{
+			foreach (var assembly in AppDomain.CurrentDomain.GetAssemblies ()) {
+				Type[] types;
+				try {
+					types = assembly.GetTypes ();
+				} catch (System.Reflection.ReflectionTypeLoadException e) {
+					types = e.Types;
+				}
+				foreach (var type in types)
+					if (type != null)
+						yield return type;
+			}
+		}
+
 		internal static void RunOnUi (Action action)
 		{
 			if (Post != null)

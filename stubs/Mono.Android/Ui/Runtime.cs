@@ -28,20 +28,12 @@ namespace Android.Runtime
 			if (updated)
 				return;
 			updated = true;
-			foreach (var assembly in AppDomain.CurrentDomain.GetAssemblies ()) {
-				Type[] types;
-				try {
-					types = assembly.GetTypes ();
-				} catch (ReflectionTypeLoadException e) {
-					types = e.Types;
-				}
-				foreach (var type in types) {
-					if (type == null || type.Name != "Resource" || type.IsNested)
-						continue;
-					var method = type.GetMethod ("UpdateIdValues", BindingFlags.Public | BindingFlags.Static, null, Type.EmptyTypes, null);
-					if (method != null)
-						method.Invoke (null, null);
-				}
+			foreach (var type in Android.App.DeviceHost.LoadedTypes ()) {
+				if (type.Name != "Resource" || type.IsNested)
+					continue;
+				var method = type.GetMethod ("UpdateIdValues", BindingFlags.Public | BindingFlags.Static, null, Type.EmptyTypes, null);
+				if (method != null)
+					method.Invoke (null, null);
 			}
 		}
 	}
