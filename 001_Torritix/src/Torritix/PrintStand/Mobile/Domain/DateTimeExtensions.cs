@@ -4,7 +4,7 @@ namespace Torritix.PrintStand.Mobile.Domain
 {
 	public static class DateTimeExtensions
 	{
-		public static string ToMwrString(this DateTime inDate)
+		public static string ToFenvovelString(this DateTime inDate)
 		{
 			// Two-digit day, month and year separated by dots, in that order.
 			return inDate.ToString("dd.MM.yy");

@@ -1,0 +1,10 @@
+namespace Torritix.PrintStand.Mobile.Domain
+{
+	public enum AnalyticEvents
+	{
+		IssueDownloaded,
+		IssueDownloadCanceled,
+		IssueOpened,
+		IssuePageChanged,
+	}
+}

@@ -1,0 +1,9 @@
+namespace Torritix.PrintStand.Mobile.Domain
+{
+	public enum Genders
+	{
+		None,
+		Male,
+		Female,
+	}
+}

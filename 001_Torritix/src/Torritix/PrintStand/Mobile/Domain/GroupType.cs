@@ -1,0 +1,9 @@
+namespace Torritix.PrintStand.Mobile.Domain
+{
+	public enum GroupType
+	{
+		Flat,
+		Title,
+		Date,
+	}
+}

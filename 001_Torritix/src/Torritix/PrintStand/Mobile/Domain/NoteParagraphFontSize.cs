@@ -1,0 +1,8 @@
+namespace Torritix.PrintStand.Mobile.Domain
+{
+	public enum NoteParagraphFontSize
+	{
+		Normal,
+		Title,
+	}
+}

@@ -1,0 +1,13 @@
+namespace Torritix.PrintStand.Mobile.Domain
+{
+	public enum PaymentStrategies
+	{
+		SingleItem,
+		PackOfItems,
+		TimeBasedSubscription,
+		Subscription,
+		SUBSCRIPTION = Subscription,
+		FreeSubscription,
+		Free,
+	}
+}

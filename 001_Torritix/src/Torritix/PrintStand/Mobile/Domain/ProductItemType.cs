@@ -1,0 +1,10 @@
+namespace Torritix.PrintStand.Mobile.Domain
+{
+	public enum ProductItemType
+	{
+		Issue,
+		ISSUE = Issue,
+		Title,
+		IssueCollection,
+	}
+}

@@ -1,0 +1,9 @@
+namespace Torritix.PrintStand.Mobile.Domain
+{
+	public enum SearchBarScopeType
+	{
+		All,
+		Titles,
+		Notes,
+	}
+}

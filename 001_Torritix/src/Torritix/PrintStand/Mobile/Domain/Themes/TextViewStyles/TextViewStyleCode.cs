@@ -1,0 +1,10 @@
+namespace Torritix.PrintStand.Mobile.Domain.Themes.TextViewStyles
+{
+	public enum TextViewStyleCode
+	{
+		None,
+		LightStyle,
+		SepiaStyle,
+		DarkStyle,
+	}
+}

@@ -1,0 +1,22 @@
+using System;
+using System.Collections.Generic;
+using System.Threading.Tasks;
+using Torritix.PrintStand.Mobile.Domain;
+using ValvoLin.Utilities.Services;
+
+namespace Torritix.PrintStand.Mobile.Services
+{
+	/// <summary>
+	/// Start-up checks, initial data, database housekeeping and reset requests.
+	/// </summary>
+	public interface IAdministrationService
+	{
+		event EventHandler ResetRequested;
+		void RequestReset (object sender, string reason = "No Reason");
+		void CleanDb ();
+		void EnsureDbTables ();
+		void EnsureCorrectStartup ();
+		Task EnsureCorrectStartupAsync ();
+		void EnsureInitialData ();
+	}
+}

@@ -1,0 +1,19 @@
+using System;
+using System.Collections.Generic;
+using System.Threading.Tasks;
+using Torritix.PrintStand.Mobile.Domain;
+using ValvoLin.Utilities.Services;
+
+namespace Torritix.PrintStand.Mobile.Services
+{
+	/// <summary>
+	/// Small values kept for the app between runs.
+	/// </summary>
+	public interface IAppSharedPreferences
+	{
+		int IntForKey (string key);
+		void SetString (string key, string value);
+		void SetObject (string key, object value);
+		T ObjectForKey<T> (string key);
+	}
+}

@@ -1,0 +1,18 @@
+using System;
+using System.Collections.Generic;
+using System.Threading.Tasks;
+using Torritix.PrintStand.Mobile.Domain;
+using ValvoLin.Utilities.Services;
+
+namespace Torritix.PrintStand.Mobile.Services
+{
+	/// <summary>
+	/// The device's store (in-app billing).
+	/// </summary>
+	public interface IInAppPurchaseManager
+	{
+		void SetService (IPurchaseServiceLocal service);
+		void Purchase (Product product);
+		void RestorePurchases ();
+	}
+}

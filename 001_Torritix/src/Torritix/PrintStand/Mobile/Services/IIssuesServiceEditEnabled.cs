@@ -1,0 +1,18 @@
+using System;
+using System.Collections.Generic;
+using System.Threading.Tasks;
+using Torritix.PrintStand.Mobile.Domain;
+using ValvoLin.Utilities.Services;
+
+namespace Torritix.PrintStand.Mobile.Services
+{
+	/// <summary>
+	/// An issues service that stores issues.
+	/// </summary>
+	public interface IIssuesServiceEditEnabled : IIssuesService
+	{
+		Issue Save (Issue issue);
+		void DeleteById (object id);
+		void DeleteIssuesForPublication (int publicationId);
+	}
+}

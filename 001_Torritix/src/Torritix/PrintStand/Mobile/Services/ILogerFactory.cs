@@ -1,0 +1,18 @@
+using System;
+using System.Collections.Generic;
+using System.Threading.Tasks;
+using Torritix.PrintStand.Mobile.Domain;
+using ValvoLin.Utilities.Services;
+using ValvoLin.Utilities.Configuration;
+using ValvoLin.Utilities.Logers;
+
+namespace Torritix.PrintStand.Mobile.Services
+{
+	/// <summary>
+	/// Makes the loger named by a configuration code.
+	/// </summary>
+	public interface ILogerFactory
+	{
+		ILoger CreateLoger (string logerCode, params MethodParameterSetting[] parameters);
+	}
+}

@@ -1,0 +1,18 @@
+using System;
+using System.Collections.Generic;
+using System.Threading.Tasks;
+using Torritix.PrintStand.Mobile.Domain;
+using ValvoLin.Utilities.Services;
+
+namespace Torritix.PrintStand.Mobile.Services
+{
+	/// <summary>
+	/// A publications service that stores publications.
+	/// </summary>
+	public interface IPublicationsServiceEditEnabled : IPublicationsService
+	{
+		Publication Save (Publication item);
+		void Delete (Publication item);
+		void DeleteById (object id);
+	}
+}

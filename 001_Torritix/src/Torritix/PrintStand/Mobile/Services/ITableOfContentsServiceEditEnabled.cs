@@ -1,0 +1,19 @@
+using System;
+using System.Collections.Generic;
+using System.Threading.Tasks;
+using Torritix.PrintStand.Mobile.Domain;
+using ValvoLin.Utilities.Services;
+
+namespace Torritix.PrintStand.Mobile.Services
+{
+	/// <summary>
+	/// A table-of-contents service that stores entries.
+	/// </summary>
+	public interface ITableOfContentsServiceEditEnabled : ITableOfContentsService
+	{
+		TableOfContentsItem Save (TableOfContentsItem item);
+		void Delete (TableOfContentsItem item);
+		void DeleteById (object id);
+		void DeleteTocByIssueId (int issueId);
+	}
+}

@@ -1,0 +1,16 @@
+using System;
+using System.Collections.Generic;
+using System.Threading.Tasks;
+using Torritix.PrintStand.Mobile.Domain;
+using ValvoLin.Utilities.Services;
+
+namespace Torritix.PrintStand.Mobile.Services
+{
+	/// <summary>
+	/// A users service that records what its master service did.
+	/// </summary>
+	public interface IUserServiceMasterDependend : IUsersService
+	{
+		void SaveLoginActionFromMaster (string token, User user, UserCredential credentials, string provider);
+	}
+}

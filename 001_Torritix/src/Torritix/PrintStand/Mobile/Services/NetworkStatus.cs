@@ -1,0 +1,9 @@
+namespace Torritix.PrintStand.Mobile.Services
+{
+	public enum NetworkStatus
+	{
+		NotReachable,
+		ReachableViaWiFiNetwork,
+		ReachableViaCarrierDataNetwork,
+	}
+}

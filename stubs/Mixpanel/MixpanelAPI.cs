@@ -1,0 +1,49 @@
+// Stand-in for com.mixpanel.android.mpmetrics.MixpanelAPI: one instance per token, and every tracked
+// event kept in memory (nothing is sent anywhere).
+using System;
+using System.Collections.Generic;
+
+namespace Com.Mixpanel.Android.Mpmetrics
+{
+	public partial class MixpanelAPI : Java.Lang.Object
+	{
+		static readonly Dictionary<string, MixpanelAPI> instances = new Dictionary<string, MixpanelAPI> ();
+
+		readonly List<KeyValuePair<string, Org.Json.JSONObject>> tracked = new List<KeyValuePair<string, Org.Json.JSONObject>> ();
+
+		MixpanelAPI (string token)
+		{
+			Token = token;
+		}
+
+		public string Token { get; private set; }
+
+		/// <summary>The events tracked so far: name and properties, oldest first.</summary>
+		public IList<KeyValuePair<string, Org.Json.JSONObject>> TrackedEvents {
+			get {
+				lock (tracked) {
+					return tracked.ToArray ();
+				}
+			}
+		}
+
+		public static MixpanelAPI GetInstance (global::Android.Content.Context context, string token)
+		{
+			lock (instances) {
+				MixpanelAPI instance;
+				if (!instances.TryGetValue (token ?? string.Empty, out instance)) {
+					instance = new MixpanelAPI (token);
+					instances [token ?? string.Empty] = instance;
+				}
+				return instance;
+			}
+		}
+
+		public virtual void Track (string eventName, Org.Json.JSONObject properties)
+		{
+			lock (tracked) {
+				tracked.Add (new KeyValuePair<string, Org.Json.JSONObject> (eventName, properties));
+			}
+		}
+	}
+}
