@@ -1,4 +1,3 @@
-using Torritix.PrintStand.Mobile.Contracts;
 using Torritix.PrintStand.Mobile.Domain;
 using Torritix.PrintStand.Mobile.Services;
 

@@ -1,8 +1,6 @@
-using Torritix.PrintStand.Mobile.Contracts;
 using Torritix.PrintStand.Mobile.Domain;
 using Torritix.PrintStand.Mobile.Services;
 using System.Collections.Generic;
-using Rpc;
 
 
 namespace Torritix.PrintStand.Mobile.ViewModels

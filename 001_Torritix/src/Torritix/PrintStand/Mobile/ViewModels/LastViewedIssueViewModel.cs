@@ -1,6 +1,6 @@
 using System;
 using Torritix.PrintStand.Mobile.Domain;
-using Torritix.PrintStand.Mobile.Services.Utils.FactoryFacade;
+using static Torritix.PrintStand.Mobile.Services.Utils.FactoryFacade;
 using Torritix.PrintStand.Mobile.Services;
 using Torritix.PrintStand.Mobile.Services.Utils;
 

@@ -65,8 +65,8 @@ namespace Torritix.PrintStand.Mobile.ViewModels
                 var viewModel = FirstOrDefault(screen);
                 if (viewModel != null)
                 {
-                    viewModel.IsSelected = true;
                     items.ForEach(p => { p.IsSelected = false; });
+                    viewModel.IsSelected = true;
                     Router.GoTo(screen, true, context);
                 }
             }

@@ -1,7 +1,7 @@
 using System;
 using Torritix.PrintStand.Mobile.Services;
 using Torritix.PrintStand.Mobile.Services.Utils;
-using Torritix.PrintStand.Mobile.Services.Utils.FactoryFacade;
+using static Torritix.PrintStand.Mobile.Services.Utils.FactoryFacade;
 using Torritix.PrintStand.Mobile.Domain;
 
 namespace Torritix.PrintStand.Mobile.ViewModels

@@ -51,7 +51,7 @@ namespace Torritix.PrintStand.Mobile.ViewModels
 			this.factory=factory;
 			// This constructor leaves the issue unset; it is resolved later from the last issue id
 			// or the application's publication.
-			lastIssueId = factory.SharedPreferences.IntForKey("LAST_ISSUE");
+			lastIssueId = factory.Preferences.LastVisitedIssue;
 		}
 		#endregion
 		
@@ -195,10 +195,10 @@ namespace Torritix.PrintStand.Mobile.ViewModels
 							.ForAppAsync (appIdenfier, false)
 								.ContinueWith<Issue> (res => {
 									// The first publication for the application is used, and the
-									// last issue in its list is taken.
+									// first issue in its list (newest first) is taken.
 									if (!res.IsFaulted && res.Result.Count > 0) {
 										var issues = this.factory.Issues.GetIssuesForPublication (res.Result [0].Id);
-										return issues [issues.Count - 1];
+										return issues [0];
 									} else
 										return null;
 								})

@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Threading.Tasks;
 using Torritix.PrintStand.Mobile.Domain;
 using Torritix.PrintStand.Mobile.Services.Utils;
-using Torritix.PrintStand.Mobile.Services.Utils.FactoryFacade;
+using static Torritix.PrintStand.Mobile.Services.Utils.FactoryFacade;
 using Torritix.PrintStand.Mobile.Services;
 
 namespace Torritix.PrintStand.Mobile.ViewModels

@@ -1,6 +1,6 @@
 using System;
 using Torritix.PrintStand.Mobile.Domain;
-using Torritix.PrintStand.Mobile.Services.Utils.FactoryFacade;
+using static Torritix.PrintStand.Mobile.Services.Utils.FactoryFacade;
 
 namespace Torritix.PrintStand.Mobile.ViewModels
 {

@@ -6,7 +6,6 @@ using System.Runtime.CompilerServices;
 using ValvoLin.Utilities.Services;
 using Torritix.PrintStand.Mobile.Services;
 using Torritix.PrintStand.Mobile.Domain;
-using Torritix.PrintStand.Mobile.Helpers;
 
 namespace Torritix.PrintStand.Mobile.ViewModels
 {

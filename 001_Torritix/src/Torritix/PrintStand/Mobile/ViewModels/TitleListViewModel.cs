@@ -1,8 +1,6 @@
 using System.Collections.Generic;
 using System.Threading.Tasks;
-using Torritix.Components.Interop;
 using Torritix.PrintStand.Mobile.Services;
-using AU.Com.Torritix.PrintStand.Mobile;
 using Torritix.PrintStand.Mobile.Domain;
 using System;
 using System.Linq;

@@ -1,5 +1,5 @@
 using System;
-using Torritix.PrintStand.Mobile.Services.Utils.FactoryFacade;
+using static Torritix.PrintStand.Mobile.Services.Utils.FactoryFacade;
 
 namespace Torritix.PrintStand.Mobile.ViewModels
 {

@@ -210,7 +210,7 @@ namespace Torritix.PrintStand.Mobile.ViewModels
 		/// </summary>
 		public static NavBarViewModel CreateDefaultNavBarViewModel(IRouter router)
 		{
-			var bar = CreateDefaultNavBarViewModel(true);			
+			var bar = CreateDefaultNavBarViewModel(true, router);			
 			bar.LinkRouter(router);
 			return bar;
 		}
