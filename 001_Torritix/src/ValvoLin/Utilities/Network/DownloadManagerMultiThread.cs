@@ -5,9 +5,7 @@ using System.ComponentModel;
 using ValvoLin.Utilities.Concurrency;
 using System.Runtime.CompilerServices;
 using System.Collections.ObjectModel;
-using Services.Scanner;
 using System.Linq;
-using Services.Downloads;
 
 namespace ValvoLin.Utilities.Network
 {

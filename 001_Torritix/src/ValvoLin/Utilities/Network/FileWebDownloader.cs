@@ -3,8 +3,6 @@ using System.ComponentModel;
 using System.IO;
 using System.Net;
 using System.Threading.Tasks;
-using Services.Scanner;
-using Services.Downloads;
 
 namespace ValvoLin.Utilities.Network
 {

@@ -1,7 +1,8 @@
 using System;
 using System.IO;
-using Torritix.MineLia.Mobile.Domain;
-using Torritix.MineLia.Mobile.Services.Utils;
+using Torritix.PrintStand.Mobile.Domain;
+using Torritix.PrintStand.Mobile.Services;
+using Torritix.PrintStand.Mobile.Services.Utils;
 using ValvoLin.Utilities;
 
 namespace Torritix.MineLia.Mobile.Services

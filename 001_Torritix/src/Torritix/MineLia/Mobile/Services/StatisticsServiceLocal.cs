@@ -1,6 +1,7 @@
 using System.Threading.Tasks;
 using ValvoLin.Utilities.SQLite;
-using Torritix.MineLia.Mobile.Domain;
+using Torritix.PrintStand.Mobile.Domain;
+using Torritix.PrintStand.Mobile.Services;
 using System;
 using ValvoLin.Utilities.Services;
 

@@ -1,6 +1,8 @@
 using ValvoLin.Utilities.Services;
-using Torritix.MineLia.Mobile.Services.Utils;
-using Torritix.MineLia.Mobile.Domain;
+using Torritix.PrintStand.Mobile.Services.Utils;
+using Torritix.PrintStand.Mobile.Domain;
+using Torritix.PrintStand.Mobile.Services;
+using RestRequest = Torritix.PrintStand.Mobile.Services.RestRequest;
 using System.Threading.Tasks;
 
 namespace Torritix.MineLia.Mobile.Services

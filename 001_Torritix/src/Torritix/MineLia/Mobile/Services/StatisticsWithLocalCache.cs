@@ -1,6 +1,7 @@
 using System;
 using ValvoLin.Utilities.Services;
-using Torritix.MineLia.Mobile.Domain;
+using Torritix.PrintStand.Mobile.Domain;
+using Torritix.PrintStand.Mobile.Services;
 using System.Threading.Tasks;
 
 namespace Torritix.MineLia.Mobile.Services

@@ -1,4 +1,3 @@
-using Rpc;
 using Torritix.PrintStand.Mobile.Domain;
 
 namespace Torritix.PrintStand.Mobile.Domain

@@ -1,4 +1,3 @@
-using Rpc;
 
 namespace Torritix.PrintStand.Mobile.Domain
 {

@@ -1,7 +1,6 @@
 using System;
 using System.Threading.Tasks;
 using Torritix.PrintStand.Mobile.Domain;
-using ValvoLin.Utilities.Extensions;
 using ValvoLin.Utilities.SQLite;
 using Torritix.PrintStand.Mobile.Domain.Annotations;
 

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using Torritix.PrintStand.Mobile.Domain;
 using ValvoLin.Utilities.Services;
-using ValvoLin.Utilities.Extensions;
 using ValvoLin.Utilities.SQLite;
 using Torritix.PrintStand.Mobile.Services.Utils;
 

@@ -5,8 +5,6 @@ using Android.App;
 using ValvoLin.Utilities.Services;
 using Android.Util;
 using Torritix.PrintStand.Mobile.Domain;
-using ValvoLin.Utilities.Core;
-using ValvoLin.Utilities.AsyncLoger;
 
 namespace Torritix.PrintStand.Mobile.Services
 {

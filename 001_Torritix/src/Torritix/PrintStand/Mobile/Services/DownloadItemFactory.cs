@@ -1,5 +1,3 @@
-using Torritix.PrintStand.Mobile.Domain.Interfaces;
-using Torritix.PrintStand.Mobile.Utilities.Download;
 
 namespace Torritix.PrintStand.Mobile.Services
 {

@@ -9,7 +9,7 @@ namespace Torritix.PrintStand.Mobile.Services
 	/// <summary>
 	/// Log in, registration and the current user.
 	/// </summary>
-	public interface IUsersService
+	public interface IUsersService : IService
 	{
 		string AuthorisationToken { get; }
 		IUsersService LocalService { get; }

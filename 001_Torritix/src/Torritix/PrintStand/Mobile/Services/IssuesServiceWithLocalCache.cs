@@ -88,7 +88,7 @@ namespace Torritix.PrintStand.Mobile.Services
 									// The sync time is recorded even when nothing came back, so
 									// the next refresh waits a full interval.
 									SaveSyncLog (syncToken, DateTime.Now);
-									return remoteResult.IsModified(localResult);
+									return remoteResult.IsModified<Issue, int>(localResult);
 								}
 							}).ContinueOnCurrentThread (r => {
 								// Runs on the calling thread after the save, and clears the

@@ -5,7 +5,7 @@ using System.Threading.Tasks;
 using ValvoLin.Utilities.Services;
 namespace Torritix.PrintStand.Mobile.Services
 {
-	public class MWPurchaseService : ValvoLin.Utilities.Services.ServiceBase, IPurchaseService, IService
+	public partial class MWPurchaseService : ValvoLin.Utilities.Services.ServiceBase, IPurchaseService, IService
 	{
 		private readonly string baseUrl;
 		private IServiceFactory factory;

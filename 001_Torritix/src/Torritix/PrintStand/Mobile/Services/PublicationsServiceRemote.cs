@@ -3,15 +3,12 @@ namespace Torritix.PrintStand.Mobile.Services
     using System;
     using System.Collections.Generic;
     using System.Linq;
-    using ValvoLin.Data;
     using Torritix.PrintStand.Mobile.Domain;
     using RestSharp;
     using ValvoLin.Utilities;
     using Newtonsoft.Json.Linq;
     using Torritix.PrintStand.Mobile.Services.Utils;
-    using ValvoLin.Utilities.Contracts;
     using System.Threading.Tasks;
-    using ValvoLin.Utilities.DbHandles;
 
     /// <summary>
     /// Talks to the web service directly with no local storage, so Remote returns this instance and

@@ -2,7 +2,6 @@ namespace Torritix.PrintStand.Mobile.Services
 {
     using System;
     using System.Collections.Generic;
-    using ValvoLin.Utilities.DbHandles;
 
     using Torritix.PrintStand.Mobile.Domain;
     using ValvoLin.Utilities.Services;

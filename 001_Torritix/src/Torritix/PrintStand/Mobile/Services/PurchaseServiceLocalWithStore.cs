@@ -15,7 +15,7 @@ namespace Torritix.PrintStand.Mobile.Services
 	/// calls. Cached results are keyed by the current user id and are cleared whenever a purchase
 	/// or consumed item is written.
 	/// </summary>
-	abstract public class PurchaseServiceLocalWithStore : IPurchaseServiceLocal
+	abstract public partial class PurchaseServiceLocalWithStore : IPurchaseServiceLocal
 	{
 		protected IServiceFactory factory;
 		protected TorritixConfiguration config;

@@ -3,7 +3,6 @@ using Android.Content;
 using Android.OS;
 using Android.Net;
 using Android.App;
-using Android.Runtime;
 
 using ValvoLin.Utilities.Services;
 

@@ -1,19 +1,17 @@
 using System;
 using System.IO;
-using Torritix.PrintStand.Mobile.Storage;
 using ValvoLin.Utilities.Network;
 using Torritix.PrintStand.Mobile.Domain;
+using Torritix.MineLia.Mobile.Services;
 using ValvoLin.Utilities.Services;
 using ValvoLin.Utilities;
 using Newtonsoft.Json;
-using Torritix.PrintStand.Mobile.Domain.Exceptions;
 using System.Collections.Generic;
 using Android.App;
 using Android.OS;
 using ValvoLin.Utilities.Configuration;
 using System.Linq;
 using ValvoLin.Utilities.Logers;
-using ValvoLin.Utilities.AsyncLoger;
 using Newtonsoft.Json.Linq;
 
 namespace Torritix.PrintStand.Mobile.Services

@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.Json;
 using ValvoLin.Utilities;
 using Torritix.PrintStand.Mobile.Domain;
 using ValvoLin.Utilities.Logers;

@@ -2,7 +2,6 @@ using Torritix.PrintStand.Mobile.Domain;
 using ValvoLin.Utilities;
 using System;
 using System.Collections.Generic;
-using System.Json;
 using System.Linq;
 using ValvoLin.Utilities.Logers;
 using ValvoLin.Utilities.SQLite;

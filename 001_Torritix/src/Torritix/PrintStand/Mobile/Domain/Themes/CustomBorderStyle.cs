@@ -1,6 +1,5 @@
 using System.Drawing;
 
-using Rpc;
 
 namespace Torritix.PrintStand.Mobile.Domain.Themes
 {

@@ -1,6 +1,5 @@
 using System;
 
-using Rpc;
 
 namespace Torritix.PrintStand.Mobile.Domain.Themes
 {

@@ -1,0 +1,44 @@
+using System;
+using System.Globalization;
+using System.Linq;
+using Torritix.PrintStand.Mobile.Domain;
+
+namespace Torritix.PrintStand.Mobile.Services
+{
+	/// <summary>
+	/// The app's language: the chosen one is kept in the shared preferences; translations are the
+	/// translated entries of the LocalizedItem table for that language, and a key without one
+	/// stays as it is. The system language comes from the device's culture.
+	/// </summary>
+	public class ApplicationLocale : ApplicationLocaleBase
+	{
+		const string CURRENT_LOCALE = "CURRENT_LOCALE";
+
+		public ApplicationLocale (IServiceFactory parent) : base (parent)
+		{
+		}
+
+		protected override string GetCurrentLocale ()
+		{
+			return factory.SharedPreferences.ObjectForKey<string> (CURRENT_LOCALE);
+		}
+
+		protected override void SetCurrentLocale (string locale)
+		{
+			factory.SharedPreferences.SetObject (CURRENT_LOCALE, locale);
+		}
+
+		protected override string StringInLocale (string key)
+		{
+			using (var conn = new SQLiteConnection (factory.DatabasePath)) {
+				var item = conn.Query<LocalizedItem> ("select * from LocalizedItem where Language=? and Original=? and Translated=1", CurrentLocale, key).FirstOrDefault ();
+				return item == null ? key : item.Translation;
+			}
+		}
+
+		protected override string GetSystemLocale ()
+		{
+			return CultureInfo.CurrentUICulture.TwoLetterISOLanguageName;
+		}
+	}
+}

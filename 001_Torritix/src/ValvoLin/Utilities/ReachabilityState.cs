@@ -1,0 +1,8 @@
+namespace ValvoLin.Utilities
+{
+	public enum ReachabilityState
+	{
+		Online,
+		Offline,
+	}
+}
