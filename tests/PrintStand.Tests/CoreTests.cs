@@ -2,7 +2,12 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Net;
+using System.Net.Sockets;
 using System.Reflection;
+using System.Threading.Tasks;
+using ValvoLin.Utilities;
+using ValvoLin.Utilities.Services;
 using Android.Net;
 using Torritix.PrintStand.Mobile.Domain;
 using Torritix.PrintStand.Mobile.Services;
@@ -122,6 +127,93 @@ namespace PrintStand.Tests
 			{
 				return targetMethod.Name == "get_Strings" ? DispatchProxy.Create<IStringProvider, CoreTests.KeyStrings> () : null;
 			}
+		}
+	}
+
+	/// <summary>
+	/// The REST plumbing (RestRequest, PrintStandReponse) through UsersService, against a loopback
+	/// listener that answers each path with a fixed status, envelope and cookie.
+	/// </summary>
+	[Collection ("Core")]
+	public class CoreRestTests
+	{
+		static string Serve (int requests, Func<string, Tuple<int, string, string>> answer)
+		{
+			var probe = new TcpListener (IPAddress.Loopback, 0);
+			probe.Start ();
+			var url = "http://127.0.0.1:" + ((IPEndPoint)probe.LocalEndpoint).Port + "/";
+			probe.Stop ();
+			var listener = new HttpListener ();
+			listener.Prefixes.Add (url);
+			listener.Start ();
+			Task.Run (() => {
+				for (int i = 0; i < requests; i++) {
+					var context = listener.GetContext ();
+					var a = answer (context.Request.Url.AbsolutePath);
+					context.Response.StatusCode = a.Item1;
+					if (a.Item3 != null)
+						context.Response.AppendCookie (new Cookie ("mwr.sid", a.Item3));
+					var body = System.Text.Encoding.UTF8.GetBytes (a.Item2);
+					context.Response.OutputStream.Write (body, 0, body.Length);
+					context.Response.Close ();
+				}
+				listener.Stop ();
+			});
+			return url;
+		}
+
+		[Fact]
+		public void LoginKeepsSessionCookieAndReadsUser ()
+		{
+			var url = Serve (2, path => path == "/svc/login/torritix"
+				? Tuple.Create (200, "{\"status\":\"ok\",\"messages\":[],\"data\":null}", "ABC123")
+				: Tuple.Create (200, "{\"status\":\"ok\",\"messages\":[],\"data\":{\"_id\":\"u1\",\"Email\":\"ann@example.com\"}}", (string)null));
+			var users = new UsersService (null, url);
+
+			Assert.Equal ("ABC123", users.Login (new UserCredential { Email = "ann@example.com", Password = "secret123" }, "torritix"));
+			Assert.Equal ("u1", users.GetUser ().Id);
+		}
+
+		[Fact]
+		public void NotValidAnswerGoesToInvalidHandler ()
+		{
+			var url = Serve (1, path => Tuple.Create (200, "{\"status\":\"not-valid\",\"messages\":[\"WRONG_PASSWORD\"],\"data\":null}", (string)null));
+			var users = new UsersService (null, url);
+			List<string> told = null;
+			users.OnInvalidLogin += (messages, status) => told = messages;
+
+			Assert.Null (users.Login (new UserCredential { Email = "ann@example.com", Password = "wrong" }, "torritix"));
+			Assert.Equal (new[] { "WRONG_PASSWORD" }, told);
+		}
+
+		[Theory]
+		[InlineData (401, typeof (NotAuthorizedServiceException))]
+		[InlineData (403, typeof (NotAuthorizedServiceException))]
+		[InlineData (500, typeof (PrintStandServiceException))]
+		public void BadHttpStatusThrowsAndTellsErrorListener (int status, Type expected)
+		{
+			var url = Serve (1, path => Tuple.Create (status, "", (string)null));
+			var users = new UsersService (null, url);
+			Exception told = null;
+			EventHandler<ServiceErrorEventArgs> listener = (s, e) => told = e.Error;
+			ServiceErrorListener.Instance.OnServiceError += listener;
+			try {
+				var thrown = Assert.Throws (expected, () => users.Login (new UserCredential { Email = "a@b.c", Password = "x" }, "torritix"));
+				Assert.Same (thrown, told);
+			} finally {
+				ServiceErrorListener.Instance.OnServiceError -= listener;
+			}
+		}
+
+		[Fact]
+		public void UnreachableServiceThrowsWebServiceException ()
+		{
+			var probe = new TcpListener (IPAddress.Loopback, 0);
+			probe.Start ();
+			var url = "http://127.0.0.1:" + ((IPEndPoint)probe.LocalEndpoint).Port + "/";
+			probe.Stop ();
+
+			Assert.Throws<WebServiceException> (() => new UsersService (null, url).Login (new UserCredential (), "torritix"));
 		}
 	}
 
