@@ -11,6 +11,7 @@ using System.Linq;
 using System.Text.Json;
 using System.Text.Json.Nodes;
 using System.Text.RegularExpressions;
+using System.Threading;
 using Microsoft.AspNetCore.Builder;
 using Microsoft.AspNetCore.Http;
 using Microsoft.Extensions.Configuration;
@@ -30,23 +31,23 @@ IResult Ok (JsonNode data) => Envelope ("ok", data);
 IResult NotValid (params string[] messages) => Envelope ("not-valid", null, messages);
 JsonArray List (IEnumerable<JsonNode> items) => new JsonArray (items.Select (i => i.DeepClone ()).ToArray ());
 
-JsonObject Body (HttpRequest request)
+JsonNode Parse (HttpRequest request)
 {
 	try {
 		var text = new StreamReader (request.Body).ReadToEndAsync ().Result;
-		return string.IsNullOrWhiteSpace (text) ? new JsonObject (Names) : JsonNode.Parse (text, Names) as JsonObject;
+		return string.IsNullOrWhiteSpace (text) ? null : JsonNode.Parse (text, Names);
 	} catch (JsonException) {
 		return null;
 	}
 }
+JsonObject Body (HttpRequest request) => Parse (request) as JsonObject;
+string Token (HttpRequest request) => request.Cookies ["mwr.sid"] ?? request.Cookies ["fenvovel.sid"];
 
 // Runs a call that needs a user: 401 when the session token is missing or unknown.
 IResult WithUser (HttpRequest request, Func<JsonObject, IResult> call)
 {
-	lock (store) {
-		var user = store.UserByToken (request.Cookies ["mwr.sid"] ?? request.Cookies ["fenvovel.sid"]);
-		return user == null ? Results.StatusCode (401) : call (user);
-	}
+	var user = store.UserByToken (Token (request));
+	return user == null ? Results.StatusCode (401) : call (user);
 }
 
 IResult Session (HttpContext context, JsonObject user)
@@ -62,6 +63,20 @@ app.Use ((context, next) => {
 		context.Request.Path = new PathString (Regex.Replace (context.Request.Path.Value, "/{2,}", "/"));
 	return next (context);
 });
+// One call at a time works on the state; the CDN files are served side by side.
+var gate = new SemaphoreSlim (1);
+app.Use (async (context, next) => {
+	if (context.Request.Path.StartsWithSegments ("/cdn")) {
+		await next (context);
+		return;
+	}
+	await gate.WaitAsync ();
+	try {
+		await next (context);
+	} finally {
+		gate.Release ();
+	}
+});
 app.UseRouting ();
 
 #region Users
@@ -75,48 +90,42 @@ app.MapPost ("/svc/register/{provider}", (HttpContext context, string provider) 
 		messages.Add ("EMAIL_NOT_VALID");
 	if (string.IsNullOrEmpty (password))
 		messages.Add ("PASSWORD_REQUIRED");
-	lock (store) {
-		if (email != null && store.Users.Any (u => Same (Str (u, "Email"), email)))
-			messages.Add ("EMAIL_ALREADY_REGISTERED");
-		if (messages.Count > 0)
-			return NotValid (messages.ToArray ());
-		var user = store.AddUser (new JsonObject (Names) {
-			["Email"] = email, ["FirstName"] = Str (body, "firstName"), ["LastName"] = Str (body, "lastName"),
-			["Gender"] = Str (body, "gender") ?? "None", ["PreferedCategories"] = body ["preferredCategories"]?.DeepClone (),
-			["Provider"] = provider, ["AutoLogin"] = false
-		}, password);
-		return Session (context, user);
-	}
+	if (email != null && store.Users.Any (u => Same (Str (u, "Email"), email)))
+		messages.Add ("EMAIL_ALREADY_REGISTERED");
+	if (messages.Count > 0)
+		return NotValid (messages.ToArray ());
+	var user = store.AddUser (new JsonObject (Names) {
+		["Email"] = email, ["FirstName"] = Str (body, "firstName"), ["LastName"] = Str (body, "lastName"),
+		["Gender"] = Str (body, "gender") ?? "None", ["PreferedCategories"] = body? ["preferredCategories"]?.DeepClone (),
+		["Provider"] = provider, ["AutoLogin"] = false
+	}, password);
+	return Session (context, user);
 });
 
 app.MapPost ("/svc/login/auto", (HttpContext context) => {
 	var phoneId = Str (Body (context.Request), "Id");
 	if (string.IsNullOrEmpty (phoneId))
 		return NotValid ("PHONE_ID_REQUIRED");
-	lock (store) {
-		// One device user per phone id, made on its first automatic login.
-		var user = store.Users.FirstOrDefault (u => Str (u, "PhoneId") == phoneId)
-			?? store.AddUser (new JsonObject (Names) { ["Provider"] = "autologin", ["AutoLogin"] = true, ["PhoneId"] = phoneId }, null);
-		return Session (context, user);
-	}
+	// One device user per phone id, made on its first automatic login.
+	var user = store.Users.FirstOrDefault (u => Str (u, "PhoneId") == phoneId)
+		?? store.AddUser (new JsonObject (Names) { ["Provider"] = "autologin", ["AutoLogin"] = true, ["PhoneId"] = phoneId }, null);
+	return Session (context, user);
 });
 
 app.MapPost ("/svc/login/{provider}", (HttpContext context, string provider) => {
 	var body = Body (context.Request);
 	var email = Str (body, "username");
 	var password = Str (body, "password");
-	lock (store) {
-		var user = store.Users.FirstOrDefault (u => email != null && Same (Str (u, "Email"), email));
-		if (user == null || password == null || store.Passwords [Str (user, "_id")] != password)
-			return NotValid ("INVALID_CREDENTIALS");
-		return Session (context, user);
-	}
+	var user = store.Users.FirstOrDefault (u => email != null && Same (Str (u, "Email"), email));
+	if (user == null || password == null || store.Passwords [Str (user, "_id")] != password)
+		return NotValid ("INVALID_CREDENTIALS");
+	return Session (context, user);
 });
 
 app.MapPost ("/svc/user", (HttpRequest request) => WithUser (request, user => Ok (user)));
 
 app.MapPost ("/svc/logout", (HttpRequest request) => WithUser (request, user => {
-	store.Tokens.Remove (request.Cookies ["mwr.sid"] ?? request.Cookies ["fenvovel.sid"]);
+	store.Tokens.Remove (Token (request));
 	return Ok (true);
 }));
 
@@ -163,13 +172,11 @@ app.MapPost ("/svc/categories", (HttpRequest request) => {
 	var category = Body (request);
 	if (category == null || string.IsNullOrWhiteSpace (Str (category, "Title")))
 		return NotValid ("TITLE_REQUIRED");
-	lock (store) {
-		if (Int (category, "_id") <= 0)
-			category ["_id"] = store.Categories.Select (c => Int (c, "_id")).DefaultIfEmpty ().Max () + 1;
-		store.Categories.RemoveAll (c => Int (c, "_id") == Int (category, "_id"));
-		store.Categories.Add (category);
-		return Ok (category);
-	}
+	if (Int (category, "_id") <= 0)
+		category ["_id"] = store.Categories.Select (c => Int (c, "_id")).DefaultIfEmpty ().Max () + 1;
+	store.Categories.RemoveAll (c => Int (c, "_id") == Int (category, "_id"));
+	store.Categories.Add (category);
+	return Ok (category);
 });
 app.MapGet ("/svc/categories/{id:int}/publications", (int id) => {
 	var category = store.Categories.FirstOrDefault (c => Int (c, "_id") == id);
@@ -270,7 +277,7 @@ app.MapGet ("/svc/purchase/{issueId:int}/exists", (HttpRequest request, int issu
 		|| p ["ConsumedItems"].AsArray ().Any (c => Int (c, "ItemId") == issueId)))));
 
 app.MapPost ("/svc/purchases/bytransactions", (HttpRequest request) => {
-	var body = JsonNode.Parse (new StreamReader (request.Body).ReadToEndAsync ().Result);
+	var body = Parse (request);
 	// The ids come as a list, or as the one list inside a wrapper object.
 	var ids = (body as JsonArray ?? body?.AsObject ().Select (p => p.Value).OfType<JsonArray> ().FirstOrDefault () ?? new JsonArray ())
 		.Select (n => n?.ToString ()).ToList ();
@@ -312,8 +319,7 @@ IResult CountIssue (HttpRequest request, Dictionary<int, int> counts, string wha
 app.MapPost ("/svc/stats/downloads", (HttpRequest request) => CountIssue (request, store.Downloads, "downloads"));
 app.MapPost ("/svc/stats/opens", (HttpRequest request) => CountIssue (request, store.Opens, "opens"));
 app.MapPost ("/svc/stats/swipe/{page:int}", (int page) => {
-	lock (store)
-		Console.WriteLine ("stats: page {0} swipes = {1}", page, Count (store.Swipes, page));
+	Console.WriteLine ("stats: page {0} swipes = {1}", page, Count (store.Swipes, page));
 	return Ok (true);
 });
 app.MapPost ("/svc/2/stats/rate/{itemType}/{itemId}/{rating:int}", (string itemType, string itemId, int rating) => {
@@ -322,14 +328,12 @@ app.MapPost ("/svc/2/stats/rate/{itemType}/{itemId}/{rating:int}", (string itemT
 	var id = int.TryParse (itemId, out var n) ? n : -1;
 	if (Same (itemType, "Issue") ? store.Issue (id) == null : !Same (itemType, "Title") || store.Title (id) == null)
 		return NotValid ("ITEM_NOT_FOUND");
-	lock (store) {
-		var r = store.Rating (itemType, itemId);
-		store.Ratings [itemType.ToLowerInvariant () + "/" + itemId] = r = (r.Sum + rating, r.Count + 1);
-		return Ok (new JsonObject {
-			["_id"] = "rating-" + itemType.ToLowerInvariant () + "-" + itemId, ["ItemType"] = itemType, ["ItemId"] = itemId,
-			["SumRatings"] = r.Sum, ["CountRatings"] = r.Count, ["AverageRating"] = r.Sum / r.Count
-		});
-	}
+	var r = store.Rating (itemType, itemId);
+	store.Ratings [itemType.ToLowerInvariant () + "/" + itemId] = r = (r.Sum + rating, r.Count + 1);
+	return Ok (new JsonObject {
+		["_id"] = "rating-" + itemType.ToLowerInvariant () + "-" + itemId, ["ItemType"] = itemType, ["ItemId"] = itemId,
+		["SumRatings"] = r.Sum, ["CountRatings"] = r.Count, ["AverageRating"] = r.Sum / r.Count
+	});
 });
 
 #endregion
@@ -346,15 +350,12 @@ app.MapGet ("/supported/{version}", (string version) => {
 });
 
 app.MapPost ("/mcm/register/{registrationId}", (HttpRequest request, string registrationId) => {
-	lock (store) {
-		var user = store.UserByToken (request.Cookies ["mwr.sid"]);
-		store.PushRegistrations [registrationId] = (request.Headers ["UserMode"].ToString (), user == null ? null : Str (user, "_id"));
-		return Ok (true);
-	}
+	var user = store.UserByToken (Token (request));
+	store.PushRegistrations [registrationId] = (request.Headers ["UserMode"].ToString (), user == null ? null : Str (user, "_id"));
+	return Ok (true);
 });
 app.MapPost ("/mcm/unregister/{registrationId}", (string registrationId) => {
-	lock (store)
-		return Ok (store.PushRegistrations.Remove (registrationId));
+	return Ok (store.PushRegistrations.Remove (registrationId));
 });
 
 #endregion
