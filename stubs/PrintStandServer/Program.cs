@@ -63,7 +63,8 @@ app.Use ((context, next) => {
 		context.Request.Path = new PathString (Regex.Replace (context.Request.Path.Value, "/{2,}", "/"));
 	return next (context);
 });
-// One call at a time works on the state; the CDN files are served side by side.
+// One call at a time works on the state (the CDN files are served side by side); a call that fails
+// answers the "error" envelope.
 var gate = new SemaphoreSlim (1);
 app.Use (async (context, next) => {
 	if (context.Request.Path.StartsWithSegments ("/cdn")) {
@@ -73,6 +74,9 @@ app.Use (async (context, next) => {
 	await gate.WaitAsync ();
 	try {
 		await next (context);
+	} catch (Exception e) when (!context.Response.HasStarted) {
+		Console.WriteLine ("error: {0} {1}: {2}", context.Request.Method, context.Request.Path, e.Message);
+		await Envelope ("error", null, "SERVER_ERROR").ExecuteAsync (context);
 	} finally {
 		gate.Release ();
 	}
