@@ -1,8 +1,4 @@
-using System;
-using System.Collections.Generic;
-using System.Threading.Tasks;
 using Torritix.PrintStand.Mobile.Domain;
-using ValvoLin.Utilities.Services;
 
 namespace Torritix.PrintStand.Mobile.Services
 {
