@@ -83,6 +83,18 @@ namespace PrintStand.Tests
 			Assert.Equal ("u1", read.UserId);
 			Assert.Single (factory.Bookmarks.GetBookmarksByIssueAndPage (7, 3));
 		}
+
+		[Fact]
+		public void IssueStoredLocallyIsReadAndDeleted ()
+		{
+			var local = OfflineFactory ().Issues.Local;
+			local.Save (new Issue { Id = 5, PublicationId = 1, Title = "Five", Settings = IssueSettings.Create (), TextViewIncludedPages = new List<int> () });
+			Assert.Equal ("Five", local.ById (5).Title);
+
+			local.Delete (local.ById (5));
+
+			Assert.Throws<IdentifierDoesNotExistsException> (() => local.ById (5));
+		}
 	}
 
 	[Collection ("Core")]

@@ -335,7 +335,7 @@ namespace Torritix.PrintStand.Mobile.Services
                                                   conn.Delete(va);
                                               }
 
-                                          conn.Delete<Issue>(issue);
+                                          conn.Delete(issue);
                                       });
             }
         }
@@ -347,7 +347,7 @@ namespace Torritix.PrintStand.Mobile.Services
             db.OpenConnection(conn =>
                                   {
                                       conn.Execute(string.Format("delete from VideoAnnotation where IssueId={0}", id));
-                                      conn.Delete<Issue>(current);
+                                      conn.Delete(current);
                                   });
         }
 

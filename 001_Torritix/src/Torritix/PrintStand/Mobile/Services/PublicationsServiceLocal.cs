@@ -192,7 +192,7 @@ namespace  Torritix.PrintStand.Mobile.Services
             var item = ById (id);
             db.OpenConnection (conn => 
                                {
-                conn.Delete<Publication> (item);
+                conn.Delete (item);
                 DeletePublicationPaymentModels (conn, item.Id);
                                });
 
