@@ -6,9 +6,9 @@ using Torritix.PrintStand.Mobile.Services;
 namespace Torritix.PrintStand.Mobile.ViewModels
 {
 	/// <summary>
-	/// The start-up load behind the splash screen: builds the services, checks that this client
-	/// version is still supported, migrates the local database when the version moved on, makes
-	/// sure the app's data is there, and finds out whether the app has one title or several.
+	/// The start-up load behind the splash screen: checks that this client version is still
+	/// supported, migrates the local database when the version moved on, builds the services,
+	/// makes sure the app's data is there, and finds out whether the app has one title or several.
 	/// </summary>
 	public class InitialLoadViewModel : IViewModel
 	{
@@ -42,7 +42,6 @@ namespace Torritix.PrintStand.Mobile.ViewModels
 			bool updated = false;
 			try
 			{
-				factory.Bootstrap();
 				var config = factory.Configuration.GetConfig();
 
 				if (factory.Reachability.IsServiceReachable && !factory.VersionCheck.CheckIsSupported(config.ClientVersion))
@@ -58,6 +57,9 @@ namespace Torritix.PrintStand.Mobile.ViewModels
 					factory.Messages.Dismiss();
 				}
 
+				// The migration drops tables, so the services, which create their tables when they
+				// are built, are built after it.
+				factory.Bootstrap();
 				factory.Administration.EnsureCorrectStartup();
 
 				var publications = factory.Publications.ForApp(config.ApplicationIdentifier);
