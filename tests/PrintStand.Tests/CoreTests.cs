@@ -35,20 +35,8 @@ namespace PrintStand.Tests
 			var factory = new ServiceFactory ();
 			ServiceFactory.SetInstance (factory);
 			FactoryFacade.Factory = factory;
-			factory.Strings = DispatchProxy.Create<IStringProvider, KeyStrings> ();
 			factory.Bootstrap ();
 			return factory;
-		}
-
-		/// <summary>
-		/// Strings as their keys, in place of the app's translated resources.
-		/// </summary>
-		public class KeyStrings : DispatchProxy
-		{
-			protected override object Invoke (MethodInfo targetMethod, object[] args)
-			{
-				return targetMethod.Name.Replace ("get_", "");
-			}
 		}
 
 		[Fact]
@@ -100,18 +88,22 @@ namespace PrintStand.Tests
 	[Collection ("Core")]
 	public class CoreValidationTests
 	{
+		static RegistrationViewModel Registration (string email)
+		{
+			FactoryFacade.Factory = DispatchProxy.Create<IServiceFactory, ViewModelTests.NamedStrings> ();
+			var model = new RegistrationViewModel (FactoryFacade.Factory) { Password = "secret123", PasswordAgain = "secret123" };
+			model.User.FirstName = "Ann";
+			model.User.LastName = "Reader";
+			model.User.Email = email;
+			return model;
+		}
+
 		[Theory]
 		[InlineData ("")]
 		[InlineData ("not-an-address")]
 		public void RegistrationRejectsEmptyAndMalformedEmail (string email)
 		{
-			FactoryFacade.Factory = DispatchProxy.Create<IServiceFactory, StringsOnlyFactory> ();
-			var model = new RegistrationViewModel (FactoryFacade.Factory) { Password = "secret123", PasswordAgain = "secret123" };
-			model.User.FirstName = "Ann";
-			model.User.LastName = "Reader";
-			model.User.Email = email;
-
-			var result = model.Validate ();
+			var result = Registration (email).Validate ();
 
 			Assert.False (result.IsValid);
 			Assert.NotEmpty (result.MessagesForFieldName ("Email"));
@@ -121,24 +113,7 @@ namespace PrintStand.Tests
 		[Fact]
 		public void RegistrationAcceptsCompleteForm ()
 		{
-			FactoryFacade.Factory = DispatchProxy.Create<IServiceFactory, StringsOnlyFactory> ();
-			var model = new RegistrationViewModel (FactoryFacade.Factory) { Password = "secret123", PasswordAgain = "secret123" };
-			model.User.FirstName = "Ann";
-			model.User.LastName = "Reader";
-			model.User.Email = "ann@example.com";
-
-			Assert.True (model.Validate ().IsValid);
-		}
-
-		/// <summary>
-		/// A factory that only gives the validators their message strings.
-		/// </summary>
-		public class StringsOnlyFactory : DispatchProxy
-		{
-			protected override object Invoke (MethodInfo targetMethod, object[] args)
-			{
-				return targetMethod.Name == "get_Strings" ? DispatchProxy.Create<IStringProvider, CoreTests.KeyStrings> () : null;
-			}
+			Assert.True (Registration ("ann@example.com").Validate ().IsValid);
 		}
 	}
 
