@@ -1,5 +1,5 @@
 // Stand-in for the PrintStand web services (svc/..., supported/..., resources/titles/.../cover), the MCM
-// push registration service (/mcm) and the content CDN (/cdn) that the app's services call.
+// push registration service (/mcm), the remote log (svc/log) and the content CDN (/cdn) that the app's services call.
 // Start: dotnet run --project stubs/PrintStandServer -- --urls http://127.0.0.1:5080
 // Every svc answer is HTTP 200 with {"status":"ok"|"not-valid"|"error","messages":[KEY...],"data":T};
 // the session token is the cookie mwr.sid (fenvovel.sid is read too); a call that needs a user answers
@@ -360,6 +360,19 @@ app.MapPost ("/mcm/register/{registrationId}", (HttpRequest request, string regi
 });
 app.MapPost ("/mcm/unregister/{registrationId}", (string registrationId) => {
 	return Ok (store.PushRegistrations.Remove (registrationId));
+});
+
+#endregion
+
+#region Remote log
+
+// The app's remote loger posts each entry ({Time, Type, Tag, Message, ExtraInfo}); the server prints it.
+app.MapPost ("/svc/log", (HttpRequest request) => {
+	var entry = Parse (request);
+	if (entry == null)
+		return Results.BadRequest ();
+	Console.WriteLine ("log: {0}", entry.ToJsonString ());
+	return Ok (true);
 });
 
 #endregion

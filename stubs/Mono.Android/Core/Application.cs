@@ -32,11 +32,9 @@ namespace Android.Content
 		public const string ConnectivityService = "connectivity";
 		public const string TelephonyService = "phone";
 
-		Android.Content.Res.AssetManager assets;
-
-		/// <summary>The app's assets: the Assets folder beside the running assembly.</summary>
+		/// <summary>The app's assets: the folder named by ANDROID_ASSETS, else the Assets folder beside the running assembly.</summary>
 		public virtual Android.Content.Res.AssetManager Assets {
-			get { return assets ?? (assets = new Android.Content.Res.AssetManager (Path.Combine (AppContext.BaseDirectory, "Assets"))); }
+			get { return new Android.Content.Res.AssetManager (System.Environment.GetEnvironmentVariable ("ANDROID_ASSETS") ?? Path.Combine (AppContext.BaseDirectory, "Assets")); }
 		}
 
 		public virtual Java.Lang.Object GetSystemService (string name)

@@ -1,0 +1,110 @@
+using System;
+using System.Collections.Generic;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.Text.RegularExpressions;
+using Android.Net;
+using Torritix.PrintStand.Mobile.Services;
+using Torritix.PrintStand.Mobile.Services.Utils;
+
+namespace PrintStand.Tests
+{
+	/// <summary>
+	/// The server stand-in (stubs/PrintStandServer, built with the tests) on a free loopback port, and
+	/// a device whose assets hold config.json pointed at it (ANDROID_ASSETS) and whose storage is a
+	/// temporary folder (ANDROID_STORAGE). The server is killed by its id when the tests are done.
+	/// </summary>
+	public class ServerFixture : IDisposable
+	{
+		readonly Process server;
+		readonly List<string> output = new List<string> ();
+		public readonly string Url, Storage;
+		readonly string assetsBefore = Environment.GetEnvironmentVariable ("ANDROID_ASSETS"), storageBefore = Environment.GetEnvironmentVariable ("ANDROID_STORAGE");
+
+		public ServerFixture ()
+		{
+			var testDir = AppContext.BaseDirectory.TrimEnd (Path.DirectorySeparatorChar);
+			var configuration = Path.GetFileName (Path.GetDirectoryName (testDir));
+			var root = testDir;
+			while (!File.Exists (Path.Combine (root, "PrintStand.sln")))
+				root = Path.GetDirectoryName (root);
+			var dll = Path.Combine (root, "stubs", "PrintStandServer", "bin", configuration, "net10.0", "PrintStandServer.dll");
+
+			var start = new ProcessStartInfo ("dotnet") { RedirectStandardOutput = true, RedirectStandardError = true, UseShellExecute = false };
+			start.ArgumentList.Add (dll);
+			start.ArgumentList.Add ("--urls");
+			start.ArgumentList.Add ("http://127.0.0.1:0");
+			var listening = new System.Threading.Tasks.TaskCompletionSource<string> ();
+			server = new Process { StartInfo = start };
+			server.OutputDataReceived += (s, e) => {
+				if (e.Data == null)
+					return;
+				lock (output)
+					output.Add (e.Data);
+				var m = Regex.Match (e.Data, @"Now listening on: (http://\S+)");
+				if (m.Success)
+					listening.TrySetResult (m.Groups [1].Value);
+			};
+			server.Exited += (s, e) => listening.TrySetException (new InvalidOperationException ("server stand-in ended: " + string.Join ("\n", output)));
+			server.EnableRaisingEvents = true;
+			server.Start ();
+			server.BeginOutputReadLine ();
+			server.BeginErrorReadLine ();
+			if (!listening.Task.Wait (TimeSpan.FromSeconds (60))) {
+				Dispose ();
+				throw new TimeoutException ("server stand-in did not start");
+			}
+			Url = listening.Task.Result;
+
+			// The app's config.json with every URL of the usual server moved to this one.
+			var assets = Path.Combine (Path.GetTempPath (), "printstand-svc-" + Guid.NewGuid ().ToString ("N"));
+			Storage = Path.Combine (assets, "sdcard");
+			Directory.CreateDirectory (Path.Combine (assets, "Assets"));
+			var config = File.ReadAllText (Path.Combine (testDir, "Assets", "config.json"));
+			File.WriteAllText (Path.Combine (assets, "Assets", "config.json"), config.Replace ("http://127.0.0.1:5080", Url));
+			Environment.SetEnvironmentVariable ("ANDROID_ASSETS", Path.Combine (assets, "Assets"));
+			Environment.SetEnvironmentVariable ("ANDROID_STORAGE", Storage);
+		}
+
+		/// <summary>What the server printed so far.</summary>
+		public string[] Output {
+			get {
+				lock (output)
+					return output.ToArray ();
+			}
+		}
+
+		/// <summary>
+		/// A factory online (or offline) over the shared storage, set as the app sets it: instance
+		/// and facade, then bootstrapped.
+		/// </summary>
+		public ServiceFactory Factory (bool online = true)
+		{
+			ConnectivityManager.DeviceOnline = online;
+			var factory = new ServiceFactory ();
+			ServiceFactory.SetInstance (factory);
+			FactoryFacade.Factory = factory;
+			factory.Bootstrap ();
+			return factory;
+		}
+
+		public void Dispose ()
+		{
+			Environment.SetEnvironmentVariable ("ANDROID_ASSETS", assetsBefore);
+			Environment.SetEnvironmentVariable ("ANDROID_STORAGE", storageBefore);
+			ConnectivityManager.DeviceOnline = true;
+			try {
+				server.Kill ();
+				server.WaitForExit (10000);
+			} catch (InvalidOperationException) {
+			}
+			server.Dispose ();
+		}
+	}
+
+	[CollectionDefinition ("Server", DisableParallelization = true)]
+	public class ServerCollection : ICollectionFixture<ServerFixture>
+	{
+	}
+}
