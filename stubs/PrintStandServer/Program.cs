@@ -215,9 +215,10 @@ app.MapPost ("/svc/bookmarks", (HttpRequest request) => {
 	return WithUser (request, user => {
 		if (bookmark == null || Int (bookmark, "IssueId") <= 0)
 			return NotValid ("ISSUE_REQUIRED");
-		// A bookmark of this user with the same id is replaced; one without an id is added.
+		// A bookmark of this user with the same id is replaced; a new id the app chose (a GUID) is kept;
+		// one without an id, or with another user's id, gets a new one.
 		var id = Str (bookmark, "_id");
-		if (string.IsNullOrEmpty (id) || !BookmarksOf (user).Any (b => Str (b, "_id") == id))
+		if (string.IsNullOrEmpty (id) || store.Bookmarks.Any (b => Str (b, "_id") == id && Str (b, "UserId") != Str (user, "_id")))
 			bookmark ["_id"] = id = store.NewId ("bookmark-");
 		store.Bookmarks.RemoveAll (b => Str (b, "_id") == id);
 		bookmark ["UserId"] = Str (user, "_id");

@@ -13,23 +13,24 @@ namespace PrintStand.Tests
 	/// <summary>
 	/// The server stand-in (stubs/PrintStandServer, built with the tests) on a free loopback port, and
 	/// a device whose assets hold config.json pointed at it (ANDROID_ASSETS) and whose storage is a
-	/// temporary folder (ANDROID_STORAGE). The server is killed by its id when the tests are done.
+	/// temporary folder (ANDROID_STORAGE), all under one folder removed at the end. The server is killed by its id when the tests are done.
 	/// </summary>
 	public class ServerFixture : IDisposable
 	{
 		readonly Process server;
 		readonly List<string> output = new List<string> ();
-		public readonly string Url, Storage;
+		public readonly string Url;
+		readonly string root = Path.Combine (Path.GetTempPath (), "printstand-svc-" + Guid.NewGuid ().ToString ("N"));
 		readonly string assetsBefore = Environment.GetEnvironmentVariable ("ANDROID_ASSETS"), storageBefore = Environment.GetEnvironmentVariable ("ANDROID_STORAGE");
 
 		public ServerFixture ()
 		{
 			var testDir = AppContext.BaseDirectory.TrimEnd (Path.DirectorySeparatorChar);
 			var configuration = Path.GetFileName (Path.GetDirectoryName (testDir));
-			var root = testDir;
-			while (!File.Exists (Path.Combine (root, "PrintStand.sln")))
-				root = Path.GetDirectoryName (root);
-			var dll = Path.Combine (root, "stubs", "PrintStandServer", "bin", configuration, "net10.0", "PrintStandServer.dll");
+			var repo = testDir;
+			while (!File.Exists (Path.Combine (repo, "PrintStand.sln")))
+				repo = Path.GetDirectoryName (repo);
+			var dll = Path.Combine (repo, "stubs", "PrintStandServer", "bin", configuration, "net10.0", "PrintStandServer.dll");
 
 			var start = new ProcessStartInfo ("dotnet") { RedirectStandardOutput = true, RedirectStandardError = true, UseShellExecute = false };
 			start.ArgumentList.Add (dll);
@@ -58,13 +59,10 @@ namespace PrintStand.Tests
 			Url = listening.Task.Result;
 
 			// The app's config.json with every URL of the usual server moved to this one.
-			var assets = Path.Combine (Path.GetTempPath (), "printstand-svc-" + Guid.NewGuid ().ToString ("N"));
-			Storage = Path.Combine (assets, "sdcard");
-			Directory.CreateDirectory (Path.Combine (assets, "Assets"));
+			Directory.CreateDirectory (Path.Combine (root, "Assets"));
 			var config = File.ReadAllText (Path.Combine (testDir, "Assets", "config.json"));
-			File.WriteAllText (Path.Combine (assets, "Assets", "config.json"), config.Replace ("http://127.0.0.1:5080", Url));
-			Environment.SetEnvironmentVariable ("ANDROID_ASSETS", Path.Combine (assets, "Assets"));
-			Environment.SetEnvironmentVariable ("ANDROID_STORAGE", Storage);
+			File.WriteAllText (Path.Combine (root, "Assets", "config.json"), config.Replace ("http://127.0.0.1:5080", Url));
+			Environment.SetEnvironmentVariable ("ANDROID_ASSETS", Path.Combine (root, "Assets"));
 		}
 
 		/// <summary>What the server printed so far.</summary>
@@ -76,11 +74,12 @@ namespace PrintStand.Tests
 		}
 
 		/// <summary>
-		/// A factory online (or offline) over the shared storage, set as the app sets it: instance
-		/// and facade, then bootstrapped.
+		/// A factory online (or offline) over a new device storage (or the given one), set as the app
+		/// sets it: instance and facade, then bootstrapped.
 		/// </summary>
-		public ServiceFactory Factory (bool online = true)
+		public ServiceFactory Factory (bool online = true, string storage = null)
 		{
+			Environment.SetEnvironmentVariable ("ANDROID_STORAGE", storage ?? Path.Combine (root, Guid.NewGuid ().ToString ("N")));
 			ConnectivityManager.DeviceOnline = online;
 			var factory = new ServiceFactory ();
 			ServiceFactory.SetInstance (factory);
@@ -100,6 +99,10 @@ namespace PrintStand.Tests
 			} catch (InvalidOperationException) {
 			}
 			server.Dispose ();
+			try {
+				Directory.Delete (root, true);
+			} catch (IOException) {
+			}
 		}
 	}
 

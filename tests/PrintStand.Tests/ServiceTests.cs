@@ -106,3 +106,81 @@ namespace PrintStand.Tests
 		}
 	}
 }
+
+namespace PrintStand.Tests
+{
+	/// <summary>
+	/// The catalogue, the reader's own data and the CDN through ServiceFactory against the server
+	/// stand-in; each test on a fresh device storage.
+	/// </summary>
+	[Collection ("Server")]
+	public class ServiceCatalogueTests
+	{
+		readonly ServerFixture server;
+
+		public ServiceCatalogueTests (ServerFixture server)
+		{
+			this.server = server;
+		}
+
+		/// <summary>Waits (up to 20 s) for background work of the services to show.</summary>
+		static void Eventually (Func<bool> done)
+		{
+			var until = DateTime.UtcNow.AddSeconds (20);
+			while (!done ()) {
+				Assert.True (DateTime.UtcNow < until, "timed out");
+				System.Threading.Thread.Sleep (50);
+			}
+		}
+
+		[Fact]
+		public void TitlesForAppComeWithTheirLastIssue ()
+		{
+			var factory = server.Factory ();
+
+			factory.Publications.ForApp ("lannoza", true);
+			var titles = factory.Publications.ForApp ("lannoza", false, true);
+
+			Assert.Equal (new[] { "Lanno Living", "Lanno Weekly" }, titles.Select (t => t.Title).OrderBy (t => t));
+			Assert.Equal ("Lanno Weekly 2", factory.Issues.Local.GetLastIssueForPublication (1).Title);
+		}
+
+		[Fact]
+		public void IssuesOfATitleAndAnIssueById ()
+		{
+			var issues = server.Factory ().Issues.GetIssuesForPublication (1, true);
+			var factory = server.Factory ();
+			var issue = factory.Issues.ById (3);
+
+			Assert.Equal (new[] { 2, 1 }, issues.Select (i => i.Id));
+			Assert.Equal ("Lanno Living 1", issue.Title);
+			Assert.Equal ("lz-t2-i3-clip.mp4", factory.Issues.GetVideos (issue).Single ().FileName);
+		}
+
+		[Fact]
+		public void TableOfContentsOfAnIssue ()
+		{
+			var factory = server.Factory ();
+			Assert.Empty (factory.TableOfContents.GetTocForIssue (1));
+			Eventually (() => factory.TableOfContents.GetTocForIssue (1).Count > 0);
+
+			var toc = factory.TableOfContents.GetTocForIssue (1);
+			Assert.NotEmpty (toc);
+			Assert.All (toc, t => Assert.Equal (1, t.IssueId));
+		}
+
+		[Fact]
+		public void ProductsAndPaymentModels ()
+		{
+			var factory = server.Factory ();
+			factory.Issues.GetIssuesForPublication (1, true);
+
+			var products = factory.Products.ForApp (true);
+			var models = factory.Purchases.GetIssuePaymentModels (factory.Issues.ById (2));
+
+			Assert.Equal (new[] { "lannoza.issue.2", "lannoza.title.2.monthly" }, products.Select (p => p.Value).OrderBy (v => v));
+			Assert.Equal ("SINGLE", models.Single ().Code);
+			Assert.Equal ("pm-issue-2-single", factory.Products.ByValue ("lannoza.issue.2").PaymentModelId);
+		}
+	}
+}
