@@ -4,6 +4,7 @@ using System.IO;
 using System.Linq;
 using System.Net;
 using System.Net.Http;
+using Torritix.MineLia.Mobile.Services;
 using Torritix.PrintStand.Mobile.Domain;
 using Torritix.PrintStand.Mobile.Services;
 using Torritix.PrintStand.Mobile.Services.Utils;
@@ -181,6 +182,133 @@ namespace PrintStand.Tests
 			Assert.Equal (new[] { "lannoza.issue.2", "lannoza.title.2.monthly" }, products.Select (p => p.Value).OrderBy (v => v));
 			Assert.Equal ("SINGLE", models.Single ().Code);
 			Assert.Equal ("pm-issue-2-single", factory.Products.ByValue ("lannoza.issue.2").PaymentModelId);
+		}
+
+		[Fact]
+		public void BookmarksSavedListedAndDeleted ()
+		{
+			var factory = server.Factory ();
+			ServiceUserTests.Register (factory);
+			var remote = ((BookmarksServiceWithLocalCache)factory.Bookmarks).Remote;
+
+			var saved = factory.Bookmarks.Save (new Bookmark { IssueId = 1, PageNumber = 2, BookmarkName = "Editorial", Date = DateTime.UtcNow });
+			Eventually (() => remote.GetUsersBookmarks ().Any (b => b.Id == saved.Id));
+			Assert.Equal ("Editorial", factory.Bookmarks.GetUsersBookmarks ().Single ().BookmarkName);
+
+			factory.Bookmarks.DeleteById (saved.Id);
+			Assert.Empty (factory.Bookmarks.GetUsersBookmarks ());
+			Eventually (() => remote.GetUsersBookmarks ().Count == 0);
+		}
+
+		static UserProductPurchase Bought (string transactionId)
+		{
+			return new UserProductPurchase { ProductId = "lannoza.issue.2", TransactionId = transactionId, DateAdded = DateTime.UtcNow, ConsumedItems = new List<ConsumedItem> () };
+		}
+
+		[Fact]
+		public void PurchaseRecordedIsFoundByProductAndByTransaction ()
+		{
+			var factory = server.Factory ();
+			var credential = ServiceUserTests.Register (factory);
+			var saved = factory.Purchases.RecordPurchase (Bought ("GPA.found"));
+			Assert.Equal ("pm-issue-2-single", saved.PaymentModelId);
+
+			var byProduct = server.Factory ();
+			byProduct.Users.Login (credential, "torritix");
+			Assert.Empty (byProduct.Purchases.FindPurchases ("lannoza.issue.2"));
+			Eventually (() => byProduct.Purchases.FindPurchases ("lannoza.issue.2").Count == 1);
+
+			// The store tells a transaction the device does not know; the server's record answers it.
+			var byTransaction = server.Factory ();
+			byTransaction.Users.Login (credential, "torritix");
+			byTransaction.Purchases.Local.RecordProductPurchaseLocal ("lannoza.issue.2", "GPA.found", DateTime.UtcNow);
+			byTransaction.Purchases.Local.RaiseRestoreFinished ();
+			Assert.Equal (saved.Id, byTransaction.Purchases.Local.FindPurchases ("lannoza.issue.2").Single ().Id);
+		}
+
+		[Fact]
+		public void PurchasesAreRestoredOnANewDevice ()
+		{
+			var factory = server.Factory ();
+			var credential = ServiceUserTests.Register (factory);
+			factory.Purchases.RecordPurchase (Bought ("GPA.restored"));
+
+			var device = server.Factory ();
+			device.Users.Login (credential, "torritix");
+			device.Products.ForApp (true);
+			var issue = device.Issues.GetIssuesForPublication (1, true).Single (i => i.Id == 2);
+			Assert.False (device.Purchases.IsIssuePurchased (issue));
+
+			Assert.Equal ("GPA.restored", device.Purchases.RestorePastPurchases ().Single ().TransactionId);
+			Assert.True (device.Purchases.IsIssuePurchased (issue));
+		}
+
+		[Fact]
+		public void StatisticsAreSentAndRatingsAveraged ()
+		{
+			var factory = server.Factory ();
+			ServiceUserTests.Register (factory);
+			var stats = (StatisticsWithLocalCache)factory.Statistics;
+
+			factory.Statistics.NotifyIssueDownload (factory.Issues.ById (1));
+			Eventually (() => server.Output.Any (line => line.Contains ("stats: issue 1 downloads = ")));
+
+			stats.Remote.RateItemAsync (ProductItemType.Issue, "3", 5).Wait ();
+			var rating = stats.Remote.RateItemAsync (ProductItemType.Issue, "3", 2).Result;
+			Assert.Equal (3.5f, rating.AverageRating);
+			Assert.Equal (2, rating.CountRatings);
+		}
+
+		[Fact]
+		public void VersionCheckAgainstTheServersMinimum ()
+		{
+			var check = server.Factory ().VersionCheck;
+
+			Assert.True (check.CheckIsSupported ("01.00.00"));
+			Assert.False (check.CheckIsSupported ("00.09.00"));
+			Assert.False (check.IsSupported);
+		}
+
+		[Fact]
+		public void PushRegistrationRegisteredAndUnregistered ()
+		{
+			var factory = server.Factory ();
+
+			Assert.True (factory.Notifications.Register ("device-reg-1", "debug"));
+			Assert.True (factory.Notifications.Unregister ("device-reg-1"));
+			Assert.False (factory.Notifications.Unregister ("device-reg-1"));
+		}
+
+		[Fact]
+		public void FullIssueCoverAndThumbnailsDownloadedIntoStorage ()
+		{
+			var factory = server.Factory ();
+			var issue = factory.Issues.ById (3);
+			var finished = new System.Threading.ManualResetEventSlim ();
+			factory.CDN.DownloadFullIssueFinished += (s, e) => finished.Set ();
+
+			factory.CDN.DownloadFullIssueAsync (issue);
+			factory.CDN.DownloadIssueCoverTaskAsync (issue).Wait ();
+			Assert.True (finished.Wait (TimeSpan.FromSeconds (30)));
+
+			Assert.True (factory.Storage.IsIssueDocumentDownloaded (issue));
+			Assert.True (factory.Storage.IsIssueCoverDownloaded (issue));
+			Assert.All (Enumerable.Range (1, issue.PageCount), page => Assert.True (factory.Storage.IsIssueThumbnailDownloaded (issue, page)));
+			Assert.True (File.Exists (factory.Storage.GetVideoPath (issue, "lz-t2-i3-clip.mp4")));
+			Assert.StartsWith ("%PDF", File.ReadAllText (factory.Storage.GetIssueItemPath (issue, IssueFileItemTypes.Document)));
+		}
+
+		[Fact]
+		public void OfflineSwitchReturnsTheCachedTitles ()
+		{
+			var online = server.Factory ();
+			online.Publications.ForApp ("lannoza", true);
+
+			var offline = server.Factory (false, online.StorageRootPath);
+
+			Assert.IsType<PublicationsServiceLocal> (offline.Publications);
+			Assert.Equal (2, offline.Publications.ForApp ("lannoza").Count);
+			Assert.Equal ("Lanno Weekly 2", offline.Issues.GetLastIssueForPublication (1).Title);
 		}
 	}
 }
