@@ -8,6 +8,7 @@ using Torritix.MineLia.Mobile.Services;
 using Torritix.PrintStand.Mobile.Domain;
 using Torritix.PrintStand.Mobile.Services;
 using Torritix.PrintStand.Mobile.Services.Utils;
+using ValvoLin.Utilities.Services;
 
 namespace PrintStand.Tests
 {
@@ -104,6 +105,34 @@ namespace PrintStand.Tests
 
 			Assert.Equal (new[] { "not-valid", "EMAIL_ALREADY_REGISTERED" }, told);
 			Assert.Null (factory.Users.AuthorisationToken);
+		}
+
+		[Fact]
+		public void CallsThatNeedAUserAreRefusedWithoutASession ()
+		{
+			var factory = server.Factory ();
+			var remote = ((BookmarksServiceWithLocalCache)factory.Bookmarks).Remote;
+
+			Assert.Null (factory.Users.AuthorisationToken);
+			Assert.Throws<NotAuthorizedServiceException> (() => remote.GetUsersBookmarks ());
+			Assert.Throws<NotAuthorizedServiceException> (() => factory.Purchases.RestorePastPurchases ());
+		}
+
+		[Fact]
+		public void LogerChosenByConfigWritesToServerAndFile ()
+		{
+			var factory = server.Factory ();
+			var logging = factory.Configuration.GetConfig ().Logging.LogerClass;
+
+			logging.Code = "remote";
+			factory.Loger.LogMessage ("SERVICE_TESTS", "sent to the log service");
+			logging.Code = "jsonfile";
+			factory.Loger.LogMessage ("SERVICE_TESTS", "written to the file");
+			logging.Code = "sentry";
+			factory.Loger.LogMessage ("SERVICE_TESTS", "no DSN, Sentry stays off");
+
+			Assert.Contains (server.Output, line => line.StartsWith ("log: ") && line.Contains ("sent to the log service"));
+			Assert.Contains ("written to the file", File.ReadAllText (Path.Combine (factory.StorageRootPath, "logging.log")));
 		}
 	}
 }
