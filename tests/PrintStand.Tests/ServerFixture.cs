@@ -88,6 +88,16 @@ namespace PrintStand.Tests
 			return factory;
 		}
 
+		/// <summary>Waits (up to 20 s) for background work of the services, or the server's print, to show.</summary>
+		public static void Eventually (Func<bool> done)
+		{
+			var until = DateTime.UtcNow.AddSeconds (20);
+			while (!done ()) {
+				Assert.True (DateTime.UtcNow < until, "timed out");
+				System.Threading.Thread.Sleep (50);
+			}
+		}
+
 		public void Dispose ()
 		{
 			Environment.SetEnvironmentVariable ("ANDROID_ASSETS", assetsBefore);

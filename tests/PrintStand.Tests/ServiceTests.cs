@@ -40,7 +40,7 @@ namespace PrintStand.Tests
 		}
 
 		[Fact]
-		public void RegisterLogsTheNewUserIn ()
+		public void RegisteredUserIsTheCurrentUser ()
 		{
 			var factory = server.Factory ();
 			var credential = Register (factory);
@@ -69,9 +69,11 @@ namespace PrintStand.Tests
 			var phone = factory.Device.PhoneIdentification;
 
 			Assert.NotNull (factory.Users.AutoLogin (phone));
-			var first = factory.Users.GetUser ().Id;
-			Assert.NotNull (server.Factory ().Users.AutoLogin (phone));
-			Assert.Equal (first, FactoryFacade.Factory.Users.GetUser ().Id);
+			var again = server.Factory ();
+			Assert.NotNull (again.Users.AutoLogin (phone));
+
+			Assert.Equal (factory.Users.GetUser ().Id, again.Users.GetUser ().Id);
+			Assert.True (again.Users.GetUser ().AutoLogin);
 		}
 
 		[Fact]
@@ -131,7 +133,7 @@ namespace PrintStand.Tests
 			logging.Code = "sentry";
 			factory.Loger.LogMessage ("SERVICE_TESTS", "no DSN, Sentry stays off");
 
-			Assert.Contains (server.Output, line => line.StartsWith ("log: ") && line.Contains ("sent to the log service"));
+			ServerFixture.Eventually (() => server.Output.Any (line => line.StartsWith ("log: ") && line.Contains ("sent to the log service")));
 			Assert.Contains ("written to the file", File.ReadAllText (Path.Combine (factory.StorageRootPath, "logging.log")));
 		}
 	}
@@ -151,16 +153,6 @@ namespace PrintStand.Tests
 		public ServiceCatalogueTests (ServerFixture server)
 		{
 			this.server = server;
-		}
-
-		/// <summary>Waits (up to 20 s) for background work of the services to show.</summary>
-		static void Eventually (Func<bool> done)
-		{
-			var until = DateTime.UtcNow.AddSeconds (20);
-			while (!done ()) {
-				Assert.True (DateTime.UtcNow < until, "timed out");
-				System.Threading.Thread.Sleep (50);
-			}
 		}
 
 		[Fact]
@@ -192,7 +184,7 @@ namespace PrintStand.Tests
 		{
 			var factory = server.Factory ();
 			Assert.Empty (factory.TableOfContents.GetTocForIssue (1));
-			Eventually (() => factory.TableOfContents.GetTocForIssue (1).Count > 0);
+			ServerFixture.Eventually (() => factory.TableOfContents.GetTocForIssue (1).Count > 0);
 
 			var toc = factory.TableOfContents.GetTocForIssue (1);
 			Assert.NotEmpty (toc);
@@ -221,12 +213,12 @@ namespace PrintStand.Tests
 			var remote = ((BookmarksServiceWithLocalCache)factory.Bookmarks).Remote;
 
 			var saved = factory.Bookmarks.Save (new Bookmark { IssueId = 1, PageNumber = 2, BookmarkName = "Editorial", Date = DateTime.UtcNow });
-			Eventually (() => remote.GetUsersBookmarks ().Any (b => b.Id == saved.Id));
+			ServerFixture.Eventually (() => remote.GetUsersBookmarks ().Any (b => b.Id == saved.Id));
 			Assert.Equal ("Editorial", factory.Bookmarks.GetUsersBookmarks ().Single ().BookmarkName);
 
 			factory.Bookmarks.DeleteById (saved.Id);
 			Assert.Empty (factory.Bookmarks.GetUsersBookmarks ());
-			Eventually (() => remote.GetUsersBookmarks ().Count == 0);
+			ServerFixture.Eventually (() => remote.GetUsersBookmarks ().Count == 0);
 		}
 
 		static UserProductPurchase Bought (string transactionId)
@@ -245,7 +237,7 @@ namespace PrintStand.Tests
 			var byProduct = server.Factory ();
 			byProduct.Users.Login (credential, "torritix");
 			Assert.Empty (byProduct.Purchases.FindPurchases ("lannoza.issue.2"));
-			Eventually (() => byProduct.Purchases.FindPurchases ("lannoza.issue.2").Count == 1);
+			ServerFixture.Eventually (() => byProduct.Purchases.FindPurchases ("lannoza.issue.2").Count == 1);
 
 			// The store tells a transaction the device does not know; the server's record answers it.
 			var byTransaction = server.Factory ();
@@ -280,7 +272,7 @@ namespace PrintStand.Tests
 			var stats = (StatisticsWithLocalCache)factory.Statistics;
 
 			factory.Statistics.NotifyIssueDownload (factory.Issues.ById (1));
-			Eventually (() => server.Output.Any (line => line.Contains ("stats: issue 1 downloads = ")));
+			ServerFixture.Eventually (() => server.Output.Any (line => line.Contains ("stats: issue 1 downloads = ")));
 
 			stats.Remote.RateItemAsync (ProductItemType.Issue, "3", 5).Wait ();
 			var rating = stats.Remote.RateItemAsync (ProductItemType.Issue, "3", 2).Result;
