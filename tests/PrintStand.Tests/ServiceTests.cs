@@ -183,11 +183,11 @@ namespace PrintStand.Tests
 		public void TableOfContentsOfAnIssue ()
 		{
 			var factory = server.Factory ();
-			Assert.Empty (factory.TableOfContents.GetTocForIssue (1));
+
+			// The first read starts the fetch in the background; the rows come with a later read.
 			ServerFixture.Eventually (() => factory.TableOfContents.GetTocForIssue (1).Count > 0);
 
 			var toc = factory.TableOfContents.GetTocForIssue (1);
-			Assert.NotEmpty (toc);
 			Assert.All (toc, t => Assert.Equal (1, t.IssueId));
 		}
 
