@@ -1,5 +1,5 @@
 // Stand-in for the PrintStand web services (svc/..., supported/..., resources/titles/.../cover), the MCM
-// push registration service (/mcm) and the content CDN (/cdn) that the app's services call.
+// push registration service (/mcm), the remote log (svc/log) and the content CDN (/cdn) that the app's services call.
 // Start: dotnet run --project stubs/PrintStandServer -- --urls http://127.0.0.1:5080
 // Every svc answer is HTTP 200 with {"status":"ok"|"not-valid"|"error","messages":[KEY...],"data":T};
 // the session token is the cookie mwr.sid (fenvovel.sid is read too); a call that needs a user answers
@@ -215,9 +215,10 @@ app.MapPost ("/svc/bookmarks", (HttpRequest request) => {
 	return WithUser (request, user => {
 		if (bookmark == null || Int (bookmark, "IssueId") <= 0)
 			return NotValid ("ISSUE_REQUIRED");
-		// A bookmark of this user with the same id is replaced; one without an id is added.
+		// A bookmark of this user with the same id is replaced; a new id the app chose (a GUID) is kept;
+		// one without an id, or with another user's id, gets a new one.
 		var id = Str (bookmark, "_id");
-		if (string.IsNullOrEmpty (id) || !BookmarksOf (user).Any (b => Str (b, "_id") == id))
+		if (string.IsNullOrEmpty (id) || store.Bookmarks.Any (b => Str (b, "_id") == id && Str (b, "UserId") != Str (user, "_id")))
 			bookmark ["_id"] = id = store.NewId ("bookmark-");
 		store.Bookmarks.RemoveAll (b => Str (b, "_id") == id);
 		bookmark ["UserId"] = Str (user, "_id");
@@ -360,6 +361,19 @@ app.MapPost ("/mcm/register/{registrationId}", (HttpRequest request, string regi
 });
 app.MapPost ("/mcm/unregister/{registrationId}", (string registrationId) => {
 	return Ok (store.PushRegistrations.Remove (registrationId));
+});
+
+#endregion
+
+#region Remote log
+
+// The app's remote loger posts each entry ({Time, Type, Tag, Message, ExtraInfo}); the server prints it.
+app.MapPost ("/svc/log", (HttpRequest request) => {
+	var entry = Parse (request);
+	if (entry == null)
+		return Results.BadRequest ();
+	Console.WriteLine ("log: {0}", entry.ToJsonString ());
+	return Ok (true);
 });
 
 #endregion
