@@ -1,4 +1,8 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
 using System.Reflection;
+using Android.Net;
 using Torritix.PrintStand.Mobile.Domain;
 using Torritix.PrintStand.Mobile.Services;
 using Torritix.PrintStand.Mobile.Services.Utils;
@@ -7,29 +11,54 @@ using Torritix.PrintStand.Mobile.ViewModels;
 namespace PrintStand.Tests
 {
 	/// <summary>
-	/// Tests that set FactoryFacade.Factory share this collection, so they do not run at the same
-	/// time.
+	/// In the Core collection, which runs alone, as these tests also set FactoryFacade.Factory.
 	/// </summary>
-	[Collection("FactoryFacade")]
+	[Collection("Core")]
 	public class ViewModelTests
 	{
 		/// <summary>
-		/// A factory whose string provider answers every string with its own name (EMAIL gives
-		/// "EMAIL"); every other member is null.
+		/// A new device with its own storage folder, offline, before the splash screen has run.
 		/// </summary>
-		public class NamedStrings : DispatchProxy
+		static ServiceFactory FreshOfflineDevice()
 		{
-			protected override object Invoke(MethodInfo method, object[] args)
-			{
-				if (method.Name == "get_Strings")
-					return Create<IStringProvider, NamedStrings>();
-				return method.ReturnType == typeof(string) ? method.Name.Substring("get_".Length) : null;
-			}
+			Environment.SetEnvironmentVariable("ANDROID_STORAGE", Path.Combine(Path.GetTempPath(), "printstand-vm-" + Guid.NewGuid().ToString("N")));
+			ConnectivityManager.DeviceOnline = false;
+			var factory = new ServiceFactory();
+			ServiceFactory.SetInstance(factory);
+			FactoryFacade.Factory = factory;
+			factory.Strings = DispatchProxy.Create<IStringProvider, CoreTests.KeyStrings>();
+			return factory;
+		}
+
+		[Fact]
+		public void StartUpOfflineFailsWithoutTheAppDataAndFindsTheStoredTitlesOnceItIsThere()
+		{
+			var factory = FreshOfflineDevice();
+			var model = new InitialLoadViewModel(factory);
+			var statuses = new List<string>();
+			model.OnStatusChanged += (sender, e) => statuses.Add(e.Type + ":" + e.Message);
+
+			model.BootStrap();
+			Assert.Equal(new[] { "Error:APP_SERVICES_CONNECTION_ERROR" }, statuses);
+
+			// What an earlier online start leaves on the device.
+			var apps = (IBrandedAppServiceEditEnabled)factory.BrandedApps;
+			apps.App = new BrandedApp { Id = "lannoza" };
+			apps.Publisher = new Publisher { Id = "p1", Name = "Publisher" };
+			factory.Publications.Local.Save(new Publication { Id = 1, Title = "First" });
+			factory.Publications.Local.Save(new Publication { Id = 2, Title = "Second" });
+			statuses.Clear();
+
+			model.BootStrap();
+			Assert.Equal(new[] { "Success:" }, statuses);
+			Assert.True(model.IsMultiTitleApp);
+			Assert.Equal("First", model.FirstTitle.Title);
 		}
 
 		static LoginViewModel NewLoginViewModel()
 		{
-			FactoryFacade.Factory = DispatchProxy.Create<IServiceFactory, NamedStrings>();
+			// Strings answer with their own names (EMAIL gives "EMAIL").
+			FactoryFacade.Factory = DispatchProxy.Create<IServiceFactory, CoreValidationTests.StringsOnlyFactory>();
 			return new LoginViewModel(FactoryFacade.Factory);
 		}
 
