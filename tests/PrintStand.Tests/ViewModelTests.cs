@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Reflection;
+using System.Threading.Tasks;
 using Android.Net;
 using Torritix.PrintStand.Mobile.Domain;
 using Torritix.PrintStand.Mobile.Services;
@@ -60,6 +61,22 @@ namespace PrintStand.Tests
 			// Strings answer with their own names (EMAIL gives "EMAIL").
 			FactoryFacade.Factory = DispatchProxy.Create<IServiceFactory, CoreValidationTests.StringsOnlyFactory>();
 			return new LoginViewModel(FactoryFacade.Factory);
+		}
+
+		[Fact]
+		public async Task LoginOfflineSucceedsWithTheStoredCredentialAndHandsBackWhyItFailsOtherwise()
+		{
+			var factory = FreshOfflineDevice();
+			var credential = new UserCredential { Email = "reader@example.com", Password = "secret123" };
+			// What an earlier online login left on the device.
+			((UsersServiceLocal)factory.Users).SaveLoginActionFromMaster("TOKEN1", new User { Id = "u1", Email = credential.Email }, credential, "torritix");
+			var model = new LoginViewModel(factory);
+
+			Assert.True((await model.LoginAsync(credential)).LoginSucceed);
+
+			var refused = await model.LoginAsync(new UserCredential { Email = credential.Email, Password = "otherpass" });
+			Assert.False(refused.LoginSucceed);
+			Assert.Equal(new[] { "Invalid Username or Password" }, refused.ErrorMessages);
 		}
 
 		[Fact]
