@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using System.Threading.Tasks;
 using Android.Net;
@@ -29,6 +30,16 @@ namespace PrintStand.Tests
 			FactoryFacade.Factory = factory;
 			factory.Strings = DispatchProxy.Create<IStringProvider, CoreTests.KeyStrings>();
 			return factory;
+		}
+
+		/// <summary>
+		/// What an earlier online login leaves on the device; returns its credential.
+		/// </summary>
+		static UserCredential StoreLogin(ServiceFactory factory)
+		{
+			var credential = new UserCredential { Email = "reader@example.com", Password = "secret123" };
+			((UsersServiceLocal)factory.Users).SaveLoginActionFromMaster("TOKEN1", new User { Id = "u1", Email = credential.Email }, credential, "torritix");
+			return credential;
 		}
 
 		[Fact]
@@ -64,12 +75,28 @@ namespace PrintStand.Tests
 		}
 
 		[Fact]
+		public void PaymentOptionsOfAnIssueDownloadWhenFreeOrBoughtAndPurchaseOtherwise()
+		{
+			var factory = FreshOfflineDevice();
+			factory.Users.Login(StoreLogin(factory), "torritix");
+			var issue = new Issue { Id = 9, PublicationId = 1, Title = "Nine", Settings = IssueSettings.Create(), PaymentModels = new List<ItemPaymentModel> {
+				new ItemPaymentModel { Id = "free", Code = "FREE", PaymentStrategy = PaymentStrategies.Free, ItemId = 9, ItemType = "Issue" },
+				new ItemPaymentModel { Id = "single", Code = "SINGLE", PaymentStrategy = PaymentStrategies.SingleItem, ItemId = 9, ItemType = "Issue", Products = { new Product { Id = "p9", Value = "issue9" } } } } };
+
+			var options = new PaymentModelsViewModel(issue).DisplayedPaymentModels;
+
+			Assert.Equal(new[] { PaymentModelActionType.Download, PaymentModelActionType.Purchase }, options.Select(o => o.Action));
+			Assert.Same(issue, options[1].Owner);
+
+			factory.Purchases.Local.RecordPurchase(new UserProductPurchase("u1", "issue9") { Id = "up1", PaymentModelId = "single" });
+			Assert.Equal(PaymentModelActionType.Download, new PaymentModelsViewModel(issue).DisplayedPaymentModels[1].Action);
+		}
+
+		[Fact]
 		public async Task LoginOfflineSucceedsWithTheStoredCredentialAndHandsBackWhyItFailsOtherwise()
 		{
 			var factory = FreshOfflineDevice();
-			var credential = new UserCredential { Email = "reader@example.com", Password = "secret123" };
-			// What an earlier online login left on the device.
-			((UsersServiceLocal)factory.Users).SaveLoginActionFromMaster("TOKEN1", new User { Id = "u1", Email = credential.Email }, credential, "torritix");
+			var credential = StoreLogin(factory);
 			var model = new LoginViewModel(factory);
 
 			Assert.True((await model.LoginAsync(credential)).LoginSucceed);
