@@ -42,6 +42,13 @@ namespace PrintStand.Tests
 			return credential;
 		}
 
+		static LoginViewModel NewLoginViewModel()
+		{
+			// Strings answer with their own names (EMAIL gives "EMAIL").
+			FactoryFacade.Factory = DispatchProxy.Create<IServiceFactory, CoreValidationTests.StringsOnlyFactory>();
+			return new LoginViewModel(FactoryFacade.Factory);
+		}
+
 		[Fact]
 		public void StartUpOfflineFailsWithoutTheAppDataAndFindsTheStoredTitlesOnceItIsThere()
 		{
@@ -65,13 +72,6 @@ namespace PrintStand.Tests
 			Assert.Equal(new[] { "Success:" }, statuses);
 			Assert.True(model.IsMultiTitleApp);
 			Assert.Equal("First", model.FirstTitle.Title);
-		}
-
-		static LoginViewModel NewLoginViewModel()
-		{
-			// Strings answer with their own names (EMAIL gives "EMAIL").
-			FactoryFacade.Factory = DispatchProxy.Create<IServiceFactory, CoreValidationTests.StringsOnlyFactory>();
-			return new LoginViewModel(FactoryFacade.Factory);
 		}
 
 		[Fact]
