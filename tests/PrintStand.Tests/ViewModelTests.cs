@@ -19,6 +19,21 @@ namespace PrintStand.Tests
 	public class ViewModelTests
 	{
 		/// <summary>
+		/// A factory whose string provider answers every string with its own name (EMAIL gives
+		/// "EMAIL"); every other member is null. Created as an IStringProvider, it is that
+		/// provider.
+		/// </summary>
+		public class NamedStrings : DispatchProxy
+		{
+			protected override object Invoke(MethodInfo method, object[] args)
+			{
+				if (method.Name == "get_Strings")
+					return Create<IStringProvider, NamedStrings>();
+				return method.ReturnType == typeof(string) ? method.Name.Substring("get_".Length) : null;
+			}
+		}
+
+		/// <summary>
 		/// A new device with its own storage folder, offline, before the splash screen has run.
 		/// </summary>
 		static ServiceFactory FreshOfflineDevice()
@@ -28,7 +43,7 @@ namespace PrintStand.Tests
 			var factory = new ServiceFactory();
 			ServiceFactory.SetInstance(factory);
 			FactoryFacade.Factory = factory;
-			factory.Strings = DispatchProxy.Create<IStringProvider, CoreTests.KeyStrings>();
+			factory.Strings = DispatchProxy.Create<IStringProvider, NamedStrings>();
 			return factory;
 		}
 
@@ -44,8 +59,7 @@ namespace PrintStand.Tests
 
 		static LoginViewModel NewLoginViewModel()
 		{
-			// Strings answer with their own names (EMAIL gives "EMAIL").
-			FactoryFacade.Factory = DispatchProxy.Create<IServiceFactory, CoreValidationTests.StringsOnlyFactory>();
+			FactoryFacade.Factory = DispatchProxy.Create<IServiceFactory, NamedStrings>();
 			return new LoginViewModel(FactoryFacade.Factory);
 		}
 
