@@ -63,6 +63,40 @@ namespace PrintStand.Tests
 			return new LoginViewModel(FactoryFacade.Factory);
 		}
 
+		/// <summary>
+		/// A router on the My Library screen that records where it is sent.
+		/// </summary>
+		public class RecordingRouter : DispatchProxy
+		{
+			public List<MWNavItem> Visited = new List<MWNavItem>();
+
+			protected override object Invoke(MethodInfo method, object[] args)
+			{
+				if (method.Name == "GoTo")
+					Visited.Add((MWNavItem)args[0]);
+				return method.Name == "get_Current" ? new MWNavItem(Screens.MyLibrary) : null;
+			}
+		}
+
+		[Fact]
+		public void NavBarGoesToATappedTabAndSelectsOnlyIt()
+		{
+			var router = DispatchProxy.Create<IRouter, RecordingRouter>();
+			var home = new NavBarItem(Screens.TitleGrid, "HOME", null);
+			var library = new NavBarItem(Screens.MyLibrary, "MY_LIBRARY", null);
+			var bar = new NavBarViewModel();
+			bar.Add(home);
+			bar.Add(library);
+			bar.LinkRouter(router);
+
+			bar.GoToScreen(library);
+			bar.GoToScreen(home);
+
+			Assert.Equal(new MWNavItem[] { home }, ((RecordingRouter)(object)router).Visited);
+			Assert.True(home.IsSelected);
+			Assert.False(library.IsSelected);
+		}
+
 		[Fact]
 		public void StartUpOfflineFailsWithoutTheAppDataAndFindsTheStoredTitlesOnceItIsThere()
 		{
