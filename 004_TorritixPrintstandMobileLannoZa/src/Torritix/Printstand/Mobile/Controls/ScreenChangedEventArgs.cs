@@ -1,0 +1,11 @@
+using System;
+
+namespace Torritix.PrintStand.Mobile.Controls
+{
+	/// <summary>
+	/// Argument of ScreenChangedEventHandler.
+	/// </summary>
+	public class ScreenChangedEventArgs : EventArgs
+	{
+	}
+}
