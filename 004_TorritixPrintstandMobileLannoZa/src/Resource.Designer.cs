@@ -103,6 +103,9 @@ namespace Torritix.Printstand.Mobile.LannoZa {
 		
 		public partial class Array {
 			
+			// aapt resource value: 0x7f0d0003
+			public const int age_range = 2131558403;
+			
 			// aapt resource value: 0x7f0d0000
 			public const int age_range_map = 2131558400;
 			
@@ -651,8 +654,14 @@ namespace Torritix.Printstand.Mobile.LannoZa {
 			// aapt resource value: 0x7f060002
 			public const int abc_split_action_bar_is_narrow = 2131099650;
 			
+			// aapt resource value: 0x7f060009
+			public const int device_allow_landscape = 2131099657;
+			
 			// aapt resource value: 0x7f060008
 			public const int is_phone = 2131099656;
+			
+			// aapt resource value: 0x7f06000a
+			public const int isPhone = 2131099658;
 			
 			// aapt resource value: 0x7f060006
 			public const int portrait_only = 2131099654;
@@ -684,6 +693,9 @@ namespace Torritix.Printstand.Mobile.LannoZa {
 			
 			// aapt resource value: 0x7f070004
 			public const int annotation_flashing_box = 2131165188;
+			
+			// aapt resource value: 0x7f070044
+			public const int app_text_color_1 = 2131165252;
 			
 			// aapt resource value: 0x7f070021
 			public const int black = 2131165217;
@@ -726,6 +738,9 @@ namespace Torritix.Printstand.Mobile.LannoZa {
 			
 			// aapt resource value: 0x7f07001b
 			public const int red = 2131165211;
+			
+			// aapt resource value: 0x7f070040
+			public const int Red = 2131165248;
 			
 			// aapt resource value: 0x7f070022
 			public const int teal = 2131165218;
@@ -802,8 +817,23 @@ namespace Torritix.Printstand.Mobile.LannoZa {
 			// aapt resource value: 0x7f070034
 			public const int theme_light_c9 = 2131165236;
 			
+			// aapt resource value: 0x7f070041
+			public const int ThemeAccentColorDark = 2131165249;
+			
+			// aapt resource value: 0x7f070042
+			public const int ThemeAccentColorLight = 2131165250;
+			
+			// aapt resource value: 0x7f070043
+			public const int ThemeMediaColorDark = 2131165251;
+			
 			// aapt resource value: 0x7f070026
 			public const int toc_container_background = 2131165222;
+			
+			// aapt resource value: 0x7f070045
+			public const int tocSelectedItemBackground = 2131165253;
+			
+			// aapt resource value: 0x7f070046
+			public const int tocUnselectedItemBackground = 2131165254;
 			
 			// aapt resource value: 0x7f070013
 			public const int tools_annot_edit_line_shadow = 2131165203;
@@ -961,6 +991,12 @@ namespace Torritix.Printstand.Mobile.LannoZa {
 			
 			// aapt resource value: 0x7f080025
 			public const int issues_grid_item_width = 2131230757;
+			
+			// aapt resource value: 0x7f080027
+			public const int issuesGrid_footerRowHeight = 2131230759;
+			
+			// aapt resource value: 0x7f080028
+			public const int issuesGrid_itemWidth = 2131230760;
 			
 			// aapt resource value: 0x7f080024
 			public const int tools_dialog_author_name_margin = 2131230756;
@@ -1620,6 +1656,9 @@ namespace Torritix.Printstand.Mobile.LannoZa {
 			// aapt resource value: 0x7f0200ce
 			public const int controls_thumbnail_slider_thumbview_thumb_bg = 2130837710;
 			
+			// aapt resource value: 0x7f020114
+			public const int CoverArtNullStateFrames = 2130837780;
+			
 			// aapt resource value: 0x7f0200cf
 			public const int dismiss = 2130837711;
 			
@@ -1837,6 +1876,15 @@ namespace Torritix.Printstand.Mobile.LannoZa {
 		
 		public partial class Id {
 			
+			// aapt resource value: 0x7f0a012a
+			public const int LanguagelistView = 2131362090;
+			
+			// aapt resource value: 0x7f0a012b
+			public const int VideoView = 2131362091;
+			
+			// aapt resource value: 0x7f0a012c
+			public const int actifsp__image = 2131362092;
+			
 			// aapt resource value: 0x7f0a003c
 			public const int actionLayout = 2131361852;
 			
@@ -1860,6 +1908,12 @@ namespace Torritix.Printstand.Mobile.LannoZa {
 			
 			// aapt resource value: 0x7f0a0022
 			public const int action_bar_title = 2131361826;
+			
+			// aapt resource value: 0x7f0a012d
+			public const int action_bookmark_item = 2131362093;
+			
+			// aapt resource value: 0x7f0a012e
+			public const int action_browser = 2131362094;
 			
 			// aapt resource value: 0x7f0a001d
 			public const int action_context_bar = 2131361821;
@@ -1915,6 +1969,9 @@ namespace Torritix.Printstand.Mobile.LannoZa {
 			// aapt resource value: 0x7f0a0124
 			public const int bt_zoom_out = 2131362084;
 			
+			// aapt resource value: 0x7f0a012f
+			public const int btnAgeRange = 2131362095;
+			
 			// aapt resource value: 0x7f0a00ca
 			public const int btnBack = 2131361994;
 			
@@ -1960,6 +2017,9 @@ namespace Torritix.Printstand.Mobile.LannoZa {
 			// aapt resource value: 0x7f0a00aa
 			public const int btnRegister = 2131361962;
 			
+			// aapt resource value: 0x7f0a0130
+			public const int btnRegisterSubmit = 2131362096;
+			
 			// aapt resource value: 0x7f0a0044
 			public const int btnSelectItem = 2131361860;
 			
@@ -1968,6 +2028,12 @@ namespace Torritix.Printstand.Mobile.LannoZa {
 			
 			// aapt resource value: 0x7f0a00ab
 			public const int btnSubmit = 2131361963;
+			
+			// aapt resource value: 0x7f0a0131
+			public const int btnTOC = 2131362097;
+			
+			// aapt resource value: 0x7f0a0132
+			public const int btnTextView = 2131362098;
 			
 			// aapt resource value: 0x7f0a009c
 			public const int btnToc = 2131361948;
@@ -1978,8 +2044,14 @@ namespace Torritix.Printstand.Mobile.LannoZa {
 			// aapt resource value: 0x7f0a00d2
 			public const int btnWifiOnly = 2131362002;
 			
+			// aapt resource value: 0x7f0a0133
+			public const int buttonCloseDialog = 2131362099;
+			
 			// aapt resource value: 0x7f0a00b5
 			public const int buttonRegister = 2131361973;
+			
+			// aapt resource value: 0x7f0a0134
+			public const int cancel_download_button = 2131362100;
 			
 			// aapt resource value: 0x7f0a00d3
 			public const int cbWifiOnly = 2131362003;
@@ -1987,8 +2059,20 @@ namespace Torritix.Printstand.Mobile.LannoZa {
 			// aapt resource value: 0x7f0a004c
 			public const int ccbIsSelected = 2131361868;
 			
+			// aapt resource value: 0x7f0a0135
+			public const int checkLanguageImage = 2131362101;
+			
 			// aapt resource value: 0x7f0a002d
 			public const int checkbox = 2131361837;
+			
+			// aapt resource value: 0x7f0a0136
+			public const int circle = 2131362102;
+			
+			// aapt resource value: 0x7f0a0137
+			public const int circle_view = 2131362103;
+			
+			// aapt resource value: 0x7f0a0138
+			public const int close_dialog_button = 2131362104;
 			
 			// aapt resource value: 0x7f0a0010
 			public const int collapseActionView = 2131361808;
@@ -2179,8 +2263,17 @@ namespace Torritix.Printstand.Mobile.LannoZa {
 			// aapt resource value: 0x7f0a008f
 			public const int controls_thumbnail_slider_thumbview_thumb = 2131361935;
 			
+			// aapt resource value: 0x7f0a0139
+			public const int cover_image = 2131362105;
+			
+			// aapt resource value: 0x7f0a013a
+			public const int cover_image_container = 2131362106;
+			
 			// aapt resource value: 0x7f0a009f
 			public const int crbIssueRating = 2131361951;
+			
+			// aapt resource value: 0x7f0a013b
+			public const int date_published = 2131362107;
 			
 			// aapt resource value: 0x7f0a0028
 			public const int default_activity_button = 2131361832;
@@ -2193,6 +2286,9 @@ namespace Torritix.Printstand.Mobile.LannoZa {
 			
 			// aapt resource value: 0x7f0a0093
 			public const int downloadProgress = 2131361939;
+			
+			// aapt resource value: 0x7f0a013c
+			public const int download_progress = 2131362108;
 			
 			// aapt resource value: 0x7f0a00b8
 			public const int drawer_layout = 2131361976;
@@ -2233,6 +2329,9 @@ namespace Torritix.Printstand.Mobile.LannoZa {
 			// aapt resource value: 0x7f0a00de
 			public const int gl_thumbnails = 2131362014;
 			
+			// aapt resource value: 0x7f0a013d
+			public const int go_to_website = 2131362109;
+			
 			// aapt resource value: 0x7f0a00cf
 			public const int gvAgeRange = 2131361999;
 			
@@ -2257,6 +2356,9 @@ namespace Torritix.Printstand.Mobile.LannoZa {
 			// aapt resource value: 0x7f0a002a
 			public const int icon = 2131361834;
 			
+			// aapt resource value: 0x7f0a013e
+			public const int iconDefaultLanguage = 2131362110;
+			
 			// aapt resource value: 0x7f0a0011
 			public const int ifRoom = 2131361809;
 			
@@ -2275,11 +2377,32 @@ namespace Torritix.Printstand.Mobile.LannoZa {
 			// aapt resource value: 0x7f0a004b
 			public const int issueCoverImage = 2131361867;
 			
+			// aapt resource value: 0x7f0a013f
+			public const int issueTitle = 2131362111;
+			
+			// aapt resource value: 0x7f0a0140
+			public const int issuesGridList = 2131362112;
+			
 			// aapt resource value: 0x7f0a011d
 			public const int it_border_bottom = 2131362077;
 			
+			// aapt resource value: 0x7f0a0141
+			public const int itemDate = 2131362113;
+			
+			// aapt resource value: 0x7f0a0142
+			public const int itemName = 2131362114;
+			
+			// aapt resource value: 0x7f0a0143
+			public const int itemPageNumber = 2131362115;
+			
 			// aapt resource value: 0x7f0a0122
 			public const int item_delete = 2131362082;
+			
+			// aapt resource value: 0x7f0a0144
+			public const int ivCoverImage = 2131362116;
+			
+			// aapt resource value: 0x7f0a0145
+			public const int ivIssueCover = 2131362117;
 			
 			// aapt resource value: 0x7f0a0095
 			public const int ivLastIssueCoverImage = 2131361941;
@@ -2296,8 +2419,29 @@ namespace Torritix.Printstand.Mobile.LannoZa {
 			// aapt resource value: 0x7f0a00ee
 			public const int iv_thumbnail = 2131362030;
 			
+			// aapt resource value: 0x7f0a0146
+			public const int last_issue_description = 2131362118;
+			
+			// aapt resource value: 0x7f0a0147
+			public const int last_issue_download_size = 2131362119;
+			
+			// aapt resource value: 0x7f0a0148
+			public const int last_issue_has_media = 2131362120;
+			
+			// aapt resource value: 0x7f0a0149
+			public const int last_issue_page_count = 2131362121;
+			
+			// aapt resource value: 0x7f0a014a
+			public const int last_issue_title = 2131362122;
+			
 			// aapt resource value: 0x7f0a00ba
 			public const int layout_show_issue = 2131361978;
+			
+			// aapt resource value: 0x7f0a014b
+			public const int lblPageNumber = 2131362123;
+			
+			// aapt resource value: 0x7f0a014c
+			public const int lblTitle = 2131362124;
 			
 			// aapt resource value: 0x7f0a00c6
 			public const int linearLayout1 = 2131361990;
@@ -2316,6 +2460,9 @@ namespace Torritix.Printstand.Mobile.LannoZa {
 			
 			// aapt resource value: 0x7f0a00f8
 			public const int llFragmentHolder = 2131362040;
+			
+			// aapt resource value: 0x7f0a014d
+			public const int llImageDownloadInProgress = 2131362125;
 			
 			// aapt resource value: 0x7f0a0094
 			public const int llIssueView = 2131361940;
@@ -2341,6 +2488,9 @@ namespace Torritix.Printstand.Mobile.LannoZa {
 			// aapt resource value: 0x7f0a00c2
 			public const int llTopLayout = 2131361986;
 			
+			// aapt resource value: 0x7f0a014e
+			public const int llViewIssue = 2131362126;
+			
 			// aapt resource value: 0x7f0a00e4
 			public const int ll_background = 2131362020;
 			
@@ -2359,8 +2509,14 @@ namespace Torritix.Printstand.Mobile.LannoZa {
 			// aapt resource value: 0x7f0a00ed
 			public const int loaderView = 2131362029;
 			
+			// aapt resource value: 0x7f0a014f
+			public const int loadingview = 2131362127;
+			
 			// aapt resource value: 0x7f0a00f6
 			public const int lvFragmentLayout = 2131362038;
+			
+			// aapt resource value: 0x7f0a0150
+			public const int lvIssuePayment = 2131362128;
 			
 			// aapt resource value: 0x7f0a00f2
 			public const int lvIssuesList = 2131362034;
@@ -2386,6 +2542,9 @@ namespace Torritix.Printstand.Mobile.LannoZa {
 			// aapt resource value: 0x7f0a0018
 			public const int middle = 2131361816;
 			
+			// aapt resource value: 0x7f0a0151
+			public const int more_button = 2131362129;
+			
 			// aapt resource value: 0x7f0a0051
 			public const int navBarControl = 2131361873;
 			
@@ -2398,8 +2557,23 @@ namespace Torritix.Printstand.Mobile.LannoZa {
 			// aapt resource value: 0x7f0a0007
 			public const int normal = 2131361799;
 			
+			// aapt resource value: 0x7f0a0152
+			public const int pageLoadingProgressBar = 2131362130;
+			
+			// aapt resource value: 0x7f0a0153
+			public const int page_image_view = 2131362131;
+			
+			// aapt resource value: 0x7f0a0154
+			public const int page_indicator_container = 2131362132;
+			
+			// aapt resource value: 0x7f0a0155
+			public const int pager = 2131362133;
+			
 			// aapt resource value: 0x7f0a00c5
 			public const int pagerIndicator = 2131361989;
+			
+			// aapt resource value: 0x7f0a0156
+			public const int payment_option_list = 2131362134;
 			
 			// aapt resource value: 0x7f0a009e
 			public const int pbIssueDownload = 2131361950;
@@ -2407,8 +2581,17 @@ namespace Torritix.Printstand.Mobile.LannoZa {
 			// aapt resource value: 0x7f0a00e7
 			public const int pcbChecked = 2131362023;
 			
+			// aapt resource value: 0x7f0a0157
+			public const int pdf_contents = 2131362135;
+			
+			// aapt resource value: 0x7f0a0158
+			public const int pdf_thumbs_scroller = 2131362136;
+			
 			// aapt resource value: 0x7f0a00bb
 			public const int pdfviewctrl = 2131361979;
+			
+			// aapt resource value: 0x7f0a0159
+			public const int preview_button = 2131362137;
 			
 			// aapt resource value: 0x7f0a00e3
 			public const int progressBar1 = 2131362019;
@@ -2419,8 +2602,23 @@ namespace Torritix.Printstand.Mobile.LannoZa {
 			// aapt resource value: 0x7f0a0005
 			public const int progress_horizontal = 2131361797;
 			
+			// aapt resource value: 0x7f0a015a
+			public const int publisher = 2131362138;
+			
 			// aapt resource value: 0x7f0a002f
 			public const int radio = 2131361839;
+			
+			// aapt resource value: 0x7f0a015b
+			public const int ratingBar = 2131362139;
+			
+			// aapt resource value: 0x7f0a015c
+			public const int rating_bar = 2131362140;
+			
+			// aapt resource value: 0x7f0a015d
+			public const int relativeLayout_videoView = 2131362141;
+			
+			// aapt resource value: 0x7f0a015e
+			public const int rlIssueCoverLoading = 2131362142;
 			
 			// aapt resource value: 0x7f0a00e1
 			public const int rl_bottom_bar_buttons = 2131362017;
@@ -2491,11 +2689,17 @@ namespace Torritix.Printstand.Mobile.LannoZa {
 			// aapt resource value: 0x7f0a0008
 			public const int tabMode = 2131361800;
 			
+			// aapt resource value: 0x7f0a015f
+			public const int table_of_content_button = 2131362143;
+			
 			// aapt resource value: 0x7f0a00da
 			public const int tb_toc = 2131362010;
 			
 			// aapt resource value: 0x7f0a00b6
 			public const int textHints = 2131361974;
+			
+			// aapt resource value: 0x7f0a0160
+			public const int textLanguageName = 2131362144;
 			
 			// aapt resource value: 0x7f0a00b4
 			public const int textLastMessage = 2131361972;
@@ -2509,8 +2713,17 @@ namespace Torritix.Printstand.Mobile.LannoZa {
 			// aapt resource value: 0x7f0a00ec
 			public const int textView = 2131362028;
 			
+			// aapt resource value: 0x7f0a0161
+			public const int textViewMessageText = 2131362145;
+			
 			// aapt resource value: 0x7f0a00e8
 			public const int textViewPager = 2131362024;
+			
+			// aapt resource value: 0x7f0a0162
+			public const int textViewTitle = 2131362146;
+			
+			// aapt resource value: 0x7f0a0163
+			public const int thumbnail = 2131362147;
 			
 			// aapt resource value: 0x7f0a00bd
 			public const int thumbsSlider = 2131361981;
@@ -2520,6 +2733,15 @@ namespace Torritix.Printstand.Mobile.LannoZa {
 			
 			// aapt resource value: 0x7f0a00d5
 			public const int titles_fragment = 2131362005;
+			
+			// aapt resource value: 0x7f0a0164
+			public const int tocFragMainContainer = 2131362148;
+			
+			// aapt resource value: 0x7f0a0165
+			public const int tocFragmentDialogMainContainer = 2131362149;
+			
+			// aapt resource value: 0x7f0a0166
+			public const int tocFragmentListView = 2131362150;
 			
 			// aapt resource value: 0x7f0a00d7
 			public const int toolbar_bottom = 2131362007;
@@ -2629,6 +2851,12 @@ namespace Torritix.Printstand.Mobile.LannoZa {
 			// aapt resource value: 0x7f0a0020
 			public const int top_action_bar = 2131361824;
 			
+			// aapt resource value: 0x7f0a0167
+			public const int topview_container = 2131362151;
+			
+			// aapt resource value: 0x7f0a0168
+			public const int tvContentSize = 2131362152;
+			
 			// aapt resource value: 0x7f0a0050
 			public const int tvDate = 2131361872;
 			
@@ -2637,6 +2865,9 @@ namespace Torritix.Printstand.Mobile.LannoZa {
 			
 			// aapt resource value: 0x7f0a00f5
 			public const int tvDescription = 2131362037;
+			
+			// aapt resource value: 0x7f0a0169
+			public const int tvIssueDescription = 2131362153;
 			
 			// aapt resource value: 0x7f0a004d
 			public const int tvIssueName = 2131361869;
@@ -2662,14 +2893,29 @@ namespace Torritix.Printstand.Mobile.LannoZa {
 			// aapt resource value: 0x7f0a00f4
 			public const int tvLastPublished = 2131362036;
 			
+			// aapt resource value: 0x7f0a016a
+			public const int tvMediaAvailabiliaty = 2131362154;
+			
 			// aapt resource value: 0x7f0a004f
 			public const int tvPage = 2131361871;
+			
+			// aapt resource value: 0x7f0a016b
+			public const int tvPageCount = 2131362155;
 			
 			// aapt resource value: 0x7f0a00fb
 			public const int tvPageNumber = 2131362043;
 			
+			// aapt resource value: 0x7f0a016c
+			public const int tvPublicationTitle = 2131362156;
+			
+			// aapt resource value: 0x7f0a016d
+			public const int tvPublishedDate = 2131362157;
+			
 			// aapt resource value: 0x7f0a00a4
 			public const int tvPublisher = 2131361956;
+			
+			// aapt resource value: 0x7f0a016e
+			public const int tvPublisherTitle = 2131362158;
 			
 			// aapt resource value: 0x7f0a00e6
 			public const int tvText = 2131362022;
@@ -2707,6 +2953,21 @@ namespace Torritix.Printstand.Mobile.LannoZa {
 			// aapt resource value: 0x7f0a0040
 			public const int tv_title = 2131361856;
 			
+			// aapt resource value: 0x7f0a016f
+			public const int txtEmail = 2131362159;
+			
+			// aapt resource value: 0x7f0a0170
+			public const int txtFirstName = 2131362160;
+			
+			// aapt resource value: 0x7f0a0171
+			public const int txtLastName = 2131362161;
+			
+			// aapt resource value: 0x7f0a0172
+			public const int txtPassword = 2131362162;
+			
+			// aapt resource value: 0x7f0a0173
+			public const int txtPasswordAgain = 2131362163;
+			
 			// aapt resource value: 0x7f0a00c8
 			public const int txtPublicationDescription = 2131361992;
 			
@@ -2724,6 +2985,15 @@ namespace Torritix.Printstand.Mobile.LannoZa {
 			
 			// aapt resource value: 0x7f0a00be
 			public const int video_view_layout = 2131361982;
+			
+			// aapt resource value: 0x7f0a0174
+			public const int webView = 2131362164;
+			
+			// aapt resource value: 0x7f0a0175
+			public const int website = 2131362165;
+			
+			// aapt resource value: 0x7f0a0176
+			public const int webviewControl = 2131362166;
 			
 			// aapt resource value: 0x7f0a0013
 			public const int withText = 2131361811;
@@ -2743,6 +3013,9 @@ namespace Torritix.Printstand.Mobile.LannoZa {
 			
 			// aapt resource value: 0x7f090000
 			public const int abc_max_action_buttons = 2131296256;
+			
+			// aapt resource value: 0x7f090004
+			public const int AppType = 2131296260;
 			
 			// aapt resource value: 0x7f090003
 			public const int bookmarks_grid_item_count_lan = 2131296259;
@@ -2850,6 +3123,9 @@ namespace Torritix.Printstand.Mobile.LannoZa {
 			// aapt resource value: 0x7f03001c
 			public const int alert_dialog_fragment = 2130903068;
 			
+			// aapt resource value: 0x7f030078
+			public const int bookmark_issue_grid_item = 2130903160;
+			
 			// aapt resource value: 0x7f03001d
 			public const int bookmarks = 2130903069;
 			
@@ -2861,6 +3137,9 @@ namespace Torritix.Printstand.Mobile.LannoZa {
 			
 			// aapt resource value: 0x7f030020
 			public const int change_language = 2130903072;
+			
+			// aapt resource value: 0x7f030067
+			public const int ChangeLanguage = 2130903143;
 			
 			// aapt resource value: 0x7f030021
 			public const int com_mixpanel_android_activity_notification_full = 2130903073;
@@ -2922,17 +3201,32 @@ namespace Torritix.Printstand.Mobile.LannoZa {
 			// aapt resource value: 0x7f030034
 			public const int controls_thumbnail_slider = 2130903092;
 			
+			// aapt resource value: 0x7f030068
+			public const int DialogNotification = 2130903144;
+			
 			// aapt resource value: 0x7f030035
 			public const int empty_grid_item = 2130903093;
+			
+			// aapt resource value: 0x7f030069
+			public const int GridItemRegisterInline = 2130903145;
 			
 			// aapt resource value: 0x7f030036
 			public const int image_view_fragment = 2130903094;
 			
+			// aapt resource value: 0x7f030079
+			public const int issue_container = 2130903161;
+			
 			// aapt resource value: 0x7f030037
 			public const int issue_detail_list_item = 2130903095;
 			
+			// aapt resource value: 0x7f03007a
+			public const int issue_grid_item = 2130903162;
+			
 			// aapt resource value: 0x7f030038
 			public const int issue_view = 2130903096;
+			
+			// aapt resource value: 0x7f03006a
+			public const int IssueGridItem = 2130903146;
 			
 			// aapt resource value: 0x7f030039
 			public const int issues_grid_item = 2130903097;
@@ -2943,8 +3237,23 @@ namespace Torritix.Printstand.Mobile.LannoZa {
 			// aapt resource value: 0x7f03003b
 			public const int issues_list = 2130903099;
 			
+			// aapt resource value: 0x7f03006d
+			public const int IssuesGrid_CoverHeader = 2130903149;
+			
+			// aapt resource value: 0x7f03006b
+			public const int IssuesGridLayout = 2130903147;
+			
+			// aapt resource value: 0x7f03006c
+			public const int IssuesGridLayoutPhone = 2130903148;
+			
 			// aapt resource value: 0x7f03003c
 			public const int isues_list_new = 2130903100;
+			
+			// aapt resource value: 0x7f03006e
+			public const int LanguageListItem = 2130903150;
+			
+			// aapt resource value: 0x7f03006f
+			public const int Login = 2130903151;
 			
 			// aapt resource value: 0x7f03003d
 			public const int login_dialog = 2130903101;
@@ -2961,6 +3270,9 @@ namespace Torritix.Printstand.Mobile.LannoZa {
 			// aapt resource value: 0x7f030041
 			public const int payment_list_item = 2130903105;
 			
+			// aapt resource value: 0x7f03007b
+			public const int pdf_view_fragment = 2130903163;
+			
 			// aapt resource value: 0x7f030042
 			public const int pdf_viewer = 2130903106;
 			
@@ -2970,6 +3282,12 @@ namespace Torritix.Printstand.Mobile.LannoZa {
 			// aapt resource value: 0x7f030044
 			public const int preview_issue_fragment_dialog = 2130903108;
 			
+			// aapt resource value: 0x7f030070
+			public const int PreviewIssueFragment = 2130903152;
+			
+			// aapt resource value: 0x7f030071
+			public const int PreviewPageFragment = 2130903153;
+			
 			// aapt resource value: 0x7f030045
 			public const int publication_item = 2130903109;
 			
@@ -2978,6 +3296,9 @@ namespace Torritix.Printstand.Mobile.LannoZa {
 			
 			// aapt resource value: 0x7f030047
 			public const int register_dialog = 2130903111;
+			
+			// aapt resource value: 0x7f030072
+			public const int RegisterDialog = 2130903154;
 			
 			// aapt resource value: 0x7f030048
 			public const int settings = 2130903112;
@@ -2994,6 +3315,9 @@ namespace Torritix.Printstand.Mobile.LannoZa {
 			// aapt resource value: 0x7f03004c
 			public const int splash_screen = 2130903116;
 			
+			// aapt resource value: 0x7f030073
+			public const int SplashScreen = 2130903155;
+			
 			// aapt resource value: 0x7f03004d
 			public const int stylable_text_item = 2130903117;
 			
@@ -3005,6 +3329,9 @@ namespace Torritix.Printstand.Mobile.LannoZa {
 			
 			// aapt resource value: 0x7f030050
 			public const int text_view = 2130903120;
+			
+			// aapt resource value: 0x7f030074
+			public const int TextviewPageFragment = 2130903156;
 			
 			// aapt resource value: 0x7f030051
 			public const int thumbnail_item = 2130903121;
@@ -3039,6 +3366,12 @@ namespace Torritix.Printstand.Mobile.LannoZa {
 			// aapt resource value: 0x7f03005b
 			public const int toc_item_selected = 2130903131;
 			
+			// aapt resource value: 0x7f030075
+			public const int TocFragment = 2130903157;
+			
+			// aapt resource value: 0x7f030076
+			public const int TocFragmentDialog = 2130903158;
+			
 			// aapt resource value: 0x7f03005c
 			public const int tools_dialog_author_name = 2130903132;
 			
@@ -3071,6 +3404,9 @@ namespace Torritix.Printstand.Mobile.LannoZa {
 			
 			// aapt resource value: 0x7f030066
 			public const int webview_activity = 2130903142;
+			
+			// aapt resource value: 0x7f030077
+			public const int WebViewLayout = 2130903159;
 
 			static Layout() {
 				global::Android.Runtime.ResourceIdManager.UpdateIdValues();
@@ -3084,6 +3420,9 @@ namespace Torritix.Printstand.Mobile.LannoZa {
 			
 			// aapt resource value: 0x7f0e0000
 			public const int default_menu = 2131623936;
+			
+			// aapt resource value: 0x7f0e0004
+			public const int menu_web_view = 2131623940;
 			
 			// aapt resource value: 0x7f0e0001
 			public const int my_library_delete_menu = 2131623937;
@@ -3161,8 +3500,14 @@ namespace Torritix.Printstand.Mobile.LannoZa {
 			// aapt resource value: 0x7f0b0015
 			public const int app_name = 2131427349;
 			
+			// aapt resource value: 0x7f0b0172
+			public const int app_services_connection_error = 2131427698;
+			
 			// aapt resource value: 0x7f0b0124
 			public const int app_successfully_updated = 2131427620;
+			
+			// aapt resource value: 0x7f0b0173
+			public const int application_outdated = 2131427699;
 			
 			// aapt resource value: 0x7f0b00fa
 			public const int billing_not_supported_message = 2131427578;
@@ -3263,11 +3608,20 @@ namespace Torritix.Printstand.Mobile.LannoZa {
 			// aapt resource value: 0x7f0b012c
 			public const int cancel = 2131427628;
 			
+			// aapt resource value: 0x7f0b0169
+			public const int CancelLabel = 2131427689;
+			
 			// aapt resource value: 0x7f0b00fe
 			public const int cannot_connect_message = 2131427582;
 			
 			// aapt resource value: 0x7f0b00fd
 			public const int cannot_connect_title = 2131427581;
+			
+			// aapt resource value: 0x7f0b016a
+			public const int CheckingProductsFailed = 2131427690;
+			
+			// aapt resource value: 0x7f0b0174
+			public const int color_theme = 2131427700;
 			
 			// aapt resource value: 0x7f0b000d
 			public const int com_mixpanel_android_close = 2131427341;
@@ -3386,11 +3740,26 @@ namespace Torritix.Printstand.Mobile.LannoZa {
 			// aapt resource value: 0x7f0b0123
 			public const int currently_upadating_app = 2131427619;
 			
+			// aapt resource value: 0x7f0b0175
+			public const int currently_updating = 2131427701;
+			
 			// aapt resource value: 0x7f0b0133
 			public const int date = 2131427635;
 			
 			// aapt resource value: 0x7f0b012d
 			public const int delete = 2131427629;
+			
+			// aapt resource value: 0x7f0b0176
+			public const int dialog_no = 2131427702;
+			
+			// aapt resource value: 0x7f0b0177
+			public const int dialog_ok = 2131427703;
+			
+			// aapt resource value: 0x7f0b0178
+			public const int dialog_yes = 2131427704;
+			
+			// aapt resource value: 0x7f0b0179
+			public const int download = 2131427705;
 			
 			// aapt resource value: 0x7f0b0154
 			public const int download_media = 2131427668;
@@ -3416,14 +3785,29 @@ namespace Torritix.Printstand.Mobile.LannoZa {
 			// aapt resource value: 0x7f0b0136
 			public const int email = 2131427638;
 			
+			// aapt resource value: 0x7f0b017a
+			public const int error_issue_not_downloaded = 2131427706;
+			
+			// aapt resource value: 0x7f0b017b
+			public const int error_on_logout = 2131427707;
+			
+			// aapt resource value: 0x7f0b017c
+			public const int exclude_media = 2131427708;
+			
 			// aapt resource value: 0x7f0b00ac
 			public const int first_name = 2131427500;
 			
 			// aapt resource value: 0x7f0b013a
 			public const int forgot_password = 2131427642;
 			
+			// aapt resource value: 0x7f0b017d
+			public const int general_error = 2131427709;
+			
 			// aapt resource value: 0x7f0b0148
 			public const int got_it = 2131427656;
+			
+			// aapt resource value: 0x7f0b017e
+			public const int has_media = 2131427710;
 			
 			// aapt resource value: 0x7f0b0016
 			public const int hello_world = 2131427350;
@@ -3461,11 +3845,62 @@ namespace Torritix.Printstand.Mobile.LannoZa {
 			// aapt resource value: 0x7f0b011d
 			public const int issue_download_size = 2131427613;
 			
+			// aapt resource value: 0x7f0b0180
+			public const int issue_downloaded_label = 2131427712;
+			
+			// aapt resource value: 0x7f0b0181
+			public const int issue_has_media = 2131427713;
+			
+			// aapt resource value: 0x7f0b0182
+			public const int issue_is_not_newest = 2131427714;
+			
 			// aapt resource value: 0x7f0b011b
 			public const int issue_name = 2131427611;
 			
+			// aapt resource value: 0x7f0b0183
+			public const int issue_not_downloaded_label_missspelled = 2131427715;
+			
 			// aapt resource value: 0x7f0b011c
 			public const int issue_page_count = 2131427612;
+			
+			// aapt resource value: 0x7f0b0184
+			public const int issue_screen_additional_title = 2131427716;
+			
+			// aapt resource value: 0x7f0b0185
+			public const int issue_title = 2131427717;
+			
+			// aapt resource value: 0x7f0b0186
+			public const int issue_view_content_size = 2131427718;
+			
+			// aapt resource value: 0x7f0b0187
+			public const int issue_view_download_with_media_footer = 2131427719;
+			
+			// aapt resource value: 0x7f0b0188
+			public const int issue_view_download_with_media_notification = 2131427720;
+			
+			// aapt resource value: 0x7f0b0189
+			public const int issue_view_go_to_website = 2131427721;
+			
+			// aapt resource value: 0x7f0b018a
+			public const int issue_view_media_title = 2131427722;
+			
+			// aapt resource value: 0x7f0b018b
+			public const int issue_view_page_count = 2131427723;
+			
+			// aapt resource value: 0x7f0b018c
+			public const int issue_view_payment_artificialy_locked_notification = 2131427724;
+			
+			// aapt resource value: 0x7f0b018d
+			public const int issue_view_published_date = 2131427725;
+			
+			// aapt resource value: 0x7f0b018e
+			public const int issue_view_publisher_title = 2131427726;
+			
+			// aapt resource value: 0x7f0b017f
+			public const int issueName = 2131427711;
+			
+			// aapt resource value: 0x7f0b016b
+			public const int IssueNotDownloadedInfo = 2131427691;
 			
 			// aapt resource value: 0x7f0b0149
 			public const int item_already_purchased = 2131427657;
@@ -3497,6 +3932,9 @@ namespace Torritix.Printstand.Mobile.LannoZa {
 			// aapt resource value: 0x7f0b014d
 			public const int loading_cover_images = 2131427661;
 			
+			// aapt resource value: 0x7f0b018f
+			public const int login_logout_menu = 2131427727;
+			
 			// aapt resource value: 0x7f0b0139
 			public const int login_password = 2131427641;
 			
@@ -3518,14 +3956,29 @@ namespace Torritix.Printstand.Mobile.LannoZa {
 			// aapt resource value: 0x7f0b00e0
 			public const int menu_app_settings = 2131427552;
 			
+			// aapt resource value: 0x7f0b0190
+			public const int menu_app_settings_menu_item = 2131427728;
+			
 			// aapt resource value: 0x7f0b00e5
 			public const int menu_change_language = 2131427557;
 			
 			// aapt resource value: 0x7f0b00e2
 			public const int menu_help = 2131427554;
 			
+			// aapt resource value: 0x7f0b0191
+			public const int menu_help_menu_item = 2131427729;
+			
+			// aapt resource value: 0x7f0b0192
+			public const int menu_issue_info_menu_item = 2131427730;
+			
+			// aapt resource value: 0x7f0b0193
+			public const int menu_languges_menu_item = 2131427731;
+			
 			// aapt resource value: 0x7f0b00e3
 			public const int menu_login = 2131427555;
+			
+			// aapt resource value: 0x7f0b0194
+			public const int menu_login_menu_item = 2131427732;
 			
 			// aapt resource value: 0x7f0b00e4
 			public const int menu_logout = 2131427556;
@@ -3533,8 +3986,17 @@ namespace Torritix.Printstand.Mobile.LannoZa {
 			// aapt resource value: 0x7f0b00e8
 			public const int menu_publication_info = 2131427560;
 			
+			// aapt resource value: 0x7f0b0195
+			public const int menu_publisher_info_menu_item = 2131427733;
+			
 			// aapt resource value: 0x7f0b00e6
 			public const int menu_register = 2131427558;
+			
+			// aapt resource value: 0x7f0b0196
+			public const int menu_register_menu_item = 2131427734;
+			
+			// aapt resource value: 0x7f0b0197
+			public const int menu_restore_purcashes_menu_item = 2131427735;
 			
 			// aapt resource value: 0x7f0b00e1
 			public const int menu_restore_purchases = 2131427553;
@@ -3545,8 +4007,26 @@ namespace Torritix.Printstand.Mobile.LannoZa {
 			// aapt resource value: 0x7f0b00e7
 			public const int menu_terms = 2131427559;
 			
+			// aapt resource value: 0x7f0b0198
+			public const int menu_terms_and_privacy_menu_item = 2131427736;
+			
+			// aapt resource value: 0x7f0b0199
+			public const int menu_version = 2131427737;
+			
 			// aapt resource value: 0x7f0b0131
 			public const int my_library = 2131427633;
+			
+			// aapt resource value: 0x7f0b019a
+			public const int network_error = 2131427738;
+			
+			// aapt resource value: 0x7f0b019b
+			public const int new_issue_title = 2131427739;
+			
+			// aapt resource value: 0x7f0b019c
+			public const int new_issue_was_added_msg = 2131427740;
+			
+			// aapt resource value: 0x7f0b019d
+			public const int new_issue_was_added_msg_2 = 2131427741;
 			
 			// aapt resource value: 0x7f0b00cf
 			public const int no = 2131427535;
@@ -3569,20 +4049,35 @@ namespace Torritix.Printstand.Mobile.LannoZa {
 			// aapt resource value: 0x7f0b0134
 			public const int note = 2131427636;
 			
+			// aapt resource value: 0x7f0b019e
+			public const int number_of_issues = 2131427742;
+			
 			// aapt resource value: 0x7f0b015a
 			public const int number_of_publications = 2131427674;
 			
 			// aapt resource value: 0x7f0b00eb
 			public const int ok = 2131427563;
 			
+			// aapt resource value: 0x7f0b016c
+			public const int OK = 2131427692;
+			
+			// aapt resource value: 0x7f0b016d
+			public const int OPEN = 2131427693;
+			
 			// aapt resource value: 0x7f0b0132
 			public const int page = 2131427634;
+			
+			// aapt resource value: 0x7f0b019f
+			public const int pagenumber = 2131427743;
 			
 			// aapt resource value: 0x7f0b0095
 			public const int password = 2131427477;
 			
 			// aapt resource value: 0x7f0b013c
 			public const int password_min_characters = 2131427644;
+			
+			// aapt resource value: 0x7f0b01a0
+			public const int password_min_length = 2131427744;
 			
 			// aapt resource value: 0x7f0b010c
 			public const int potions = 2131427596;
@@ -3593,20 +4088,41 @@ namespace Torritix.Printstand.Mobile.LannoZa {
 			// aapt resource value: 0x7f0b012f
 			public const int publication = 2131427631;
 			
+			// aapt resource value: 0x7f0b01a1
+			public const int publication_title = 2131427745;
+			
 			// aapt resource value: 0x7f0b0121
 			public const int published_on = 2131427617;
 			
 			// aapt resource value: 0x7f0b0127
 			public const int publisher = 2131427623;
 			
+			// aapt resource value: 0x7f0b016e
+			public const int Publisher = 2131427694;
+			
 			// aapt resource value: 0x7f0b0146
 			public const int publisher_info = 2131427654;
+			
+			// aapt resource value: 0x7f0b01a2
+			public const int publisher_message = 2131427746;
 			
 			// aapt resource value: 0x7f0b014b
 			public const int purchase_error = 2131427659;
 			
+			// aapt resource value: 0x7f0b016f
+			public const int PurchaseFailed = 2131427695;
+			
+			// aapt resource value: 0x7f0b0170
+			public const int PurchaseFailedConsume = 2131427696;
+			
+			// aapt resource value: 0x7f0b0171
+			public const int PurchaseFailedExisted = 2131427697;
+			
 			// aapt resource value: 0x7f0b013e
 			public const int read = 2131427646;
+			
+			// aapt resource value: 0x7f0b01a3
+			public const int read_btn = 2131427747;
 			
 			// aapt resource value: 0x7f0b010a
 			public const int recent_transactions = 2131427594;
@@ -3617,6 +4133,15 @@ namespace Torritix.Printstand.Mobile.LannoZa {
 			// aapt resource value: 0x7f0b0093
 			public const int regex_email = 2131427475;
 			
+			// aapt resource value: 0x7f0b01a4
+			public const int restore_complete_message = 2131427748;
+			
+			// aapt resource value: 0x7f0b01a5
+			public const int restoring_purcashes_critical_error = 2131427749;
+			
+			// aapt resource value: 0x7f0b01a6
+			public const int restoring_purcashes_message_reboot = 2131427750;
+			
 			// aapt resource value: 0x7f0b00ff
 			public const int restoring_transactions = 2131427583;
 			
@@ -3625,6 +4150,9 @@ namespace Torritix.Printstand.Mobile.LannoZa {
 			
 			// aapt resource value: 0x7f0b0103
 			public const int select_item = 2131427587;
+			
+			// aapt resource value: 0x7f0b01a7
+			public const int settings_login_to_facebook_main = 2131427751;
 			
 			// aapt resource value: 0x7f0b014f
 			public const int sign_up_soon = 2131427663;
@@ -3658,6 +4186,9 @@ namespace Torritix.Printstand.Mobile.LannoZa {
 			
 			// aapt resource value: 0x7f0b00fb
 			public const int subscriptions_not_supported_title = 2131427579;
+			
+			// aapt resource value: 0x7f0b01a8
+			public const int successful_logout = 2131427752;
 			
 			// aapt resource value: 0x7f0b00f2
 			public const int text_all = 2131427570;
@@ -4160,6 +4691,9 @@ namespace Torritix.Printstand.Mobile.LannoZa {
 			// aapt resource value: 0x7f0b010b
 			public const int two_handed_sword = 2131427595;
 			
+			// aapt resource value: 0x7f0b01a9
+			public const int update_needed_message = 2131427753;
+			
 			// aapt resource value: 0x7f0b0125
 			public const int updated = 2131427621;
 			
@@ -4202,6 +4736,15 @@ namespace Torritix.Printstand.Mobile.LannoZa {
 			
 			// aapt resource value: 0x7f0c008e
 			public const int Controls_AnnotationToolbarAnimation = 2131493006;
+			
+			// aapt resource value: 0x7f0c00b5
+			public const int FullScreenDialog = 2131493045;
+			
+			// aapt resource value: 0x7f0c00b6
+			public const int ParamEntry = 2131493046;
+			
+			// aapt resource value: 0x7f0c00b7
+			public const int Theme_Dialog_NoActionBar_FullScreen = 2131493047;
 			
 			// aapt resource value: 0x7f0c0090
 			public const int TorriTix_Theme_Dialog = 2131493008;
@@ -4958,6 +5501,9 @@ namespace Torritix.Printstand.Mobile.LannoZa {
 			
 			// aapt resource value: 4
 			public const int ColorStyleable_selectedTextColor = 4;
+			
+			// aapt resource value: 5
+			public const int ColorStyleable_selected_color = 5;
 			
 			// aapt resource value: 2
 			public const int ColorStyleable_tintColor = 2;
