@@ -305,7 +305,7 @@ namespace Torritix.Printstand.Mobile.LannoZa
 		/// </summary>
 		void OnCoverImageClick (object sender, EventArgs e)
 		{
-			if (View is IssuesGridActivity) {
+			if (View is IssueGridViewList) {
 				OpenIssue ();
 			}
 		}
@@ -562,7 +562,7 @@ namespace Torritix.Printstand.Mobile.LannoZa
 			Factory.CDN.DownloadFullIssueFinished -= DownloadIssueFinish;
 			Factory.CDN.DownloadFullIssueProgressChanged -= DownloadIssueProgressChange;
 			Factory.Purchases.OnRestoreComplete -= RestorePurchasesComplete;
-			Factory.Purchases.DiscardInAppPurchaseManager ();
+			Factory.Purchases.DiscardInAppPurchaseManager (purchaseManager);
 			if (model != null) {
 				model.PropertyChanged -= PropertyChange;
 			}

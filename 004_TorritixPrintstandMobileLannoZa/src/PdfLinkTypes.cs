@@ -10,6 +10,8 @@ namespace Torritix.Printstand.Mobile.LannoZa
 		/// </summary>
 		Link,
 
+		WebURL = Link,
+
 		/// <summary>
 		/// Defines that the page's link is a video located on a web address.
 		/// </summary>
