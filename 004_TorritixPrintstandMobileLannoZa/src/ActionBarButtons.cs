@@ -6,7 +6,6 @@ using Android.Runtime;
 using Android.Util;
 using Android.Views;
 using Android.Graphics;
-using ValvoLin.Utilities.Extensions;
 using System.Drawing;
 
 namespace Torritix.Printstand.Mobile.LannoZa

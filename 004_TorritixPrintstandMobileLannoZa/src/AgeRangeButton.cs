@@ -3,7 +3,9 @@ using Android.Content;
 using System.Drawing;
 using Android.Util;
 using Android.Graphics;
+using Color = Android.Graphics.Color;
 using Android.Widget;
+using Android.Views;
 
 namespace Torritix.Printstand.Mobile.LannoZa
 {

@@ -41,7 +41,7 @@ namespace Torritix.Printstand.Mobile.LannoZa
 			view.FindViewById<TextView>(Resource.Id.tv_message_text).Text = this.Message;
 
 			var okButton = view.FindViewById<Button>(Resource.Id.bt_ok);
-			okButton.Text = this.Context.GetString(Resource.String.ok);
+			okButton.Text = this.Activity.GetString(Resource.String.ok);
 			okButton.Click += (sender, e) => this.Dismiss();
 
 			return view;

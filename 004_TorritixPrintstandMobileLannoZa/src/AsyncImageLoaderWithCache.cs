@@ -2,13 +2,14 @@ using System.Collections.Generic;
 using System.IO;
 using System.Threading.Tasks;
 using Android.Graphics;
+using Android.Views;
 using Android.Widget;
 
 namespace Torritix.Printstand.Mobile.LannoZa
 {
 	/// <summary>
 	/// Loads local images into image views off the UI thread, keeping the most recently used
-	/// decoded images in memory.
+	/// decoded images in memory. An issue cover's loading indicator is hidden once its image is set.
 	/// </summary>
 	public class AsyncImageLoaderWithCache
 	{
@@ -35,7 +36,14 @@ namespace Torritix.Printstand.Mobile.LannoZa
 				Bitmap bitmap = GetBitmap(path);
 				if (bitmap != null)
 				{
-					imageView.Post(() => imageView.SetImageBitmap(bitmap));
+					imageView.Post(() => {
+						imageView.SetImageBitmap(bitmap);
+						var cover = imageView as IssueImageView;
+						if (cover != null && cover.ProgressBar != null)
+						{
+							cover.ProgressBar.Visibility = ViewStates.Gone;
+						}
+					});
 				}
 			});
 		}

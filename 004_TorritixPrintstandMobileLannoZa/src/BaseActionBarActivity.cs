@@ -97,14 +97,17 @@ namespace Torritix.Printstand.Mobile.LannoZa
 		}
 
 		/// <summary>
-		/// Puts the action bar layout in the action bar and fills its navigation bar with a button
-		/// per visible item.
+		/// Puts the action bar layout in the window's decor, beside the content, and fills its
+		/// navigation bar with a button per visible item.
 		/// </summary>
 		private void SetActionBar()
 		{
 			View bar = this.LayoutInflater.Inflate(this.ActionBarLayout, null);
-			this.ActionBar.SetDisplayShowCustomEnabled(true);
-			this.ActionBar.SetCustomView(bar);
+			var decor = this.Window.DecorView as ViewGroup;
+			if (decor != null)
+			{
+				decor.AddView(bar, 0);
+			}
 
 			this.ActionBarHomeButton = bar.FindViewById<ActionBarButtons>(Resource.Id.homeButton);
 			if (this.ActionBarHomeButton != null)
@@ -175,12 +178,6 @@ namespace Torritix.Printstand.Mobile.LannoZa
 
 		public override bool OnOptionsItemSelected(IMenuItem item)
 		{
-			if (item.ItemId == Android.Resource.Id.Home)
-			{
-				OnHomeClick();
-				return true;
-			}
-
 			var menu = this.ActionBarMenu as DefaultActionBarMenu;
 			if (menu != null && menu.HandleItem(item, this))
 			{

@@ -17,7 +17,7 @@ namespace Torritix.Printstand.Mobile.LannoZa
     using Torritix.PrintStand.Mobile.Domain;
     using Torritix.Printstand.Mobile.LannoZa.Activities;
     using Torritix.PrintStand.Mobile.Services;
-    using Torritix.PrintStand.Mobile.Services.ApplicationLocale;
+    using Android.Util;
     using Torritix.PrintStand.Mobile.Services.Utils;
     using ValvoLin.Utilities;
     using System.Runtime;

@@ -8,7 +8,6 @@ using Android.Widget;
 using Torritix.PrintStand.Mobile.Domain;
 
 using Torritix.PrintStand.Mobile.Services.Utils;
-using Torritix.PrintStand.Mobile.Services.ApplicationLocale;
 using Torritix.Printstand.Mobile.LannoZa.Utils;
 
 namespace Torritix.Printstand.Mobile.LannoZa

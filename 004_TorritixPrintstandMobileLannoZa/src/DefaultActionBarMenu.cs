@@ -4,6 +4,7 @@ using Android.App;
 using Android.Content;
 using Android.Support.V7.Widget;
 using Android.Views;
+using Android.Widget;
 using Torritix.PrintStand.Mobile.Domain;
 using Torritix.PrintStand.Mobile.ViewModels;
 
@@ -12,12 +13,16 @@ namespace Torritix.Printstand.Mobile.LannoZa
 	/// <summary>
 	/// The options menu of the app's screens: search, share and the items of the default menu view
 	/// model (login, settings, languages, restore purchases, terms, help ...), which run through the
-	/// router.
+	/// router. The search item's field reports each change of its text as a query, and an emptied
+	/// field as the search closing.
 	/// </summary>
 	public class DefaultActionBarMenu : IActionBarMenu
 	{
 		private readonly Dictionary<int, OptionMenuItemViewModel> optionItems = new Dictionary<int, OptionMenuItemViewModel>();
-		private SearchView searchView;
+		private const string ExtraText = "android.intent.extra.TEXT";
+		private const string ExtraStream = "android.intent.extra.STREAM";
+
+		private EditText searchField;
 		private string shareText;
 		private string shareImageFilePath;
 		private Action<object, SearchView.QueryTextSubmitEventArgs> searchAction;
@@ -37,20 +42,9 @@ namespace Torritix.Printstand.Mobile.LannoZa
 		/// </summary>
 		public virtual void Initialize(IMenu menu, IRouter router)
 		{
-			this.searchView = new SearchView(this.Activity);
-			this.searchView.QueryTextSubmit += (sender, e) => {
-				if (this.searchAction != null)
-				{
-					this.searchAction(sender, e);
-				}
-			};
-			this.searchView.Close += (sender, e) => {
-				if (this.closeSearchAction != null)
-				{
-					this.closeSearchAction(sender, e);
-				}
-			};
-			menu.Add(0, Resource.Id.searchItem, 0, string.Empty).SetActionView(this.searchView);
+			this.searchField = new EditText(this.Activity);
+			this.searchField.TextChanged += OnSearchTextChanged;
+			menu.Add(0, Resource.Id.searchItem, 0, string.Empty).SetActionView(this.searchField);
 			menu.Add(0, Resource.Id.btnShare, 0, string.Empty);
 
 			this.OptionMenuVM = ViewModelFactory.CreateDefaultMenuViewModel(router);
@@ -95,11 +89,29 @@ namespace Torritix.Printstand.Mobile.LannoZa
 			this.searchAction = action;
 		}
 
+		/// <summary>
+		/// Shows the text in the search field without running the search again.
+		/// </summary>
 		public void SetSearchText(string search)
 		{
-			if (this.searchView != null)
+			if (this.searchField != null)
 			{
-				this.searchView.SetQuery(search, false);
+				this.searchField.TextChanged -= OnSearchTextChanged;
+				this.searchField.Text = search;
+				this.searchField.TextChanged += OnSearchTextChanged;
+			}
+		}
+
+		private void OnSearchTextChanged(object sender, Android.Text.TextChangedEventArgs e)
+		{
+			string query = this.searchField.Text;
+			if (string.IsNullOrEmpty(query) && this.closeSearchAction != null)
+			{
+				this.closeSearchAction(sender, new SearchView.CloseEventArgs(false));
+			}
+			else if (!string.IsNullOrEmpty(query) && this.searchAction != null)
+			{
+				this.searchAction(sender, new SearchView.QueryTextSubmitEventArgs(false, query));
 			}
 		}
 
@@ -114,11 +126,11 @@ namespace Torritix.Printstand.Mobile.LannoZa
 		private void Share()
 		{
 			var intent = new Intent(Intent.ActionSend);
-			intent.SetType("text/plain");
-			intent.PutExtra(Intent.ExtraText, this.shareText);
+			intent.Type = "text/plain";
+			intent.PutExtra(ExtraText, this.shareText);
 			if (!string.IsNullOrEmpty(this.shareImageFilePath))
 			{
-				intent.PutExtra(Intent.ExtraStream, Android.Net.Uri.Parse("file://" + this.shareImageFilePath));
+				intent.PutExtra(ExtraStream, "file://" + this.shareImageFilePath);
 			}
 			this.Activity.StartActivity(Intent.CreateChooser(intent, string.Empty));
 		}

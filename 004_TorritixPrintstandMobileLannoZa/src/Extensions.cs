@@ -7,9 +7,9 @@ using Xamarin.InAppBilling;
 using Torritix.PrintStand.Mobile.Domain;
 using Android.App;
 using Torritix.PrintStand.Mobile.Services;
-using Torritix.PrintStand.Mobile.Services.DAL;
 using System.Dynamic;
 using Android.Content.Res;
+using Orientation = Android.Content.Res.Orientation;
 using Torritix.Printstand.Mobile.LannoZa.Activities;
 
 namespace Torritix.Printstand.Mobile.LannoZa

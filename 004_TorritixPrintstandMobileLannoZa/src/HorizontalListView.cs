@@ -25,10 +25,6 @@ namespace Torritix.Printstand.Mobile.LannoZa
 		{
 		}
 
-		public HorizontalListView(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer)
-		{
-		}
-
 		/// <summary>
 		/// Width of every item in pixels.
 		/// </summary>

@@ -9,7 +9,6 @@ using Android.Widget;
 using Torritix.PrintStand.Mobile.Domain;
 using Torritix.PrintStand.Mobile.Services;
 using Torritix.PrintStand.Mobile.ViewModels;
-using Torritix.PrintStand.Mobile.Repositories;
 using Android.App;
 using Android.Runtime;
 using Android.Views;

@@ -15,7 +15,6 @@ using Android.Widget;
 using Android.Graphics;
 using Android.Support.V7.Widget;
 using System.Runtime.CompilerServices;
-using ValvoLin.Utilities.Extensions;
 
 
 namespace Torritix.Printstand.Mobile.LannoZa

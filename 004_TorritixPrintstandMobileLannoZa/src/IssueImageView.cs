@@ -35,8 +35,8 @@ namespace Torritix.Printstand.Mobile.LannoZa
 		}
 
 		/// <summary>
-		/// The loading indicator shown over the cover; it is shown when assigned and hidden once an
-		/// image arrives.
+		/// The loading indicator shown over the cover; it is shown when assigned, and the image
+		/// loader hides it once the cover is set.
 		/// </summary>
 		public View ProgressBar
 		{
@@ -79,15 +79,6 @@ namespace Torritix.Printstand.Mobile.LannoZa
 		/// </summary>
 		public int TriangleSize { get; set; }
 
-		public override void SetImageBitmap(Bitmap bm)
-		{
-			base.SetImageBitmap(bm);
-			if (this.progressBar != null)
-			{
-				this.progressBar.Visibility = ViewStates.Gone;
-			}
-		}
-
 		protected override void OnDraw(Canvas canvas)
 		{
 			base.OnDraw(canvas);
@@ -103,12 +94,6 @@ namespace Torritix.Printstand.Mobile.LannoZa
 				triangle.LineTo(this.Width, size);
 				triangle.Close();
 				canvas.DrawPath(triangle, paint);
-
-				if (!string.IsNullOrEmpty(this.Text))
-				{
-					var textPaint = new Paint { Color = Color.White, AntiAlias = true };
-					canvas.DrawText(this.Text, this.Width - size / 2, size / 3, textPaint);
-				}
 			}
 		}
 	}

@@ -42,7 +42,7 @@ namespace Torritix.Printstand.Mobile.LannoZa
 			var item = convertView as IssueGridViewItem;
 			if (item == null)
 			{
-				var inflater = LayoutInflater.From(this.context);
+				var inflater = (LayoutInflater)this.context.GetSystemService(Context.LayoutInflaterService);
 				item = (IssueGridViewItem)inflater.Inflate(Resource.Layout.IssueGridItem, parent, false);
 				item.InitHolder();
 			}

@@ -15,7 +15,6 @@ using Torritix.PrintStand.Mobile.Domain;
 
 using Torritix.PrintStand.Mobile.ViewModels;
 
-using PdfTronTools;
 
 namespace Torritix.Printstand.Mobile.LannoZa
 {

@@ -6,7 +6,6 @@ using Android.Graphics;
 using System.Collections.Generic;
 using System.Linq;
 using Torritix.PrintStand.Mobile.ViewModels;
-using ValvoLin.Utilities.Extensions;
 using Android.Runtime;
 
 namespace Torritix.Printstand.Mobile.LannoZa

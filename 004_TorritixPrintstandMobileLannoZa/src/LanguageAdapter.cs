@@ -5,7 +5,6 @@ using Android.Widget;
 using Torritix.PrintStand.Mobile.Domain;
 using Android.Views;
 using Android.Content;
-using Torritix.PrintStand.Mobile.Services.ApplicationLocale;
 
 namespace Torritix.Printstand.Mobile.LannoZa
 {
@@ -59,7 +58,7 @@ namespace Torritix.Printstand.Mobile.LannoZa
 			ImageView checkLanguageImage = (ImageView) rowView.FindViewById(Resource.Id.checkLanguageImage);
             
             LanguageSetting setting = source[position];
-            textLanguageName.Text = setting.TranslatedName;           
+            textLanguageName.Text = setting.Name;           
 			checkLanguageImage.Visibility = (setting.Selected) ? ViewStates.Visible : ViewStates.Invisible;
 
             // The default-language icon is only ever made visible here, never hidden.

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using Android.Graphics;
 using Android.Widget;
 using Torritix.Printstand.Mobile.LannoZa.Utils;
-using LannoZa;
 
 namespace Torritix.Printstand.Mobile.LannoZa
 {

@@ -8,6 +8,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
 using Android.Graphics;
+using Color = Android.Graphics.Color;
 
 namespace Torritix.Printstand.Mobile.LannoZa
 {

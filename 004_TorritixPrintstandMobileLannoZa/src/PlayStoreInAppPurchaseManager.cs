@@ -11,7 +11,6 @@ using System.Linq;
 namespace Torritix.Printstand.Mobile.LannoZa
 {
 	using Android.Util;
-	using Torritix.PrintStand.Mobile.Services.DAL;
 
 	public class PlayStoreInAppPurchaseManager : IInAppPurchaseManager
 	{

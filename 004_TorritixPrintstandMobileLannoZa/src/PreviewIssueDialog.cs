@@ -13,7 +13,6 @@ using Android.Widget;
 using Torritix.PrintStand.Mobile.Domain;
 using Torritix.PrintStand.Mobile.ViewModels;
 using Torritix.Printstand.Mobile.LannoZa.Utils;
-using LannoZa;
 
 namespace Torritix.Printstand.Mobile.LannoZa
 {

@@ -5,7 +5,6 @@ using Android.Views;
 using Android.Widget;
 using Torritix.PrintStand.Mobile.Services;
 using Torritix.PrintStand.Mobile.ViewModels;
-using LannoZa;
 using System;
 using Android.Graphics;
 using Android.Content;

@@ -2,6 +2,7 @@ using System;
 using Android.Views;
 using Uri = Android.Net.Uri;
 using Android.OS;
+using Environment = System.Environment;
 using Android.Support.V4.App;
 using Android.Widget;
 using Android.Graphics.Drawables;

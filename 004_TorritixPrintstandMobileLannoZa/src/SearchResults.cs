@@ -11,7 +11,7 @@ namespace Torritix.Printstand.Mobile.LannoZa
 	/// </summary>
 	public class SearchResults
 	{
-		private static readonly Color HighlightColor = Color.Argb(80, 255, 235, 0);
+		private static readonly Color HighlightColor = new Color(255, 235, 0, 80);
 
 		private readonly PDFViewCtrl viewCtrl;
 		private readonly List<RectF> highlights = new List<RectF>();

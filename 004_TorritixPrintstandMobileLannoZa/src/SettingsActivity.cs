@@ -26,9 +26,9 @@ namespace Torritix.Printstand.Mobile.LannoZa
 			base.OnCreate(bundle);
 
 			IAppSettings settings = this.Factory.Configuration.ApplicationSettings;
-			var wifiOnly = FindViewById<CheckBox>(Resource.Id.cbWifiOnly);
-			wifiOnly.Checked = settings.DownloadIssueOnWifi;
-			wifiOnly.Click += (sender, e) => settings.DownloadIssueOnWifi = wifiOnly.Checked;
+			// The check box flips its own mark on a tap; the setting flips with it.
+			var wifiOnly = FindViewById<Button>(Resource.Id.cbWifiOnly);
+			wifiOnly.Click += (sender, e) => settings.DownloadIssueOnWifi = !settings.DownloadIssueOnWifi;
 		}
 	}
 }

@@ -5,6 +5,7 @@ using Android.OS;
 using Android.Support.V4.View;
 using Android.Widget;
 using Torritix.PrintStand.Mobile.Domain;
+using Torritix.PrintStand.Mobile.Domain.Themes.TextViewStyles;
 using Torritix.PrintStand.Mobile.ViewModels;
 
 namespace Torritix.Printstand.Mobile.LannoZa

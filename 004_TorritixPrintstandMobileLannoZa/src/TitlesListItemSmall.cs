@@ -109,10 +109,10 @@ namespace Torritix.Printstand.Mobile.LannoZa
 		void OnImageDownloadFinished(object sender, AsyncCompletedEventArgs e) {
 			var token = e.UserState as IssueCDNToken;
 			if(token != null && !e.Cancelled && e.Error == null && token.Issue != null && token.ItemType == IssueFileItemTypes.CoverImage && token.Issue == model.LastIssue) {
-				((Context as Activity).RunOnUiThread(()=> {
+				(Context as Activity).RunOnUiThread(()=> {
 					ReloadImage();
 					model.Factory.CDN.DownloadIssueThumbnailFinished -= OnImageDownloadFinished;
-				}));
+				});
 			}
 		}
 

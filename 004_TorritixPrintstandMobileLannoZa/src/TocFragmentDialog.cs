@@ -14,7 +14,6 @@ using Android.Widget;
 using Torritix.PrintStand.Mobile.Domain;
 using Torritix.PrintStand.Mobile.ViewModels;
 using Torritix.Printstand.Mobile.LannoZa.Utils;
-using LannoZa;
 using System;
 using System.ComponentModel;
 

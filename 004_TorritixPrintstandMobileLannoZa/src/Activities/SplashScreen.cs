@@ -7,7 +7,6 @@ using Android.Views;
 using Android.Widget;
 using Torritix.PrintStand.Mobile.ViewModels;
 using System.Threading.Tasks;
-using Torritix.PrintStand.Mobile.Services.DAL;
 using System;
 using Torritix.PrintStand.Mobile.Domain;
 using Torritix.PrintStand.Mobile.Services;
