@@ -24,7 +24,8 @@ namespace Android.App
 		/// <summary>The app's package name (the manifest's).</summary>
 		public static string PackageName = "torritix.printstand.mobile.presentation";
 
-		/// <summary>Builds the views of a layout resource: (context, layoutId, root, attachToRoot) to the view. Null: an empty frame.</summary>
+		/// <summary>Builds the views of a layout resource: (context, layoutId, root, attachToRoot) to the view. Null: the app's
+		/// layout XML is read through AppResources if it can be found, else an empty frame.</summary>
 		public static Func<Context, int, ViewGroup, bool, View> Inflate;
 
 		/// <summary>Builds the items of a menu resource into a menu: (context, menuId, menu).</summary>
@@ -49,7 +50,7 @@ namespace Android.App
 		public static readonly List<string> Toasts = new List<string> ();
 
 		/// <summary>The system services of the UI part of the stand-in by Context.*Service name; null for the others.</summary>
-		public static object GetSystemService (Context context, string name)
+		public static Java.Lang.Object GetSystemService (Context context, string name)
 		{
 			switch (name) {
 			case Context.LayoutInflaterService:
@@ -60,6 +61,22 @@ namespace Android.App
 				return new ActivityManager ();
 			}
 			return null;
+		}
+
+		/// <summary>The types of every loaded assembly (those an assembly could load, where some could not).</summary>
+		internal static IEnumerable<Type> LoadedTypes ()
+		{
+			foreach (var assembly in AppDomain.CurrentDomain.GetAssemblies ()) {
+				Type[] types;
+				try {
+					types = assembly.GetTypes ();
+				} catch (System.Reflection.ReflectionTypeLoadException e) {
+					types = e.Types;
+				}
+				foreach (var type in types)
+					if (type != null)
+						yield return type;
+			}
 		}
 
 		internal static void RunOnUi (Action action)
@@ -85,6 +102,8 @@ namespace Android.App
 
 		internal static View InflateLayout (Context context, int layoutId, ViewGroup root, bool attachToRoot)
 		{
+			if (Inflate == null)
+				Android.Content.Res.AppResources.EnsureInstalled ();
 			View view = Inflate != null ? Inflate (context, layoutId, root, attachToRoot) : new Android.Widget.FrameLayout (context);
 			if (view != null && root != null && attachToRoot && view.Parent == null)
 				root.AddView (view);
