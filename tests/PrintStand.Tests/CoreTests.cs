@@ -1,0 +1,224 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Net;
+using System.Net.Sockets;
+using System.Reflection;
+using System.Threading.Tasks;
+using ValvoLin.Utilities;
+using ValvoLin.Utilities.Services;
+using Android.Net;
+using Torritix.PrintStand.Mobile.Domain;
+using Torritix.PrintStand.Mobile.Services;
+using Torritix.PrintStand.Mobile.Services.Utils;
+using Torritix.PrintStand.Mobile.ViewModels;
+
+namespace PrintStand.Tests
+{
+	/// <summary>
+	/// The core library (001) as the app joins it: the service factory over config.json, offline,
+	/// with storage in a temporary folder.
+	/// </summary>
+	[Collection ("Core")]
+	public class CoreTests
+	{
+		/// <summary>
+		/// A fresh device: its own storage folder, offline, and a factory bootstrapped as the
+		/// splash screen does.
+		/// </summary>
+		static ServiceFactory OfflineFactory ()
+		{
+			var storage = Path.Combine (Path.GetTempPath (), "printstand-core-" + Guid.NewGuid ().ToString ("N"));
+			Environment.SetEnvironmentVariable ("ANDROID_STORAGE", storage);
+			ConnectivityManager.DeviceOnline = false;
+			var factory = new ServiceFactory ();
+			ServiceFactory.SetInstance (factory);
+			FactoryFacade.Factory = factory;
+			factory.Strings = DispatchProxy.Create<IStringProvider, KeyStrings> ();
+			factory.Bootstrap ();
+			return factory;
+		}
+
+		/// <summary>
+		/// Strings as their keys, in place of the app's translated resources.
+		/// </summary>
+		public class KeyStrings : DispatchProxy
+		{
+			protected override object Invoke (MethodInfo targetMethod, object[] args)
+			{
+				return targetMethod.Name.Replace ("get_", "");
+			}
+		}
+
+		[Fact]
+		public void BootstrapOfflineBuildsLocalDatabaseAndServices ()
+		{
+			var factory = OfflineFactory ();
+
+			Assert.Equal ("lannoza", factory.Configuration.GetConfig ().ApplicationIdentifier);
+			Assert.Equal ("http://127.0.0.1:5080/", factory.ServiceUrl);
+			Assert.True (File.Exists (factory.DatabasePath));
+			Assert.IsType<UsersServiceLocal> (factory.Users);
+			Assert.IsType<IssuesServiceLocal> (factory.Issues);
+			Assert.IsType<PublicationsServiceLocal> (factory.Publications);
+			Assert.IsType<BookmarksServiceLocal> (factory.Bookmarks);
+			Assert.Empty (factory.Publications.ForApp ("lannoza"));
+		}
+
+		[Fact]
+		public void BookmarkSavedOfflineIsReadBack ()
+		{
+			var factory = OfflineFactory ();
+			var users = (UsersServiceLocal)factory.Users;
+			var credential = new UserCredential { Email = "reader@example.com", Password = "secret123" };
+			// What an earlier online login left on the device.
+			users.SaveLoginActionFromMaster ("TOKEN1", new User { Id = "u1", Email = credential.Email }, credential, "torritix");
+			Assert.Equal ("TOKEN1", factory.Users.Login (credential, "torritix"));
+
+			var saved = factory.Bookmarks.Save (new Bookmark { IssueId = 7, PageNumber = 3, BookmarkName = "Editorial", Date = DateTime.Now });
+
+			var read = factory.Bookmarks.ById (saved.Id);
+			Assert.Equal ("Editorial", read.BookmarkName);
+			Assert.Equal ("u1", read.UserId);
+			Assert.Single (factory.Bookmarks.GetBookmarksByIssueAndPage (7, 3));
+		}
+	}
+
+	[Collection ("Core")]
+	public class CoreValidationTests
+	{
+		[Theory]
+		[InlineData ("")]
+		[InlineData ("not-an-address")]
+		public void RegistrationRejectsEmptyAndMalformedEmail (string email)
+		{
+			FactoryFacade.Factory = DispatchProxy.Create<IServiceFactory, StringsOnlyFactory> ();
+			var model = new RegistrationViewModel (FactoryFacade.Factory) { Password = "secret123", PasswordAgain = "secret123" };
+			model.User.FirstName = "Ann";
+			model.User.LastName = "Reader";
+			model.User.Email = email;
+
+			var result = model.Validate ();
+
+			Assert.False (result.IsValid);
+			Assert.NotEmpty (result.MessagesForFieldName ("Email"));
+			Assert.Empty (result.MessagesForFieldName ("Password"));
+		}
+
+		[Fact]
+		public void RegistrationAcceptsCompleteForm ()
+		{
+			FactoryFacade.Factory = DispatchProxy.Create<IServiceFactory, StringsOnlyFactory> ();
+			var model = new RegistrationViewModel (FactoryFacade.Factory) { Password = "secret123", PasswordAgain = "secret123" };
+			model.User.FirstName = "Ann";
+			model.User.LastName = "Reader";
+			model.User.Email = "ann@example.com";
+
+			Assert.True (model.Validate ().IsValid);
+		}
+
+		/// <summary>
+		/// A factory that only gives the validators their message strings.
+		/// </summary>
+		public class StringsOnlyFactory : DispatchProxy
+		{
+			protected override object Invoke (MethodInfo targetMethod, object[] args)
+			{
+				return targetMethod.Name == "get_Strings" ? DispatchProxy.Create<IStringProvider, CoreTests.KeyStrings> () : null;
+			}
+		}
+	}
+
+	/// <summary>
+	/// The REST plumbing (RestRequest, PrintStandReponse) through UsersService, against a loopback
+	/// listener that answers each path with a fixed status, envelope and cookie.
+	/// </summary>
+	[Collection ("Core")]
+	public class CoreRestTests
+	{
+		static string Serve (int requests, Func<string, Tuple<int, string, string>> answer)
+		{
+			var probe = new TcpListener (IPAddress.Loopback, 0);
+			probe.Start ();
+			var url = "http://127.0.0.1:" + ((IPEndPoint)probe.LocalEndpoint).Port + "/";
+			probe.Stop ();
+			var listener = new HttpListener ();
+			listener.Prefixes.Add (url);
+			listener.Start ();
+			Task.Run (() => {
+				for (int i = 0; i < requests; i++) {
+					var context = listener.GetContext ();
+					var a = answer (context.Request.Url.AbsolutePath);
+					context.Response.StatusCode = a.Item1;
+					if (a.Item3 != null)
+						context.Response.AppendCookie (new Cookie ("mwr.sid", a.Item3));
+					var body = System.Text.Encoding.UTF8.GetBytes (a.Item2);
+					context.Response.OutputStream.Write (body, 0, body.Length);
+					context.Response.Close ();
+				}
+				listener.Stop ();
+			});
+			return url;
+		}
+
+		[Fact]
+		public void LoginKeepsSessionCookieAndReadsUser ()
+		{
+			var url = Serve (2, path => path == "/svc/login/torritix"
+				? Tuple.Create (200, "{\"status\":\"ok\",\"messages\":[],\"data\":null}", "ABC123")
+				: Tuple.Create (200, "{\"status\":\"ok\",\"messages\":[],\"data\":{\"_id\":\"u1\",\"Email\":\"ann@example.com\"}}", (string)null));
+			var users = new UsersService (null, url);
+
+			Assert.Equal ("ABC123", users.Login (new UserCredential { Email = "ann@example.com", Password = "secret123" }, "torritix"));
+			Assert.Equal ("u1", users.GetUser ().Id);
+		}
+
+		[Fact]
+		public void NotValidAnswerGoesToInvalidHandler ()
+		{
+			var url = Serve (1, path => Tuple.Create (200, "{\"status\":\"not-valid\",\"messages\":[\"WRONG_PASSWORD\"],\"data\":null}", (string)null));
+			var users = new UsersService (null, url);
+			List<string> told = null;
+			users.OnInvalidLogin += (messages, status) => told = messages;
+
+			Assert.Null (users.Login (new UserCredential { Email = "ann@example.com", Password = "wrong" }, "torritix"));
+			Assert.Equal (new[] { "WRONG_PASSWORD" }, told);
+		}
+
+		[Theory]
+		[InlineData (401, typeof (NotAuthorizedServiceException))]
+		[InlineData (403, typeof (NotAuthorizedServiceException))]
+		[InlineData (500, typeof (PrintStandServiceException))]
+		public void BadHttpStatusThrowsAndTellsErrorListener (int status, Type expected)
+		{
+			var url = Serve (1, path => Tuple.Create (status, "", (string)null));
+			var users = new UsersService (null, url);
+			Exception told = null;
+			EventHandler<ServiceErrorEventArgs> listener = (s, e) => told = e.Error;
+			ServiceErrorListener.Instance.OnServiceError += listener;
+			try {
+				var thrown = Assert.Throws (expected, () => users.Login (new UserCredential { Email = "a@b.c", Password = "x" }, "torritix"));
+				Assert.Same (thrown, told);
+			} finally {
+				ServiceErrorListener.Instance.OnServiceError -= listener;
+			}
+		}
+
+		[Fact]
+		public void UnreachableServiceThrowsWebServiceException ()
+		{
+			var probe = new TcpListener (IPAddress.Loopback, 0);
+			probe.Start ();
+			var url = "http://127.0.0.1:" + ((IPEndPoint)probe.LocalEndpoint).Port + "/";
+			probe.Stop ();
+
+			Assert.Throws<WebServiceException> (() => new UsersService (null, url).Login (new UserCredential (), "torritix"));
+		}
+	}
+
+	[CollectionDefinition ("Core", DisableParallelization = true)]
+	public class CoreCollection
+	{
+	}
+}
