@@ -18,7 +18,6 @@ using Torritix.PrintStand.Mobile.ViewModels;
 using Environment = System.Environment;
 using File = System.IO.File;
 using Domain = Torritix.PrintStand.Mobile.Domain;
-using PagePresentationModes = ixratra.PDFViewCtrl.PagePresentationModes;
 using PageChangeEventArgs = Torritix.PrintStand.Mobile.Controls.PageChangeEventArgs;
 
 namespace Torritix.Printstand.Mobile.LannoZa
