@@ -1,6 +1,7 @@
 using System.Collections.Generic;
 using System.IO;
 using System.Threading.Tasks;
+using Android.App;
 using Android.Graphics;
 using Android.Views;
 using Android.Widget;
@@ -9,7 +10,8 @@ namespace Torritix.Printstand.Mobile.LannoZa
 {
 	/// <summary>
 	/// Loads local images into image views off the UI thread, keeping the most recently used
-	/// decoded images in memory. An issue cover's loading indicator is hidden once its image is set.
+	/// decoded images in memory. The image is set on the UI thread of the view's activity, and an
+	/// issue cover's loading indicator is hidden then.
 	/// </summary>
 	public class AsyncImageLoaderWithCache
 	{
@@ -27,16 +29,17 @@ namespace Torritix.Printstand.Mobile.LannoZa
 		}
 
 		/// <summary>
-		/// A missing file leaves the view as it is. The image is set on the view's UI thread.
+		/// A missing file leaves the view as it is.
 		/// </summary>
 		public Task LoadImageAsync(string path, ImageView imageView)
 		{
 			return Task.Factory.StartNew(() =>
 			{
 				Bitmap bitmap = GetBitmap(path);
-				if (bitmap != null)
+				var activity = imageView.Context as Activity;
+				if (bitmap != null && activity != null)
 				{
-					imageView.Post(() => {
+					activity.RunOnUiThread(() => {
 						imageView.SetImageBitmap(bitmap);
 						var cover = imageView as IssueImageView;
 						if (cover != null && cover.ProgressBar != null)

@@ -176,16 +176,6 @@ namespace Torritix.Printstand.Mobile.LannoZa
 			return true;
 		}
 
-		public override bool OnOptionsItemSelected(IMenuItem item)
-		{
-			var menu = this.ActionBarMenu as DefaultActionBarMenu;
-			if (menu != null && menu.HandleItem(item, this))
-			{
-				return true;
-			}
-			return base.OnOptionsItemSelected(item);
-		}
-
 		/// <summary>
 		/// A restore of past purchases goes to the screen's own handler when it has one.
 		/// </summary>

@@ -1,5 +1,4 @@
 using System;
-using System.Collections.Generic;
 using Android.App;
 using Android.Content;
 using Android.Support.V7.Widget;
@@ -14,11 +13,11 @@ namespace Torritix.Printstand.Mobile.LannoZa
 	/// The options menu of the app's screens: search, share and the items of the default menu view
 	/// model (login, settings, languages, restore purchases, terms, help ...), which run through the
 	/// router. The search item's field reports each change of its text as a query, and an emptied
-	/// field as the search closing.
+	/// field as the search closing. Every other item is a button in the action bar.
 	/// </summary>
 	public class DefaultActionBarMenu : IActionBarMenu
 	{
-		private readonly Dictionary<int, OptionMenuItemViewModel> optionItems = new Dictionary<int, OptionMenuItemViewModel>();
+		private const string ActionSend = "android.intent.action.SEND";
 		private const string ExtraText = "android.intent.extra.TEXT";
 		private const string ExtraStream = "android.intent.extra.STREAM";
 
@@ -45,37 +44,27 @@ namespace Torritix.Printstand.Mobile.LannoZa
 			this.searchField = new EditText(this.Activity);
 			this.searchField.TextChanged += OnSearchTextChanged;
 			menu.Add(0, Resource.Id.searchItem, 0, string.Empty).SetActionView(this.searchField);
-			menu.Add(0, Resource.Id.btnShare, 0, string.Empty);
+			AddButton(menu, Resource.Id.btnShare, string.Empty, Share);
 
 			this.OptionMenuVM = ViewModelFactory.CreateDefaultMenuViewModel(router);
-			this.optionItems.Clear();
 			int id = 1;
 			foreach (var item in this.OptionMenuVM.DisplayedMenuItems)
 			{
-				menu.Add(0, id, id, item.Title);
-				this.optionItems[id] = item;
+				var optionItem = item;
+				AddButton(menu, id, optionItem.Title, () => this.OptionMenuVM.InvokeItem(optionItem, this.Activity));
 				id++;
 			}
 		}
 
 		/// <summary>
-		/// Runs the tapped item; false when it is not one of this menu's.
+		/// Adds an item shown as a button that runs the action when tapped.
 		/// </summary>
-		public bool HandleItem(IMenuItem item, object context)
+		protected void AddButton(IMenu menu, int itemId, string title, Action action)
 		{
-			if (item.ItemId == Resource.Id.btnShare)
-			{
-				Share();
-				return true;
-			}
-
-			OptionMenuItemViewModel optionItem;
-			if (this.optionItems.TryGetValue(item.ItemId, out optionItem))
-			{
-				this.OptionMenuVM.InvokeItem(optionItem, context);
-				return true;
-			}
-			return false;
+			var button = new Button(this.Activity);
+			button.Text = title;
+			button.Click += (sender, e) => action();
+			menu.Add(0, itemId, itemId, title).SetActionView(button);
 		}
 
 		public void SetShareContent(string shareText, string shareImageFilePath = null)
@@ -125,7 +114,7 @@ namespace Torritix.Printstand.Mobile.LannoZa
 		/// </summary>
 		private void Share()
 		{
-			var intent = new Intent(Intent.ActionSend);
+			var intent = new Intent(ActionSend);
 			intent.Type = "text/plain";
 			intent.PutExtra(ExtraText, this.shareText);
 			if (!string.IsNullOrEmpty(this.shareImageFilePath))

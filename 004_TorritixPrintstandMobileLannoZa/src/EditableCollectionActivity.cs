@@ -75,20 +75,13 @@ namespace Torritix.Printstand.Mobile.LannoZa
 			bool result = base.OnCreateOptionsMenu(menu);
 			if (this.Model != null && this.Model.EditingEnabled)
 			{
-				MenuInflater.Inflate(Resource.Menu.my_library_delete_menu, menu);
+				var deleteButton = new Button(this);
+				deleteButton.Text = GetString(Resource.String.delete);
+				deleteButton.Click += (sender, e) => OnDeleteClick();
+				menu.Add(0, Resource.Id.item_delete, 0, deleteButton.Text).SetActionView(deleteButton);
 				result = true;
 			}
 			return result;
-		}
-
-		public override bool OnOptionsItemSelected(IMenuItem item)
-		{
-			if (item.ItemId == Resource.Id.item_delete)
-			{
-				OnDeleteClick();
-				return true;
-			}
-			return base.OnOptionsItemSelected(item);
 		}
 
 		/// <summary>

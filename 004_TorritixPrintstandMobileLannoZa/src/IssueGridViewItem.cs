@@ -126,7 +126,7 @@ namespace Torritix.Printstand.Mobile.LannoZa
 				&& token.Issue.Id == model.Issue.Id && token.ItemType == IssueFileItemTypes.PreviewImage)
 			{
 				WaitForCover(false);
-				Post(() => model.CoverImagePath.LoadImageAsync(this.holder.Cover));
+				model.CoverImagePath.LoadImageAsync(this.holder.Cover);
 			}
 		}
 

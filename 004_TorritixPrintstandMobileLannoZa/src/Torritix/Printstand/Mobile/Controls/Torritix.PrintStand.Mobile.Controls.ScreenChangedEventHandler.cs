@@ -5,6 +5,6 @@ namespace Torritix.PrintStand.Mobile.Controls
     /// <summary>
     /// Preserve keeps the linker from stripping this delegate.
     /// </summary>
-    [Preserve]
+    [Android.Runtime.Preserve]
     public delegate void ScreenChangedEventHandler(object sender, ScreenChangedEventArgs e);
 }
