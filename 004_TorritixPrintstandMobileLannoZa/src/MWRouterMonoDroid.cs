@@ -17,7 +17,8 @@ namespace Torritix.Printstand.Mobile.LannoZa
 	public class MWRouterMonoDroid : IRouter
 	{
 		/// <summary>
-		/// One back stack entry: the item and what ScreenFactory made for it.
+		/// One back stack entry: the item and what ScreenFactory made for it. Dialogs are the modal
+		/// entries: an item's PresentationStyle defaults to Modal, so it does not tell.
 		/// </summary>
 		private class NavEntry
 		{
@@ -109,7 +110,7 @@ namespace Torritix.Printstand.Mobile.LannoZa
 					stack.Add(new NavEntry {
 						Item = item,
 						Intent = intent,
-						IsModal = item.PresentationStyle == PresentationStyle.Modal || intent is BaseDialogFragment
+						IsModal = intent is BaseDialogFragment
 					});
 				}
 			}
