@@ -190,6 +190,14 @@ namespace Torritix.Printstand.Mobile.LannoZa
 		}
 
 		/// <summary>
+		/// Back leaves the screen through the router, which drops it from the back stack.
+		/// </summary>
+		public override void OnBackPressed()
+		{
+			Pop();
+		}
+
+		/// <summary>
 		/// Home goes back to the previous screen.
 		/// </summary>
 		public virtual void OnHomeClick()

@@ -1,3 +1,4 @@
+// Stand-in for the PaintCode-generated drawing routines of the app's icons (a renderer): they draw nothing here.
 using SizeF = System.Drawing.SizeF;
 
 namespace Torritix.Printstand.Mobile.LannoZa
@@ -7,7 +8,7 @@ namespace Torritix.Printstand.Mobile.LannoZa
 	/// non-public static Draw routine per button code, found by PaintCodeFactory by name. They draw
 	/// nothing on this device.
 	/// </summary>
-	public static class PaintCodeDrawings
+	public static partial class PaintCodeDrawings
 	{
 		static void DrawBtnShare(Android.Graphics.Canvas canvas, Android.Graphics.Color backColor, Android.Graphics.Color tintColor, SizeF size)
 		{
