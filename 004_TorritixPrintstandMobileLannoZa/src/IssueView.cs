@@ -4,12 +4,10 @@ using Android.Views;
 using Android.Widget;
 using Torritix.PrintStand.Mobile.Domain;
 using Torritix.PrintStand.Mobile.Services;
-using Torritix.PrintStand.Mobile.Services.Providers;
 using Torritix.PrintStand.Mobile.Services.Utils;
 using Torritix.PrintStand.Mobile.ViewModels;
 using System.ComponentModel;
 using System.Collections.Generic;
-using Torritix.PrintStand.Mobile.Services.PlatformImplementation.Android;
 using ValvoLin.Utilities;
 using System.IO;
 using Android.Provider;
@@ -305,7 +303,7 @@ namespace Torritix.Printstand.Mobile.LannoZa
 		/// </summary>
 		void OnCoverImageClick (object sender, EventArgs e)
 		{
-			if (View is IssuesGridActivity) {
+			if (View is IssueGridViewList) {
 				OpenIssue ();
 			}
 		}
@@ -562,7 +560,7 @@ namespace Torritix.Printstand.Mobile.LannoZa
 			Factory.CDN.DownloadFullIssueFinished -= DownloadIssueFinish;
 			Factory.CDN.DownloadFullIssueProgressChanged -= DownloadIssueProgressChange;
 			Factory.Purchases.OnRestoreComplete -= RestorePurchasesComplete;
-			Factory.Purchases.DiscardInAppPurchaseManager ();
+			Factory.Purchases.DiscardInAppPurchaseManager (purchaseManager);
 			if (model != null) {
 				model.PropertyChanged -= PropertyChange;
 			}
