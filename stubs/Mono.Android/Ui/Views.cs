@@ -22,6 +22,11 @@ namespace Android.Views
 			this.context = context;
 		}
 
+		partial void Created (Context context, IAttributeSet attrs)
+		{
+			this.context = context;
+		}
+
 		public Context Context { get { return context; } }
 
 		public Resources Resources { get { return context != null ? context.Resources : Resources.System; } }
