@@ -33,16 +33,25 @@ namespace Android.Net
 			return new Uri (text);
 		}
 
-		public string Scheme {
-			get {
-				var colon = text.IndexOf (':');
-				return colon > 0 ? text.Substring (0, colon) : null;
-			}
-		}
-
 		public override string ToString ()
 		{
 			return text;
+		}
+	}
+}
+
+namespace Android.Net
+{
+	public partial class ConnectivityManager
+	{
+		/// <summary>The connected network, or null when none is (as Android gives).</summary>
+		public virtual NetworkInfo ActiveNetworkInfo {
+			get {
+				foreach (var info in GetAllNetworkInfo ())
+					if (info.IsConnected)
+						return info;
+				return null;
+			}
 		}
 	}
 }
@@ -163,6 +172,10 @@ namespace Android.Webkit
 		WebSettings settings;
 
 		public WebView (Context context) : base (context)
+		{
+		}
+
+		public WebView (Context context, Android.Util.IAttributeSet attrs) : base (context, attrs)
 		{
 		}
 
@@ -348,6 +361,10 @@ namespace Android.Widget
 		{
 		}
 
+		public AbsoluteLayout (Context context, Android.Util.IAttributeSet attrs) : base (context, attrs)
+		{
+		}
+
 		public AbsoluteLayout (Context context, Android.Util.IAttributeSet attrs, int defStyle) : base (context, attrs, defStyle)
 		{
 		}
@@ -421,23 +438,7 @@ namespace Android.Views.Animations
 {
 	public abstract partial class Animation : Java.Lang.Object
 	{
-		IAnimationListener listener;
-
 		public long Duration { get; set; }
-
-		public void SetAnimationListener (IAnimationListener listener)
-		{
-			this.listener = listener;
-		}
-
-		/// <summary>Runs the animation at once (start, then end), as the device does not animate.</summary>
-		internal void Run ()
-		{
-			if (listener != null)
-				listener.OnAnimationStart (this);
-			if (listener != null)
-				listener.OnAnimationEnd (this);
-		}
 
 		public partial interface IAnimationListener : Android.Runtime.IJavaObject
 		{
@@ -471,14 +472,6 @@ namespace Android.Animation
 	}
 }
 
-namespace Android.Provider
-{
-	/// <summary>Only named by a using in the app; a namespace needs one type to exist.</summary>
-	internal static class ProviderUiPlaceholder
-	{
-	}
-}
-
 namespace Android.Util
 {
 	public static partial class Log
@@ -498,6 +491,23 @@ namespace Android.Util
 			var line = level + "/" + tag + ": " + msg;
 			Console.Error.WriteLine (line);
 			return line.Length;
+		}
+	}
+}
+
+namespace Android
+{
+	/// <summary>The platform's own resource ids (android.R) that the app names.</summary>
+	public sealed partial class Resource
+	{
+		public sealed partial class Attribute
+		{
+			public const int ActionBarSize = 16843499;
+		}
+
+		public sealed partial class Drawable
+		{
+			public const int StatBarThrobber = 17301513;
 		}
 	}
 }
