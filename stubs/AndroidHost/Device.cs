@@ -1,0 +1,425 @@
+// Stand-in for the Android device that runs the app: it creates the app's Application class, starts its MainLauncher activity
+// on the UI thread, takes the user's commands (tap, type, list items, menu, back, home, push messages, network on/off) and
+// prints what the screen shows. Used by Program (commands on stdin) and by tests in-process.
+using System;
+using System.Collections.Generic;
+using System.Globalization;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Text;
+using Android.App;
+using Android.Content;
+using Android.Content.Res;
+using Android.Views;
+using Android.Widget;
+
+namespace AndroidHost
+{
+	/// <summary>The device: one app, one UI thread, typed commands in, the screen as text out.</summary>
+	public sealed partial class Device
+	{
+		/// <summary>How long `wait` lets queued and background work run before it gives up.</summary>
+		public static readonly TimeSpan WaitTimeout = TimeSpan.FromSeconds (60);
+
+		int errorsShown;
+		int toastsShown;
+		int outsideShown;
+
+		public Device (Assembly app)
+		{
+			App = app;
+		}
+
+		/// <summary>The app's assembly.</summary>
+		public Assembly App { get; private set; }
+
+		public UiThread Ui { get; private set; }
+
+		public ActivityThread Activities { get; private set; }
+
+		/// <summary>The app's Application object.</summary>
+		public Application Application { get; private set; }
+
+		/// <summary>True once the app has started and its last activity has finished.</summary>
+		public bool Closed { get { return Activities != null && Activities.Top == null; } }
+
+		/// <summary>
+		/// Boots the app: its resources (Resources/ beside its assembly, through its Resource class), its [Application] class and
+		/// its MainLauncher activity, all on the UI thread. Returns the first screen.
+		/// </summary>
+		public string Start ()
+		{
+			Ui = new UiThread ();
+			Activities = new ActivityThread (Ui);
+			Activities.Install ();
+			var resource = App.GetTypes ().FirstOrDefault (t => t.Name == "Resource" && !t.IsNested && t.GetNestedType ("Layout") != null);
+			if (resource != null)
+				AppResources.Install (resource, Path.Combine (Path.GetDirectoryName (App.Location), "Resources"));
+			var applicationType = ActivityThread.ApplicationType (App);
+			var launcher = ActivityThread.MainLauncher (App);
+			if (launcher == null)
+				throw new InvalidOperationException ("The app has no [Activity (MainLauncher = true)].");
+			Ui.Invoke (() => {
+				Application = applicationType != null ? (Application)Activator.CreateInstance (applicationType) : (Application)Android.App.Application.Context;
+				var intent = new Intent (Application, launcher);
+				intent.Action = "android.intent.action.MAIN";
+				Activities.Start (Application, intent, -1);
+			});
+			Settle ();
+			return Screen ();
+		}
+
+		/// <summary>Runs one command line and returns the screen after it; null for `quit`.</summary>
+		public string Run (string line)
+		{
+			var parts = (line ?? string.Empty).Trim ().Split (new[] { ' ' }, 3, StringSplitOptions.RemoveEmptyEntries);
+			if (parts.Length == 0)
+				return Screen ();
+			string note = null;
+			try {
+				switch (parts [0]) {
+				case "quit":
+					return null;
+				case "screen":
+					break;
+				case "wait":
+					if (!Ui.WaitIdle (WaitTimeout))
+						note = "still busy after " + WaitTimeout.TotalSeconds + " s";
+					break;
+				case "tap":
+					note = Tap (Arg (parts, 1));
+					break;
+				case "type":
+					note = OnUi (() => {
+						var text = FindView (Arg (parts, 1)) as TextView;
+						if (text == null)
+							return "no text field " + parts [1];
+						text.Text = parts.Length > 2 ? parts [2] : string.Empty;
+						return null;
+					});
+					break;
+				case "item":
+					note = OnUi (() => {
+						var list = FindView (Arg (parts, 1)) as AdapterView;
+						int position;
+						if (list == null)
+							return "no list " + parts [1];
+						if (parts.Length < 3 || !int.TryParse (parts [2], NumberStyles.Integer, CultureInfo.InvariantCulture, out position))
+							return "usage: item <id> <n>";
+						return list.PerformItemClick (position) ? null : "no row " + position + " in " + parts [1];
+					});
+					break;
+				case "menu":
+					note = Menu (Arg (parts, 1));
+					break;
+				case "back":
+					note = OnUi (Back);
+					break;
+				case "push":
+					note = Push (Arg (parts, 1), parts.Length > 2 ? parts [2] : string.Empty);
+					break;
+				case "home":
+					OnUi (() => {
+						if (Activities.InBackground)
+							Activities.BringToFront ();
+						else
+							Activities.Home ();
+						return null;
+					});
+					break;
+				case "offline":
+					Android.Net.ConnectivityManager.DeviceOnline = false;
+					break;
+				case "online":
+					Android.Net.ConnectivityManager.DeviceOnline = true;
+					break;
+				default:
+					note = "commands: screen, tap <id>, type <id> <text>, item <id> <n>, menu <id>, back, push <type> <text>, home, offline, online, wait, quit";
+					break;
+				}
+			} catch (ArgumentException e) {
+				note = e.Message;
+			} catch (InvalidOperationException e) {
+				note = "error: " + e.Message;
+			}
+			Settle ();
+			var screen = Screen ();
+			return note != null ? note + Environment.NewLine + screen : screen;
+		}
+
+		static string Arg (string[] parts, int index)
+		{
+			if (parts.Length <= index)
+				throw new ArgumentException ("usage: " + parts [0] + " <id>" + (parts [0] == "type" ? " <text>" : parts [0] == "item" ? " <n>" : parts [0] == "push" ? " <text>" : string.Empty));
+			return parts [index];
+		}
+
+		/// <summary>Lets the work the command queued on the UI thread run.</summary>
+		void Settle ()
+		{
+			Ui.Invoke (() => { });
+		}
+
+		string OnUi (Func<string> action)
+		{
+			if (Closed)
+				return "the app is closed";
+			string result = null;
+			Ui.Invoke (() => result = action ());
+			return result;
+		}
+
+		// Views by id name: the topmost dialog first, then the activity in front.
+
+		IEnumerable<View> Roots ()
+		{
+			List<Dialog> dialogs;
+			lock (Dialog.Showing)
+				dialogs = Dialog.Showing.ToList ();
+			for (int i = dialogs.Count - 1; i >= 0; i--)
+				if (dialogs [i].Window.ContentView != null)
+					yield return dialogs [i].Window.ContentView;
+			var top = Activities.Top;
+			if (top != null && top.Window.ContentView != null)
+				yield return top.Window.ContentView;
+		}
+
+		View FindView (string name)
+		{
+			int id = AppResources.ResourceId ("Id", name);
+			if (id == 0 && !int.TryParse (name, NumberStyles.Integer, CultureInfo.InvariantCulture, out id))
+				return null;
+			return Roots ().Select (root => root.FindViewById (id)).FirstOrDefault (v => v != null);
+		}
+
+		static Dialog TopDialog ()
+		{
+			lock (Dialog.Showing)
+				return Dialog.Showing.LastOrDefault ();
+		}
+
+		string Tap (string name)
+		{
+			if (Activities.InBackground && name == "notification")
+				return OnUi (() => {
+					Notification latest;
+					lock (DeviceHost.Notifications)
+						latest = DeviceHost.Notifications.Values.LastOrDefault ();
+					if (latest == null || latest.ContentIntent == null)
+						return "no notification";
+					latest.ContentIntent.Send ();
+					return null;
+				});
+			return OnUi (() => {
+				// An alert's buttons: android:id/button1 (positive), button2 (negative), button3 (neutral).
+				var alert = TopDialog () as AlertDialog;
+				int which = name == "button1" ? (int)DialogButtonType.Positive : name == "button2" ? (int)DialogButtonType.Negative : name == "button3" ? (int)DialogButtonType.Neutral : 0;
+				if (alert != null && which != 0 && alert.Buttons.ContainsKey (which)) {
+					alert.PerformButtonClick (which);
+					return null;
+				}
+				var view = FindView (name);
+				if (view == null)
+					return "no view " + name;
+				if (!view.Enabled)
+					return name + " is disabled";
+				return view.PerformClick () ? null : name + " does nothing on a tap";
+			});
+		}
+
+		string Menu (string name)
+		{
+			return OnUi (() => {
+				var activity = Activities.Top;
+				IMenuItem item = null;
+				if (name == "home") {
+					var home = typeof (Android.Resource).Assembly.GetType ("Android.Resource+Id");
+					var field = home != null ? home.GetField ("Home") : null;
+					if (field == null)
+						return "no home item";
+					item = new MenuItem (new Android.Views.Menu (activity), (int)field.GetValue (null), string.Empty);
+				} else if (activity.OptionsMenu != null) {
+					item = activity.OptionsMenu.FindItem (AppResources.ResourceId ("Id", name));
+				}
+				if (item == null)
+					return "no menu item " + name;
+				var menuItem = item as MenuItem;
+				if (menuItem != null && menuItem.PerformClick ())
+					return null;
+				var selected = activity.GetType ().GetMethod ("OnOptionsItemSelected", BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance, null, new[] { typeof (IMenuItem) }, null);
+				if (selected == null || !(bool)selected.Invoke (activity, new object[] { item }))
+					return name + " does nothing";
+				return null;
+			});
+		}
+
+		/// <summary>The back key: closes a cancelable dialog, else goes to the activity in front.</summary>
+		string Back ()
+		{
+			if (Activities.InBackground)
+				return "the app is in the background";
+			var dialog = TopDialog ();
+			var activity = Activities.Top;
+			if (dialog != null) {
+				var owner = activity is Android.Support.V4.App.FragmentActivity
+					? ((Android.Support.V4.App.FragmentActivity)activity).SupportFragmentManager.Fragments.OfType<Android.Support.V4.App.DialogFragment> ().FirstOrDefault (f => f.Dialog == dialog)
+					: null;
+				if (owner != null && !owner.Cancelable)
+					return "the dialog is not cancelable";
+				dialog.Cancel ();
+				return null;
+			}
+			activity.OnBackPressed ();
+			return null;
+		}
+
+		/// <summary>Delivers a push message as the push service does: its type, and the text (also as the value, which the app
+		/// reads for every type but a publisher message).</summary>
+		string Push (string type, string text)
+		{
+			var keys = App.GetTypes ().FirstOrDefault (t => t.Name == "ConstKeys");
+			Func<string, string> key = name => {
+				var field = keys != null ? keys.GetField (name) : null;
+				return field != null ? (string)field.GetValue (null) : null;
+			};
+			if (key ("MESSAGE_TYPE_KEY") == null)
+				return "the app has no push message keys";
+			var extras = new Dictionary<string, string> ();
+			extras [key ("MESSAGE_TYPE_KEY")] = type;
+			extras [key ("MESSAGE_TEXT_KEY")] = text;
+			if (type != "PublisherMessage")
+				extras [key ("MESSAGE_VALUE_KEY")] = text;
+			Ui.Invoke (() => PushSharp.Client.PushClient.Deliver (Application, extras));
+			return null;
+		}
+
+		/// <summary>What the screen shows: the activity (or the home screen), the open dialogs, each visible view with its id name,
+		/// type and text or state, list rows, the options menu; then the toasts, outside intents and errors since the last print.</summary>
+		public string Screen ()
+		{
+			var text = new StringBuilder ();
+			Ui.Invoke (() => Print (text));
+			return text.ToString ();
+		}
+
+		void Print (StringBuilder text)
+		{
+			var top = Activities.Top;
+			if (top == null) {
+				text.AppendLine ("app closed");
+			} else if (Activities.InBackground) {
+				text.AppendLine ("home screen (" + top.GetType ().Name + " in the background)");
+				lock (DeviceHost.Notifications)
+					foreach (var n in DeviceHost.Notifications)
+						text.AppendLine ("  notification " + n.Key + " " + Quote (n.Value.ContentTitle) + " " + Quote (n.Value.ContentText));
+			} else {
+				text.AppendLine ("activity " + top.GetType ().Name + (top.ActionBar.IsShowing ? string.Empty : " (no action bar)"));
+				if (top.Window.ContentView != null)
+					PrintView (text, top.Window.ContentView, 1);
+				if (top.OptionsMenu != null) {
+					for (int i = 0; i < top.OptionsMenu.Size (); i++) {
+						var item = top.OptionsMenu.GetItem (i);
+						if (item.IsVisible)
+							text.AppendLine ("  menu " + (AppResources.ResourceName (item.ItemId) ?? item.ItemId.ToString (CultureInfo.InvariantCulture)) + " " + Quote (item.TitleFormatted));
+					}
+				}
+				List<Dialog> dialogs;
+				lock (Dialog.Showing)
+					dialogs = Dialog.Showing.ToList ();
+				foreach (var dialog in dialogs) {
+					var alert = dialog as AlertDialog;
+					text.Append ("dialog " + dialog.GetType ().Name);
+					if (alert != null) {
+						if (!string.IsNullOrEmpty (alert.Title))
+							text.Append (" title " + Quote (alert.Title));
+						text.Append (" message " + Quote (alert.Message));
+						foreach (var button in alert.Buttons.OrderBy (b => -b.Key))
+							text.Append (" button" + (-button.Key) + " " + Quote (button.Value.Key));
+					}
+					text.AppendLine ();
+					if (dialog.Window.ContentView != null)
+						PrintView (text, dialog.Window.ContentView, 1);
+				}
+			}
+			lock (DeviceHost.Toasts) {
+				for (; toastsShown < DeviceHost.Toasts.Count; toastsShown++)
+					text.AppendLine ("toast " + Quote (DeviceHost.Toasts [toastsShown]));
+			}
+			lock (Activities.OutsideIntents) {
+				for (; outsideShown < Activities.OutsideIntents.Count; outsideShown++) {
+					var intent = Activities.OutsideIntents [outsideShown];
+					text.AppendLine ("outside intent " + (intent.Action ?? "-") + (intent.Data != null ? " " + intent.Data : string.Empty));
+				}
+			}
+			lock (Ui.Errors) {
+				for (; errorsShown < Ui.Errors.Count; errorsShown++) {
+					var e = Ui.Errors [errorsShown];
+					text.AppendLine ("error " + e.GetType ().Name + ": " + e.Message);
+				}
+			}
+		}
+
+		/// <summary>One line per view that has an id or shows text (other layouts only hold their children); hidden views and
+		/// what they hold are left out.</summary>
+		static void PrintView (StringBuilder text, View view, int depth)
+		{
+			if (view.Visibility != ViewStates.Visible || !view.IsShown)
+				return;
+			var name = view.Id != 0 && view.Id != View.NoId ? AppResources.ResourceName (view.Id) : null;
+			var state = State (view);
+			var list = view as AdapterView;
+			bool printed = name != null || state.Length > 0 || list != null;
+			if (printed) {
+				text.Append (new string (' ', depth * 2)).Append (name ?? "-").Append (' ').Append (view.GetType ().Name);
+				if (state.Length > 0)
+					text.Append (' ').Append (state);
+				text.AppendLine ();
+			}
+			var group = view as ViewGroup;
+			if (group == null)
+				return;
+			int childDepth = printed ? depth + 1 : depth;
+			for (int i = 0; i < group.ChildCount; i++) {
+				if (list != null)
+					text.Append (new string (' ', childDepth * 2)).AppendLine ("row " + i);
+				PrintView (text, group.GetChildAt (i), list != null ? childDepth + 1 : childDepth);
+			}
+		}
+
+		static string State (View view)
+		{
+			var parts = new List<string> ();
+			var textView = view as TextView;
+			if (textView != null && !string.IsNullOrEmpty (textView.Text))
+				parts.Add (Quote (textView.Text));
+			else if (view is EditText)
+				parts.Add ("\"\"");
+			var rating = view as RatingBar;
+			var progress = view as ProgressBar;
+			if (rating != null)
+				parts.Add ("rating " + rating.Rating.ToString (CultureInfo.InvariantCulture));
+			else if (progress != null)
+				parts.Add ("progress " + progress.Progress + "/" + progress.Max);
+			var image = view as ImageView;
+			if (image != null && (image.ImageBitmap != null || image.Drawable != null || image.ImageResource != 0))
+				parts.Add ("image");
+			var web = view as Android.Webkit.WebView;
+			if (web != null && web.Url != null)
+				parts.Add ("url " + web.Url);
+			var list = view as AdapterView;
+			if (list != null)
+				parts.Add ("rows " + (list.Adapter != null ? list.Adapter.Count : 0));
+			if (!view.Enabled)
+				parts.Add ("disabled");
+			if (view.Selected)
+				parts.Add ("selected");
+			return string.Join (" ", parts);
+		}
+
+		static string Quote (string text)
+		{
+			return "\"" + (text ?? string.Empty).Replace ("\\", "\\\\").Replace ("\"", "\\\"").Replace ("\n", "\\n") + "\"";
+		}
+	}
+}
