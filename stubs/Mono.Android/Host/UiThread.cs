@@ -131,7 +131,7 @@ namespace Android.App
 					quiet++;
 				else
 					quiet = 0;
-				if (quiet >= 5)
+				if (quiet >= 10)
 					return true;
 				if (watch.Elapsed > timeout)
 					return false;
