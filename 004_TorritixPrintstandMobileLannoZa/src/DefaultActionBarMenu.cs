@@ -1,9 +1,9 @@
 using System;
-using System.Collections.Generic;
 using Android.App;
 using Android.Content;
 using Android.Support.V7.Widget;
 using Android.Views;
+using Android.Widget;
 using Torritix.PrintStand.Mobile.Domain;
 using Torritix.PrintStand.Mobile.ViewModels;
 
@@ -12,12 +12,16 @@ namespace Torritix.Printstand.Mobile.LannoZa
 	/// <summary>
 	/// The options menu of the app's screens: search, share and the items of the default menu view
 	/// model (login, settings, languages, restore purchases, terms, help ...), which run through the
-	/// router.
+	/// router. The search item's field reports each change of its text as a query, and an emptied
+	/// field as the search closing. Every other item is a button in the action bar.
 	/// </summary>
 	public class DefaultActionBarMenu : IActionBarMenu
 	{
-		private readonly Dictionary<int, OptionMenuItemViewModel> optionItems = new Dictionary<int, OptionMenuItemViewModel>();
-		private SearchView searchView;
+		private const string ActionSend = "android.intent.action.SEND";
+		private const string ExtraText = "android.intent.extra.TEXT";
+		private const string ExtraStream = "android.intent.extra.STREAM";
+
+		private EditText searchField;
 		private string shareText;
 		private string shareImageFilePath;
 		private Action<object, SearchView.QueryTextSubmitEventArgs> searchAction;
@@ -37,51 +41,30 @@ namespace Torritix.Printstand.Mobile.LannoZa
 		/// </summary>
 		public virtual void Initialize(IMenu menu, IRouter router)
 		{
-			this.searchView = new SearchView(this.Activity);
-			this.searchView.QueryTextSubmit += (sender, e) => {
-				if (this.searchAction != null)
-				{
-					this.searchAction(sender, e);
-				}
-			};
-			this.searchView.Close += (sender, e) => {
-				if (this.closeSearchAction != null)
-				{
-					this.closeSearchAction(sender, e);
-				}
-			};
-			menu.Add(0, Resource.Id.searchItem, 0, string.Empty).SetActionView(this.searchView);
-			menu.Add(0, Resource.Id.btnShare, 0, string.Empty);
+			this.searchField = new EditText(this.Activity);
+			this.searchField.TextChanged += OnSearchTextChanged;
+			menu.Add(0, Resource.Id.searchItem, 0, string.Empty).SetActionView(this.searchField);
+			AddButton(menu, Resource.Id.btnShare, string.Empty, Share);
 
 			this.OptionMenuVM = ViewModelFactory.CreateDefaultMenuViewModel(router);
-			this.optionItems.Clear();
 			int id = 1;
 			foreach (var item in this.OptionMenuVM.DisplayedMenuItems)
 			{
-				menu.Add(0, id, id, item.Title);
-				this.optionItems[id] = item;
+				var optionItem = item;
+				AddButton(menu, id, optionItem.Title, () => this.OptionMenuVM.InvokeItem(optionItem, this.Activity));
 				id++;
 			}
 		}
 
 		/// <summary>
-		/// Runs the tapped item; false when it is not one of this menu's.
+		/// Adds an item shown as a button that runs the action when tapped.
 		/// </summary>
-		public bool HandleItem(IMenuItem item, object context)
+		protected void AddButton(IMenu menu, int itemId, string title, Action action)
 		{
-			if (item.ItemId == Resource.Id.btnShare)
-			{
-				Share();
-				return true;
-			}
-
-			OptionMenuItemViewModel optionItem;
-			if (this.optionItems.TryGetValue(item.ItemId, out optionItem))
-			{
-				this.OptionMenuVM.InvokeItem(optionItem, context);
-				return true;
-			}
-			return false;
+			var button = new Button(this.Activity);
+			button.Text = title;
+			button.Click += (sender, e) => action();
+			menu.Add(0, itemId, itemId, title).SetActionView(button);
 		}
 
 		public void SetShareContent(string shareText, string shareImageFilePath = null)
@@ -95,11 +78,29 @@ namespace Torritix.Printstand.Mobile.LannoZa
 			this.searchAction = action;
 		}
 
+		/// <summary>
+		/// Shows the text in the search field without running the search again.
+		/// </summary>
 		public void SetSearchText(string search)
 		{
-			if (this.searchView != null)
+			if (this.searchField != null)
 			{
-				this.searchView.SetQuery(search, false);
+				this.searchField.TextChanged -= OnSearchTextChanged;
+				this.searchField.Text = search;
+				this.searchField.TextChanged += OnSearchTextChanged;
+			}
+		}
+
+		private void OnSearchTextChanged(object sender, Android.Text.TextChangedEventArgs e)
+		{
+			string query = this.searchField.Text;
+			if (string.IsNullOrEmpty(query) && this.closeSearchAction != null)
+			{
+				this.closeSearchAction(sender, new SearchView.CloseEventArgs(false));
+			}
+			else if (!string.IsNullOrEmpty(query) && this.searchAction != null)
+			{
+				this.searchAction(sender, new SearchView.QueryTextSubmitEventArgs(false, query));
 			}
 		}
 
@@ -113,12 +114,12 @@ namespace Torritix.Printstand.Mobile.LannoZa
 		/// </summary>
 		private void Share()
 		{
-			var intent = new Intent(Intent.ActionSend);
-			intent.SetType("text/plain");
-			intent.PutExtra(Intent.ExtraText, this.shareText);
+			var intent = new Intent(ActionSend);
+			intent.Type = "text/plain";
+			intent.PutExtra(ExtraText, this.shareText);
 			if (!string.IsNullOrEmpty(this.shareImageFilePath))
 			{
-				intent.PutExtra(Intent.ExtraStream, Android.Net.Uri.Parse("file://" + this.shareImageFilePath));
+				intent.PutExtra(ExtraStream, "file://" + this.shareImageFilePath);
 			}
 			this.Activity.StartActivity(Intent.CreateChooser(intent, string.Empty));
 		}
