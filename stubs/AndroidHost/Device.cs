@@ -158,7 +158,7 @@ namespace AndroidHost
 		/// <summary>Lets the work the command queued on the UI thread run.</summary>
 		void Settle ()
 		{
-			Ui.Invoke (() => { });
+			Ui.Drain ();
 		}
 
 		string OnUi (Func<string> action)
@@ -355,6 +355,8 @@ namespace AndroidHost
 			lock (Ui.Errors) {
 				for (; errorsShown < Ui.Errors.Count; errorsShown++) {
 					var e = Ui.Errors [errorsShown];
+					while (e is TargetInvocationException && e.InnerException != null)
+						e = e.InnerException;
 					text.AppendLine ("error " + e.GetType ().Name + ": " + e.Message);
 				}
 			}

@@ -42,8 +42,9 @@ namespace Android.App
 		{
 			DeviceHost.Post = Ui.Post;
 			DeviceHost.PostDelayed = Ui.PostDelayed;
-			DeviceHost.StartActivity = (caller, intent, requestCode) => OnUi (() => Start (caller, intent, requestCode));
-			DeviceHost.Finish = activity => OnUi (() => Remove (activity));
+			// As on Android, the start and the finish happen after the caller's own work on the UI thread is done.
+			DeviceHost.StartActivity = (caller, intent, requestCode) => Ui.Post (() => Start (caller, intent, requestCode));
+			DeviceHost.Finish = activity => Ui.Post (() => Remove (activity));
 			ActivityManager.RunningTasks = max => {
 				var top = Top;
 				var info = new ActivityManager.RunningTaskInfo ();
@@ -52,14 +53,6 @@ namespace Android.App
 					: new ComponentName (top.PackageName, top.GetType ().FullName);
 				return new List<ActivityManager.RunningTaskInfo> { info };
 			};
-		}
-
-		void OnUi (Action action)
-		{
-			if (Ui.IsCurrent)
-				action ();
-			else
-				Ui.Post (action);
 		}
 
 		/// <summary>The app's activity class an intent names (its component), or null.</summary>

@@ -79,6 +79,19 @@ namespace Android.App
 				throw new InvalidOperationException (error.Message, error);
 		}
 
+		/// <summary>Runs what is queued on the UI thread, and what that queues in turn, until the queue is empty (not waiting
+		/// for background work).</summary>
+		public void Drain ()
+		{
+			for (int i = 0; i < 100; i++) {
+				Invoke (() => { });
+				lock (locker) {
+					if (queue.Count == 0)
+						return;
+				}
+			}
+		}
+
 		public override void Post (SendOrPostCallback d, object state)
 		{
 			Post (() => d (state));
