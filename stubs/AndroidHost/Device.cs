@@ -45,7 +45,8 @@ namespace AndroidHost
 		public bool Closed { get { return Activities != null && Activities.Top == null; } }
 
 		/// <summary>
-		/// Boots the app: its resources (Resources/ beside its assembly, through its Resource class), its [Application] class and
+		/// Boots the app: its resources (Resources/ beside its assembly, through its Resource class; values-&lt;lang&gt; strings for
+		/// the device's language), its [Application] class and
 		/// its MainLauncher activity, all on the UI thread. Returns the first screen.
 		/// </summary>
 		public string Start ()
@@ -54,8 +55,10 @@ namespace AndroidHost
 			Activities = new ActivityThread (Ui);
 			Activities.Install ();
 			var resource = App.GetTypes ().FirstOrDefault (t => t.Name == "Resource" && !t.IsNested && t.GetNestedType ("Layout") != null);
-			if (resource != null)
+			if (resource != null) {
 				AppResources.Install (resource, Path.Combine (Path.GetDirectoryName (App.Location), "Resources"));
+				AppResources.ApplyDeviceLanguage ();
+			}
 			var applicationType = ActivityThread.ApplicationType (App);
 			var launcher = ActivityThread.MainLauncher (App);
 			if (launcher == null)

@@ -1,0 +1,35 @@
+// Stand-in for Android's choice of alternative resources by the device's language: the strings of values-<lang>/ (the
+// device's UI culture, as LANG sets it) take the place of those of values/ when the app has that folder.
+using System;
+using System.Globalization;
+using System.IO;
+using System.Xml.Linq;
+
+namespace Android.Content.Res
+{
+	public static partial class AppResources
+	{
+		/// <summary>The language whose values-&lt;lang&gt; strings were read over values/, or null.</summary>
+		public static string Language { get; private set; }
+
+		/// <summary>Reads the strings of values-&lt;lang&gt; for the device's language, if the app has them.</summary>
+		public static void ApplyDeviceLanguage ()
+		{
+			var language = CultureInfo.CurrentUICulture.TwoLetterISOLanguageName;
+			var dir = Path.Combine (Folder, "values-" + language);
+			if (!Directory.Exists (dir))
+				return;
+			lock (locker) {
+				Language = language;
+				foreach (var file in Directory.GetFiles (dir, "*.xml")) {
+					foreach (var e in XDocument.Load (file).Root.Elements ("string")) {
+						var name = (string)e.Attribute ("name");
+						int id;
+						if (name != null && TryId ("String", name.Replace ('.', '_'), out id))
+							values [id] = Unescape (Resolve (e.Value) as string ?? e.Value);
+					}
+				}
+			}
+		}
+	}
+}
