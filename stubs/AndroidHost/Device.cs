@@ -110,7 +110,12 @@ namespace AndroidHost
 							return "no list " + parts [1];
 						if (parts.Length < 3 || !int.TryParse (parts [2], NumberStyles.Integer, CultureInfo.InvariantCulture, out position))
 							return "usage: item <id> <n>";
-						return list.PerformItemClick (position) ? null : "no row " + position + " in " + parts [1];
+						if (position < 0 || position >= list.ChildCount)
+							return "no row " + position + " in " + parts [1];
+						// As a tap on the row: the row's own click, else the list's ItemClick, else the first view in the row
+						// that takes a click.
+						var row = list.GetChildAt (position);
+						return row.PerformClick () || list.PerformItemClick (position) || TapFirst (row) ? null : "row " + position + " of " + parts [1] + " does nothing on a tap";
 					});
 					break;
 				case "menu":
@@ -229,6 +234,20 @@ namespace AndroidHost
 					return name + " is disabled";
 				return view.PerformClick () ? null : name + " does nothing on a tap";
 			});
+		}
+
+		static bool TapFirst (View view)
+		{
+			if (view.Visibility != ViewStates.Visible || !view.Enabled)
+				return false;
+			if (view.PerformClick ())
+				return true;
+			var group = view as ViewGroup;
+			if (group != null)
+				for (int i = 0; i < group.ChildCount; i++)
+					if (TapFirst (group.GetChildAt (i)))
+						return true;
+			return false;
 		}
 
 		string Menu (string name)

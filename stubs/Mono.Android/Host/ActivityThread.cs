@@ -83,12 +83,15 @@ namespace Android.App
 				previous.PerformPause ();
 			InBackground = false;
 			stack.Add (activity);
-			activity.PerformCreate (null);
-			if (activity.IsFinishing)
-				return activity;
-			activity.PerformResume ();
-			if (previous != null && stack.Contains (previous) && IsNoHistory (previous))
-				Destroy (previous);
+			// The back stack stays right even when the app's lifecycle code throws (on a phone the app would crash).
+			try {
+				activity.PerformCreate (null);
+				if (!activity.IsFinishing)
+					activity.PerformResume ();
+			} finally {
+				if (previous != null && stack.Contains (previous) && IsNoHistory (previous))
+					Destroy (previous);
+			}
 			return activity;
 		}
 
@@ -109,11 +112,14 @@ namespace Android.App
 			if (wasTop && !InBackground)
 				activity.PerformPause ();
 			stack.RemoveAt (index);
-			activity.PerformDestroy ();
-			if (activity.RequestCode >= 0 && activity.CallingActivity != null && stack.Contains (activity.CallingActivity))
-				activity.CallingActivity.PerformActivityResult (activity.RequestCode, activity.ResultCode, activity.ResultData);
-			if (wasTop && Top != null && !InBackground)
-				Top.PerformResume ();
+			try {
+				activity.PerformDestroy ();
+			} finally {
+				if (activity.RequestCode >= 0 && activity.CallingActivity != null && stack.Contains (activity.CallingActivity))
+					activity.CallingActivity.PerformActivityResult (activity.RequestCode, activity.ResultCode, activity.ResultData);
+				if (wasTop && Top != null && !InBackground)
+					Top.PerformResume ();
+			}
 		}
 
 		void Destroy (Activity activity)
