@@ -97,7 +97,7 @@ namespace AndroidHost
 					note = OnUi (() => {
 						var text = FindView (Arg (parts, 1)) as TextView;
 						if (text == null)
-							return "no text field " + parts [1];
+							return NotFound ("text field", parts [1]);
 						text.Text = parts.Length > 2 ? parts [2] : string.Empty;
 						return null;
 					});
@@ -107,7 +107,7 @@ namespace AndroidHost
 						var list = FindView (Arg (parts, 1)) as AdapterView;
 						int position;
 						if (list == null)
-							return "no list " + parts [1];
+							return NotFound ("list", parts [1]);
 						if (parts.Length < 3 || !int.TryParse (parts [2], NumberStyles.Integer, CultureInfo.InvariantCulture, out position))
 							return "usage: item <id> <n>";
 						if (position < 0 || position >= list.ChildCount)
@@ -149,6 +149,7 @@ namespace AndroidHost
 			} catch (ArgumentException e) {
 				note = e.Message;
 			} catch (InvalidOperationException e) {
+				Console.Error.WriteLine ("E/AndroidRuntime: " + (e.InnerException ?? e));
 				note = "error: " + e.Message;
 			}
 			Settle ();
@@ -178,33 +179,34 @@ namespace AndroidHost
 			return result;
 		}
 
-		// Views by id name: the topmost dialog first, then the activity in front.
-
-		IEnumerable<View> Roots ()
-		{
-			List<Dialog> dialogs;
-			lock (Dialog.Showing)
-				dialogs = Dialog.Showing.ToList ();
-			for (int i = dialogs.Count - 1; i >= 0; i--)
-				if (dialogs [i].Window.ContentView != null)
-					yield return dialogs [i].Window.ContentView;
-			var top = Activities.Top;
-			if (top != null && top.Window.ContentView != null)
-				yield return top.Window.ContentView;
-		}
-
+		/// <summary>A view by id name in the window that takes the touches: the topmost dialog (a dialog keeps the activity
+		/// behind it from taps), else the activity in front.</summary>
 		View FindView (string name)
 		{
 			int id = AppResources.ResourceId ("Id", name);
 			if (id == 0 && !int.TryParse (name, NumberStyles.Integer, CultureInfo.InvariantCulture, out id))
 				return null;
-			return Roots ().Select (root => root.FindViewById (id)).FirstOrDefault (v => v != null);
+			var dialog = TopDialog ();
+			var root = dialog != null ? dialog.Window.ContentView : Activities.Top != null ? Activities.Top.Window.ContentView : null;
+			return root != null ? root.FindViewById (id) : null;
 		}
 
-		static Dialog TopDialog ()
+		/// <summary>The dialogs showing in the window of the activity in front (a dialog sits in its activity's window), oldest first.</summary>
+		List<Dialog> Dialogs ()
 		{
+			var top = Activities.Top;
 			lock (Dialog.Showing)
-				return Dialog.Showing.LastOrDefault ();
+				return Dialog.Showing.Where (d => d.Context == top || !(d.Context is Activity)).ToList ();
+		}
+
+		string NotFound (string what, string name)
+		{
+			return "no " + what + " " + name + (TopDialog () != null ? " in the open dialog" : string.Empty);
+		}
+
+		Dialog TopDialog ()
+		{
+			return Dialogs ().LastOrDefault ();
 		}
 
 		string Tap (string name)
@@ -229,7 +231,7 @@ namespace AndroidHost
 				}
 				var view = FindView (name);
 				if (view == null)
-					return "no view " + name;
+					return NotFound ("view", name);
 				if (!view.Enabled)
 					return name + " is disabled";
 				return view.PerformClick () ? null : name + " does nothing on a tap";
@@ -254,6 +256,8 @@ namespace AndroidHost
 		{
 			return OnUi (() => {
 				var activity = Activities.Top;
+				if (TopDialog () != null)
+					return "a dialog is open";
 				IMenuItem item = null;
 				if (name == "home") {
 					var home = typeof (Android.Resource).Assembly.GetType ("Android.Resource+Id");
@@ -312,7 +316,7 @@ namespace AndroidHost
 			extras [key ("MESSAGE_TEXT_KEY")] = text;
 			if (type != "PublisherMessage")
 				extras [key ("MESSAGE_VALUE_KEY")] = text;
-			Ui.Invoke (() => PushSharp.Client.PushClient.Deliver (Application, extras));
+			Ui.Invoke (() => PushSharp.Client.PushClient.Deliver (new ReceiverContext (Application), extras));
 			return null;
 		}
 
@@ -346,12 +350,13 @@ namespace AndroidHost
 							text.AppendLine ("  menu " + (AppResources.ResourceName (item.ItemId) ?? item.ItemId.ToString (CultureInfo.InvariantCulture)) + " " + Quote (item.TitleFormatted));
 					}
 				}
-				List<Dialog> dialogs;
-				lock (Dialog.Showing)
-					dialogs = Dialog.Showing.ToList ();
+				var dialogs = Dialogs ();
+				var fragments = top is Android.Support.V4.App.FragmentActivity ? ((Android.Support.V4.App.FragmentActivity)top).SupportFragmentManager.Fragments : null;
 				foreach (var dialog in dialogs) {
 					var alert = dialog as AlertDialog;
-					text.Append ("dialog " + dialog.GetType ().Name);
+					// A dialog fragment's dialog is named by the fragment's class.
+					var owner = fragments != null ? fragments.OfType<Android.Support.V4.App.DialogFragment> ().FirstOrDefault (f => f.Dialog == dialog) : null;
+					text.Append ("dialog " + (owner != null ? owner.GetType () : dialog.GetType ()).Name);
 					if (alert != null) {
 						if (!string.IsNullOrEmpty (alert.Title))
 							text.Append (" title " + Quote (alert.Title));
