@@ -148,26 +148,22 @@ namespace Android.App
 				Top.PerformResume ();
 		}
 
+		static IEnumerable<Type> AppTypes (Assembly app)
+		{
+			return DeviceHost.LoadedTypes ().Where (t => t.Assembly == app);
+		}
+
 		/// <summary>The app's class marked [Application] (else its one subclass of Application), or null.</summary>
 		public static Type ApplicationType (Assembly app)
 		{
-			var types = LoadableTypes (app).Where (t => typeof (Application).IsAssignableFrom (t) && !t.IsAbstract).ToList ();
+			var types = AppTypes (app).Where (t => typeof (Application).IsAssignableFrom (t) && !t.IsAbstract).ToList ();
 			return types.FirstOrDefault (t => t.GetCustomAttributes ().Any (a => a.GetType ().Name == "ApplicationAttribute")) ?? (types.Count == 1 ? types [0] : null);
 		}
 
 		/// <summary>The app's activity marked [Activity (MainLauncher = true)], or null.</summary>
 		public static Type MainLauncher (Assembly app)
 		{
-			return LoadableTypes (app).FirstOrDefault (t => typeof (Activity).IsAssignableFrom (t) && !t.IsAbstract && t.GetCustomAttribute<ActivityAttribute> () is ActivityAttribute a && a.MainLauncher);
-		}
-
-		static IEnumerable<Type> LoadableTypes (Assembly assembly)
-		{
-			try {
-				return assembly.GetTypes ();
-			} catch (ReflectionTypeLoadException e) {
-				return e.Types.Where (t => t != null);
-			}
+			return AppTypes (app).FirstOrDefault (t => typeof (Activity).IsAssignableFrom (t) && !t.IsAbstract && t.GetCustomAttribute<ActivityAttribute> () is ActivityAttribute a && a.MainLauncher);
 		}
 	}
 }
