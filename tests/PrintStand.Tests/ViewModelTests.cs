@@ -1,4 +1,10 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
 using System.Reflection;
+using System.Threading.Tasks;
+using Android.Net;
 using Torritix.PrintStand.Mobile.Domain;
 using Torritix.PrintStand.Mobile.Services;
 using Torritix.PrintStand.Mobile.Services.Utils;
@@ -7,15 +13,15 @@ using Torritix.PrintStand.Mobile.ViewModels;
 namespace PrintStand.Tests
 {
 	/// <summary>
-	/// Tests that set FactoryFacade.Factory share this collection, so they do not run at the same
-	/// time.
+	/// In the Core collection, which runs alone, as these tests also set FactoryFacade.Factory.
 	/// </summary>
-	[Collection("FactoryFacade")]
+	[Collection("Core")]
 	public class ViewModelTests
 	{
 		/// <summary>
 		/// A factory whose string provider answers every string with its own name (EMAIL gives
-		/// "EMAIL"); every other member is null.
+		/// "EMAIL"); every other member is null. Created as an IStringProvider, it is that
+		/// provider.
 		/// </summary>
 		public class NamedStrings : DispatchProxy
 		{
@@ -27,10 +33,125 @@ namespace PrintStand.Tests
 			}
 		}
 
+		/// <summary>
+		/// A new device with its own storage folder, offline, before the splash screen has run.
+		/// </summary>
+		static ServiceFactory FreshOfflineDevice()
+		{
+			Environment.SetEnvironmentVariable("ANDROID_STORAGE", Path.Combine(Path.GetTempPath(), "printstand-vm-" + Guid.NewGuid().ToString("N")));
+			ConnectivityManager.DeviceOnline = false;
+			var factory = new ServiceFactory();
+			ServiceFactory.SetInstance(factory);
+			FactoryFacade.Factory = factory;
+			factory.Strings = DispatchProxy.Create<IStringProvider, NamedStrings>();
+			return factory;
+		}
+
+		/// <summary>
+		/// What an earlier online login leaves on the device; returns its credential.
+		/// </summary>
+		static UserCredential StoreLogin(ServiceFactory factory)
+		{
+			var credential = new UserCredential { Email = "reader@example.com", Password = "secret123" };
+			((UsersServiceLocal)factory.Users).SaveLoginActionFromMaster("TOKEN1", new User { Id = "u1", Email = credential.Email }, credential, "torritix");
+			return credential;
+		}
+
 		static LoginViewModel NewLoginViewModel()
 		{
 			FactoryFacade.Factory = DispatchProxy.Create<IServiceFactory, NamedStrings>();
 			return new LoginViewModel(FactoryFacade.Factory);
+		}
+
+		/// <summary>
+		/// A router on the My Library screen that records where it is sent.
+		/// </summary>
+		public class RecordingRouter : DispatchProxy
+		{
+			public List<MWNavItem> Visited = new List<MWNavItem>();
+
+			protected override object Invoke(MethodInfo method, object[] args)
+			{
+				if (method.Name == "GoTo")
+					Visited.Add((MWNavItem)args[0]);
+				return method.Name == "get_Current" ? new MWNavItem(Screens.MyLibrary) : null;
+			}
+		}
+
+		[Fact]
+		public void NavBarGoesToATappedTabAndSelectsOnlyIt()
+		{
+			var router = DispatchProxy.Create<IRouter, RecordingRouter>();
+			var home = new NavBarItem(Screens.TitleGrid, "HOME", null);
+			var library = new NavBarItem(Screens.MyLibrary, "MY_LIBRARY", null);
+			var bar = new NavBarViewModel();
+			bar.Add(home);
+			bar.Add(library);
+			bar.LinkRouter(router);
+
+			bar.GoToScreen(library);
+			bar.GoToScreen(home);
+
+			Assert.Equal(new MWNavItem[] { home }, ((RecordingRouter)(object)router).Visited);
+			Assert.True(home.IsSelected);
+			Assert.False(library.IsSelected);
+		}
+
+		[Fact]
+		public void StartUpOfflineFailsWithoutTheAppDataAndFindsTheStoredTitlesOnceItIsThere()
+		{
+			var factory = FreshOfflineDevice();
+			var model = new InitialLoadViewModel(factory);
+			var statuses = new List<string>();
+			model.OnStatusChanged += (sender, e) => statuses.Add(e.Type + ":" + e.Message);
+
+			model.BootStrap();
+			Assert.Equal(new[] { "Error:APP_SERVICES_CONNECTION_ERROR" }, statuses);
+
+			// What an earlier online start leaves on the device.
+			var apps = (IBrandedAppServiceEditEnabled)factory.BrandedApps;
+			apps.App = new BrandedApp { Id = "lannoza" };
+			apps.Publisher = new Publisher { Id = "p1", Name = "Publisher" };
+			factory.Publications.Local.Save(new Publication { Id = 1, Title = "First" });
+			factory.Publications.Local.Save(new Publication { Id = 2, Title = "Second" });
+			statuses.Clear();
+
+			model.BootStrap();
+			Assert.Equal(new[] { "Success:" }, statuses);
+			Assert.True(model.IsMultiTitleApp);
+			Assert.Equal("First", model.FirstTitle.Title);
+		}
+
+		[Fact]
+		public void PaymentOptionsOfAnIssueDownloadWhenFreeOrBoughtAndPurchaseOtherwise()
+		{
+			var factory = FreshOfflineDevice();
+			factory.Users.Login(StoreLogin(factory), "torritix");
+			var issue = new Issue { Id = 9, PublicationId = 1, Title = "Nine", Settings = IssueSettings.Create(), PaymentModels = new List<ItemPaymentModel> {
+				new ItemPaymentModel { Id = "free", Code = "FREE", PaymentStrategy = PaymentStrategies.Free, ItemId = 9, ItemType = "Issue" },
+				new ItemPaymentModel { Id = "single", Code = "SINGLE", PaymentStrategy = PaymentStrategies.SingleItem, ItemId = 9, ItemType = "Issue", Products = { new Product { Id = "p9", Value = "issue9" } } } } };
+
+			var options = new PaymentModelsViewModel(issue).DisplayedPaymentModels;
+
+			Assert.Equal(new[] { PaymentModelActionType.Download, PaymentModelActionType.Purchase }, options.Select(o => o.Action));
+			Assert.Same(issue, options[1].Owner);
+
+			factory.Purchases.Local.RecordPurchase(new UserProductPurchase("u1", "issue9") { Id = "up1", PaymentModelId = "single" });
+			Assert.Equal(PaymentModelActionType.Download, new PaymentModelsViewModel(issue).DisplayedPaymentModels[1].Action);
+		}
+
+		[Fact]
+		public async Task LoginOfflineSucceedsWithTheStoredCredentialAndHandsBackWhyItFailsOtherwise()
+		{
+			var factory = FreshOfflineDevice();
+			var credential = StoreLogin(factory);
+			var model = new LoginViewModel(factory);
+
+			Assert.True((await model.LoginAsync(credential)).LoginSucceed);
+
+			var refused = await model.LoginAsync(new UserCredential { Email = credential.Email, Password = "otherpass" });
+			Assert.False(refused.LoginSucceed);
+			Assert.Equal(new[] { "Invalid Username or Password" }, refused.ErrorMessages);
 		}
 
 		[Fact]
