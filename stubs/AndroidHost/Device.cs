@@ -1,6 +1,6 @@
 // Stand-in for the Android device that runs the app: it creates the app's Application class, starts its MainLauncher activity
 // on the UI thread, takes the user's commands (tap, type, list items, menu, back, home, push messages, network on/off) and
-// prints what the screen shows. Used by Program (commands on stdin) and by tests in-process.
+// prints what the screen shows. Used by Program (commands on stdin); one device a process, as the stand-in's hooks are static.
 using System;
 using System.Collections.Generic;
 using System.Globalization;
@@ -45,9 +45,9 @@ namespace AndroidHost
 		public bool Closed { get { return Activities != null && Activities.Top == null; } }
 
 		/// <summary>
-		/// Boots the app: its resources (Resources/ beside its assembly, through its Resource class; values-&lt;lang&gt; strings for
-		/// the device's language), its [Application] class and
-		/// its MainLauncher activity, all on the UI thread. Returns the first screen.
+		/// Boots the app: its resources (Resources/ beside its assembly, through its Resource class; values-&lt;lang&gt; strings
+		/// for the device's language), its [Application] class and its MainLauncher activity, on the UI thread. Returns the first
+		/// screen.
 		/// </summary>
 		public string Start ()
 		{
@@ -65,10 +65,10 @@ namespace AndroidHost
 				throw new InvalidOperationException ("The app has no [Activity (MainLauncher = true)].");
 			Ui.Invoke (() => {
 				Application = applicationType != null ? (Application)Activator.CreateInstance (applicationType) : (Application)Android.App.Application.Context;
-				var intent = new Intent (Application, launcher);
-				intent.Action = "android.intent.action.MAIN";
-				Activities.Start (Application, intent, -1);
 			});
+			var intent = new Intent (Application, launcher);
+			intent.Action = "android.intent.action.MAIN";
+			Ui.Post (() => Activities.Start (Application, intent, -1));
 			Settle ();
 			return Screen ();
 		}
