@@ -91,7 +91,7 @@ namespace AndroidHost
 						note = "still busy after " + WaitTimeout.TotalSeconds + " s";
 					break;
 				case "tap":
-					note = Tap (Arg (parts, 1));
+					note = Tap (Arg (parts, 1) + (parts.Length > 2 ? " " + parts [2] : string.Empty));
 					break;
 				case "type":
 					note = OnUi (() => {
@@ -143,7 +143,7 @@ namespace AndroidHost
 					Android.Net.ConnectivityManager.DeviceOnline = true;
 					break;
 				default:
-					note = "commands: screen, tap <id>, type <id> <text>, item <id> <n>, menu <id>, back, push <type> <text>, home, offline, online, wait, quit";
+					note = "commands: screen, tap <id or text>, type <id> <text>, item <id> <n>, menu <id>, back, push <type> <text>, home, offline, online, wait, quit";
 					break;
 				}
 			} catch (ArgumentException e) {
@@ -186,8 +186,7 @@ namespace AndroidHost
 			int id = AppResources.ResourceId ("Id", name);
 			if (id == 0 && !int.TryParse (name, NumberStyles.Integer, CultureInfo.InvariantCulture, out id))
 				return null;
-			var dialog = TopDialog ();
-			var root = dialog != null ? dialog.Window.ContentView : Activities.Top != null ? Activities.Top.Window.ContentView : null;
+			var root = TouchedWindow ();
 			return root != null ? root.FindViewById (id) : null;
 		}
 
@@ -197,6 +196,14 @@ namespace AndroidHost
 			var top = Activities.Top;
 			lock (Dialog.Showing)
 				return Dialog.Showing.Where (d => d.Context == top || !(d.Context is Activity)).ToList ();
+		}
+
+		/// <summary>The decor of the window that takes the touches: the topmost dialog's, else the activity's (the decor holds
+		/// what the app put beside its content too, such as an action bar of its own).</summary>
+		View TouchedWindow ()
+		{
+			var dialog = TopDialog ();
+			return dialog != null ? dialog.Window.DecorView : Activities.Top != null ? Activities.Top.Window.DecorView : null;
 		}
 
 		string NotFound (string what, string name)
@@ -229,13 +236,38 @@ namespace AndroidHost
 					alert.PerformButtonClick (which);
 					return null;
 				}
-				var view = FindView (name);
+				var view = FindView (name) ?? FindByText (name);
 				if (view == null)
 					return NotFound ("view", name);
 				if (!view.Enabled)
 					return name + " is disabled";
 				return view.PerformClick () ? null : name + " does nothing on a tap";
 			});
+		}
+
+		/// <summary>A shown view whose text is <paramref name="text"/>, for the buttons that have no id (the app makes some in
+		/// code), in the window that takes the touches.</summary>
+		View FindByText (string text)
+		{
+			var root = TouchedWindow ();
+			return root != null ? FindText (root, text) : null;
+		}
+
+		static View FindText (View view, string text)
+		{
+			if (view.Visibility != ViewStates.Visible)
+				return null;
+			var textView = view as TextView;
+			if (textView != null && textView.Text == text)
+				return view;
+			var group = view as ViewGroup;
+			if (group != null)
+				for (int i = 0; i < group.ChildCount; i++) {
+					var found = FindText (group.GetChildAt (i), text);
+					if (found != null)
+						return found;
+				}
+			return null;
 		}
 
 		static bool TapFirst (View view)
@@ -341,8 +373,7 @@ namespace AndroidHost
 						text.AppendLine ("  notification " + n.Key + " " + Quote (n.Value.ContentTitle) + " " + Quote (n.Value.ContentText));
 			} else {
 				text.AppendLine ("activity " + top.GetType ().Name + (top.ActionBar.IsShowing ? string.Empty : " (no action bar)"));
-				if (top.Window.ContentView != null)
-					PrintView (text, top.Window.ContentView, 1);
+				PrintView (text, top.Window.DecorView, 1);
 				if (top.OptionsMenu != null) {
 					for (int i = 0; i < top.OptionsMenu.Size (); i++) {
 						var item = top.OptionsMenu.GetItem (i);
@@ -365,8 +396,7 @@ namespace AndroidHost
 							text.Append (" button" + (-button.Key) + " " + Quote (button.Value.Key));
 					}
 					text.AppendLine ();
-					if (dialog.Window.ContentView != null)
-						PrintView (text, dialog.Window.ContentView, 1);
+					PrintView (text, dialog.Window.DecorView, 1);
 				}
 			}
 			lock (DeviceHost.Toasts) {
