@@ -1,7 +1,8 @@
 // Stand-in for the Android device (the phone and its OS) as a console program: it starts the app LannoZa, prints its first
 // screen and the screen once the start-up work is done, then reads one command a line on stdin and prints the screen after
 // each. The app's own log lines go to stderr. Settings: ANDROID_STORAGE (the external storage folder, default sdcard/ under
-// the working folder); the server address is the app's Assets/config.json.
+// the working folder), ANDROID_ASSETS (the app's assets, default Assets/ beside the program: its config.json names the
+// server, 127.0.0.1:5080), LANG (the device's language: values-<lang> strings where the app has them).
 using System;
 using System.IO;
 using System.Reflection;
