@@ -62,6 +62,12 @@ namespace Torritix.PrintStand.Mobile.ViewModels
 				factory.Bootstrap();
 				factory.Administration.EnsureCorrectStartup();
 
+				// Nobody has logged in on this device yet: log in with the phone identification.
+				if (factory.Users.GetUser() == null)
+				{
+					factory.Users.AutoLogin(factory.Device.PhoneIdentification);
+				}
+
 				var publications = factory.Publications.ForApp(config.ApplicationIdentifier);
 				IsMultiTitleApp = publications.Count > 1;
 				FirstTitle = publications.FirstOrDefault();
