@@ -181,12 +181,13 @@ namespace PrintStand.Tests
 		{
 			var url = Serve (1, path => Tuple.Create (status, "", (string)null));
 			var users = new UsersService (null, url);
-			Exception told = null;
-			EventHandler<ServiceErrorEventArgs> listener = (s, e) => told = e.Error;
+			// The listener is process-wide: background work of other tests may tell it of their errors too.
+			var told = new List<Exception> ();
+			EventHandler<ServiceErrorEventArgs> listener = (s, e) => { lock (told) told.Add (e.Error); };
 			ServiceErrorListener.Instance.OnServiceError += listener;
 			try {
 				var thrown = Assert.Throws (expected, () => users.Login (new UserCredential { Email = "a@b.c", Password = "x" }, "torritix"));
-				Assert.Same (thrown, told);
+				lock (told) Assert.Contains (thrown, told);
 			} finally {
 				ServiceErrorListener.Instance.OnServiceError -= listener;
 			}
