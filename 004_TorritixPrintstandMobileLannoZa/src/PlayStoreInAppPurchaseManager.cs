@@ -45,7 +45,7 @@ namespace Torritix.Printstand.Mobile.LannoZa
 			BillingConnection((serviceConnection) =>
 			{
 				Xamarin.InAppBilling.Product app = product.ToInAppBillingProduct();
-				serviceConnection.BillingHandler.BuyProduct (app);
+				BuyOrConsumeProduct (app);
 			});
 		}
 		
@@ -103,7 +103,7 @@ namespace Torritix.Printstand.Mobile.LannoZa
 						var title = $"Error appear while processing {message}";
 					};
 					serviceConnection.BillingHandler.OnPurchaseConsumed+= (token) => {
-						localService.RaisePurchaseCompleted(currentProduct.Value, token, this.lastPurchase.PurchaseToken, TransactionState.Purchased);
+						localService.RaisePurchaseCompleted(currentProduct.Value, this.lastPurchase.OrderId, token, TransactionState.Purchased);
 					};
 					serviceConnection.BillingHandler.OnProductPurchaseCompleted+= (response, purchase) => {
 						if(purchase.OrderId != null)

@@ -66,8 +66,11 @@ app.Use ((context, next) => {
 // One call at a time works on the state (the CDN files are served side by side); a call that fails
 // answers the "error" envelope.
 var gate = new SemaphoreSlim (1);
+// How long each CDN file waits before it is sent: 0 unless a test sets it (test/cdn/delay/{ms}) to see a download under way.
+var cdnDelay = 0;
 app.Use (async (context, next) => {
 	if (context.Request.Path.StartsWithSegments ("/cdn")) {
+		await System.Threading.Tasks.Task.Delay (Volatile.Read (ref cdnDelay));
 		await next (context);
 		return;
 	}
@@ -261,6 +264,7 @@ app.MapPost ("/svc/purchase/save", (HttpRequest request) => {
 		if (purchase ["ConsumedItems"] is not JsonArray)
 			purchase ["ConsumedItems"] = new JsonArray ();
 		store.Purchases.Add (purchase);
+		Console.WriteLine ("purchase: {0} {1} {2}", Str (user, "_id"), Str (purchase, "ProductId"), Str (purchase, "TransactionId"));
 		return Ok (store.PurchaseJson (purchase));
 	});
 });
@@ -391,6 +395,11 @@ app.MapGet ("/resources/titles/{id:int}/cover", (HttpRequest request, int id) =>
 	if (long.TryParse (request.Headers ["LastModified"].ToString (), out var ticks) && ticks >= changed.Ticks)
 		return Results.StatusCode (304);
 	return Results.File (path, "image/jpeg", lastModified: new DateTimeOffset (changed, TimeSpan.Zero));
+});
+
+app.MapPost ("/test/cdn/delay/{ms:int}", (int ms) => {
+	Volatile.Write (ref cdnDelay, ms);
+	return Ok (ms);
 });
 
 app.MapGet ("/cdn/{name}", (string name) => {
