@@ -159,7 +159,7 @@ namespace Torritix.Printstand.Mobile.LannoZa
 
 		/// <summary>
 		/// Row p shows issues starting at index (p−1)·ItemsPerRow+1; index 0 is skipped as it is
-		/// shown in the header. With 3 per row, row 1 takes issues 1 to 3.
+		/// shown in the header, and kept while the header is not shown (filtering). With 3 per row, row 1 takes issues 1 to 3.
 		/// </summary>
 		public View GetView(int position)
 		{
@@ -171,7 +171,7 @@ namespace Torritix.Printstand.Mobile.LannoZa
 
 			List<IssueViewModel> items = this.Model
 					                             .IssueVMS
-					                             .Skip((position - 1) * listConfig.ItemsPerRow+1)
+					                             .Skip((position - 1) * listConfig.ItemsPerRow+(this.ShowFirstItem ? 1 : 0))
 					                             .Take (listConfig.ItemsPerRow)
 					                             .ToList ();
 

@@ -95,7 +95,7 @@ namespace AndroidHost
 					break;
 				case "type":
 					note = OnUi (() => {
-						var text = FindView (Arg (parts, 1)) as TextView;
+						var text = (FindView (Arg (parts, 1)) ?? MenuActionView (parts [1])) as TextView;
 						if (text == null)
 							return NotFound ("text field", parts [1]);
 						text.Text = parts.Length > 2 ? parts [2] : string.Empty;
@@ -204,6 +204,15 @@ namespace AndroidHost
 		{
 			var dialog = TopDialog ();
 			return dialog != null ? dialog.Window.DecorView : Activities.Top != null ? Activities.Top.Window.DecorView : null;
+		}
+
+		/// <summary>The view an options menu item of the activity in front shows in the action bar (a search field), when no
+		/// dialog is open.</summary>
+		View MenuActionView (string name)
+		{
+			var menu = TopDialog () == null && Activities.Top != null ? Activities.Top.OptionsMenu : null;
+			var item = menu != null ? menu.FindItem (AppResources.ResourceId ("Id", name)) : null;
+			return item != null ? item.ActionView : null;
 		}
 
 		string NotFound (string what, string name)
