@@ -1,5 +1,5 @@
 // Stand-in for the Android device that runs the app: it creates the app's Application class, starts its MainLauncher activity
-// on the UI thread, takes the user's commands (tap, type, list items, menu, back, home, push messages, network on/off) and
+// on the UI thread, takes the user's commands (tap, type, list items, menu, pager swipes, back, home, push messages, network on/off) and
 // prints what the screen shows. Used by Program (commands on stdin); one device a process, as the stand-in's hooks are static.
 using System;
 using System.Collections.Generic;
@@ -121,6 +121,15 @@ namespace AndroidHost
 				case "menu":
 					note = Menu (Arg (parts, 1));
 					break;
+				case "swipe":
+					note = OnUi (() => {
+						var pager = FindView (Arg (parts, 1)) as Android.Support.V4.View.ViewPager;
+						if (pager == null)
+							return NotFound ("pager", parts [1]);
+						pager.SetCurrentItem (pager.CurrentItem + (parts.Length > 2 && parts [2] == "back" ? -1 : 1), true);
+						return null;
+					});
+					break;
 				case "back":
 					note = OnUi (Back);
 					break;
@@ -143,7 +152,7 @@ namespace AndroidHost
 					Android.Net.ConnectivityManager.DeviceOnline = true;
 					break;
 				default:
-					note = "commands: screen, tap <id or text>, type <id> <text>, item <id> <n>, menu <id>, back, push <type> <text>, home, offline, online, wait, quit";
+					note = "commands: screen, tap <id or text>, type <id> <text>, item <id> <n>, menu <id>, swipe <pager> [back], back, push <type> <text>, home, offline, online, wait, quit";
 					break;
 				}
 			} catch (ArgumentException e) {
@@ -471,7 +480,7 @@ namespace AndroidHost
 				parts.Add ("progress " + progress.Progress + "/" + progress.Max);
 			var image = view as ImageView;
 			if (image != null && (image.ImageBitmap != null || image.Drawable != null || image.ImageResource != 0))
-				parts.Add ("image");
+				parts.Add ("image" + (image.ImageBitmap != null && image.ImageBitmap.Path != null ? " " + Path.GetFileName (image.ImageBitmap.Path) : string.Empty));
 			var web = view as Android.Webkit.WebView;
 			if (web != null && web.Url != null)
 				parts.Add ("url " + web.Url);

@@ -107,7 +107,22 @@ namespace Android.Support.V4.App
 			View = OnCreateView (activity.LayoutInflater, container, null);
 			if (View != null && container != null)
 				container.AddView (View);
+			PlaceChildViews ();
 			OnResume ();
+		}
+
+		/// <summary>Puts the views of child fragments added while this fragment's view was being made (their container was not
+		/// findable yet) into their containers in that view, as Android runs such commits once the view exists.</summary>
+		internal void PlaceChildViews ()
+		{
+			if (childFragmentManager == null || View == null)
+				return;
+			foreach (var child in childFragmentManager.Fragments)
+				if (child.View != null && child.View.Parent == null && child.Id != 0) {
+					var container = View.FindViewById (child.Id) as ViewGroup;
+					if (container != null)
+						container.AddView (child.View);
+				}
 		}
 
 		internal virtual void PerformRemove ()
@@ -178,6 +193,7 @@ namespace Android.Support.V4.App
 			Dialog = new Dialog (activity, Theme);
 			Dialog.DismissEvent += (sender, e) => OnDismiss (Dialog);
 			View = OnCreateView (activity.LayoutInflater, null, null);
+			PlaceChildViews ();
 			if (View != null)
 				Dialog.SetContentView (View);
 			Dialog.Show ();
@@ -367,6 +383,9 @@ namespace Android.Support.V4.App
 			fragment = GetItem (position);
 			fragments [position] = fragment;
 			manager.BeginTransaction ().Add (container != null ? container.Id : 0, fragment, null).Commit ();
+			// The page's view goes into the pager itself, which its manager may not find by id yet (a dialog's view being built).
+			if (fragment.View != null && fragment.View.Parent == null && container != null)
+				container.AddView (fragment.View);
 			return fragment;
 		}
 
