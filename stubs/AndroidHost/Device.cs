@@ -1,5 +1,5 @@
 // Stand-in for the Android device that runs the app: it creates the app's Application class, starts its MainLauncher activity
-// on the UI thread, takes the user's commands (tap, type, list items, menu, pager swipes, back, home, push messages, network on/off) and
+// on the UI thread, takes the user's commands (tap, type, list items, menu, stars, pager swipes, back, home, push messages, network on/off) and
 // prints what the screen shows. Used by Program (commands on stdin); one device a process, as the stand-in's hooks are static.
 using System;
 using System.Collections.Generic;
@@ -121,6 +121,18 @@ namespace AndroidHost
 				case "menu":
 					note = Menu (Arg (parts, 1));
 					break;
+				case "rate":
+					note = OnUi (() => {
+						var bar = FindView (Arg (parts, 1)) as RatingBar;
+						float stars;
+						if (bar == null)
+							return NotFound ("rating bar", parts [1]);
+						if (parts.Length < 3 || !float.TryParse (parts [2], NumberStyles.Float, CultureInfo.InvariantCulture, out stars))
+							return "usage: rate <id> <stars>";
+						bar.PerformRate (stars);
+						return null;
+					});
+					break;
 				case "swipe":
 					note = OnUi (() => {
 						var pager = FindView (Arg (parts, 1)) as Android.Support.V4.View.ViewPager;
@@ -152,7 +164,7 @@ namespace AndroidHost
 					Android.Net.ConnectivityManager.DeviceOnline = true;
 					break;
 				default:
-					note = "commands: screen, tap <id or text>, type <id> <text>, item <id> <n>, menu <id>, swipe <pager> [back], back, push <type> <text>, home, offline, online, wait, quit";
+					note = "commands: screen, tap <id or text>, type <id> <text>, item <id> <n>, menu <id>, rate <id> <stars>, swipe <pager> [back], back, push <type> <text>, home, offline, online, wait, quit";
 					break;
 				}
 			} catch (ArgumentException e) {
