@@ -214,13 +214,13 @@ namespace Torritix.Printstand.Mobile.LannoZa
 		}
 
 		/// <summary>
-		/// Shared CDN event fired for every issue; only cover downloads for the issue currently
+		/// Shared CDN event fired for every issue; only cover downloads (the first preview page) for the issue currently
 		/// bound are reloaded, since a recycled row may show another issue by then.
 		/// </summary>
 		private void OnImageDownloadFinished(object sender, AsyncCompletedEventArgs e)
 		{
 			IssueCDNToken token = e.UserState as IssueCDNToken;
-			if(token != null && !e.Cancelled && e.Error == null && token.Issue != null && token.ItemType == IssueFileItemTypes.COVER)
+			if(token != null && !e.Cancelled && e.Error == null && token.Issue != null && token.ItemType == IssueFileItemTypes.PreviewImage)
 			{
 				// CDN events can arrive off the UI thread, and the model check runs inside the
 				// posted action because the row may be rebound before it executes.

@@ -62,8 +62,6 @@ namespace Torritix.Printstand.Mobile.LannoZa
 			var issueVM = ViewModelFactory.IssueGridViewModelForTitle (model.Title, false) as IssueGridViewModel;
 			issueVM.IsMutltiTitle = true;
 			var issuesIndexItem = new MWNavItem(Screens.Issues, issueVM, false);
-			// Detaching before navigating means a second tap cannot start a second navigation.
-			Click -= HandleClick;
 			AppRouter.GoTo(issuesIndexItem, false, Context);
 		}
 		
