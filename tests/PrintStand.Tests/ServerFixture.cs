@@ -23,7 +23,13 @@ namespace PrintStand.Tests
 		readonly string root = Path.Combine (Path.GetTempPath (), "printstand-svc-" + Guid.NewGuid ().ToString ("N"));
 		readonly string assetsBefore = Environment.GetEnvironmentVariable ("ANDROID_ASSETS"), storageBefore = Environment.GetEnvironmentVariable ("ANDROID_STORAGE");
 
-		public ServerFixture ()
+		public ServerFixture () : this (new string[0])
+		{
+		}
+
+		/// <summary>A server of its own, with extra settings on its command line (e.g. --PrintStand:MinimumClientVersion=...);
+		/// ANDROID_ASSETS points at it until it is disposed.</summary>
+		internal ServerFixture (params string[] serverArgs)
 		{
 			var testDir = AppContext.BaseDirectory.TrimEnd (Path.DirectorySeparatorChar);
 			var configuration = Path.GetFileName (Path.GetDirectoryName (testDir));
@@ -36,6 +42,8 @@ namespace PrintStand.Tests
 			start.ArgumentList.Add (dll);
 			start.ArgumentList.Add ("--urls");
 			start.ArgumentList.Add ("http://127.0.0.1:0");
+			foreach (var arg in serverArgs)
+				start.ArgumentList.Add (arg);
 			var listening = new System.Threading.Tasks.TaskCompletionSource<string> ();
 			server = new Process { StartInfo = start };
 			server.OutputDataReceived += (s, e) => {
