@@ -276,8 +276,6 @@ namespace Torritix.Printstand.Mobile.LannoZa
 
             if (!String.IsNullOrEmpty(value))
             {
-                // Stays 0, so the lookup below always asks for publication id 0 rather than the
-                // issue's publication.
                 int publicationId = 0;
 
                 // The issue lookup runs off the UI thread; the text is set and the dialog shown
@@ -289,7 +287,7 @@ namespace Torritix.Printstand.Mobile.LannoZa
                 }).ContinueWith((r) =>
                 {
                     Issue issue = r.Result;
-                    Publication publication = this.Factory.Publications.ById(publicationId);
+                    Publication publication = this.Factory.Publications.ById(issue.PublicationId);
 
                     this.RunOnUiThread(() =>
                     {

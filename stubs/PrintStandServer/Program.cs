@@ -357,10 +357,13 @@ app.MapGet ("/supported/{version}", (string version) => {
 app.MapPost ("/mcm/register/{registrationId}", (HttpRequest request, string registrationId) => {
 	var user = store.UserByToken (Token (request));
 	store.PushRegistrations [registrationId] = (request.Headers ["UserMode"].ToString (), user == null ? null : Str (user, "_id"));
+	Console.WriteLine ("mcm register: {0} ({1} held)", registrationId, store.PushRegistrations.Count);
 	return Ok (true);
 });
 app.MapPost ("/mcm/unregister/{registrationId}", (string registrationId) => {
-	return Ok (store.PushRegistrations.Remove (registrationId));
+	var removed = store.PushRegistrations.Remove (registrationId);
+	Console.WriteLine ("mcm unregister: {0} {1}", registrationId, removed ? "removed" : "not held");
+	return Ok (removed);
 });
 
 #endregion

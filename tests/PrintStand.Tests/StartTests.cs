@@ -19,7 +19,7 @@ namespace PrintStand.Tests
 
 		/// <summary>Runs <paramref name="use"/> on the app started on a new device (its own storage), whose config.json is
 		/// the one in ANDROID_ASSETS now.</summary>
-		static void OnDevice (Action<DeviceProcess> use)
+		internal static void OnDevice (Action<DeviceProcess> use)
 		{
 			var storage = Path.Combine (Path.GetTempPath (), "start-" + Guid.NewGuid ().ToString ("N"));
 			try {

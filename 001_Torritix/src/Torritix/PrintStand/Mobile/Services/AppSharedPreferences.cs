@@ -38,11 +38,13 @@ namespace Torritix.PrintStand.Mobile.Services
 		}
 
 		/// <summary>
-		/// default(T) when the key is unset.
+		/// default(T) when the key is unset; a string kept by SetString (not JSON text) is read as it is.
 		/// </summary>
 		public T ObjectForKey<T> (string key)
 		{
 			var json = preferences.GetString (key, null);
+			if (json != null && typeof (T) == typeof (string) && !json.StartsWith ("\"", StringComparison.Ordinal) && json != "null")
+				return (T)(object)json;
 			return json == null ? default(T) : JsonConvert.DeserializeObject<T> (json);
 		}
 	}
