@@ -1,0 +1,189 @@
+using System;
+using System.Linq;
+using AndroidHost;
+
+namespace PrintStand.Tests
+{
+	/// <summary>Issue 7, browsing on the device stand-in against the server stand-in's seed: the titles list, a title's issue
+	/// grid with the latest issue in its header, search, the issue detail screen, preview pages, the table of contents and
+	/// rating.</summary>
+	[Collection ("Server")]
+	public class BrowseTests
+	{
+		readonly ServerFixture server;
+
+		public BrowseTests (ServerFixture server)
+		{
+			this.server = server;
+		}
+
+		/// <summary>From the titles list, the issue grid of Lanno Weekly (issues 2 and 1).</summary>
+		static string OpenWeeklyGrid (DeviceProcess device)
+		{
+			device.Send ("item lvTitlesList 1");
+			return device.Send ("wait");
+		}
+
+		/// <summary>From the titles list, the detail screen of Lanno Weekly 1 (the grid's first cell under the header).</summary>
+		static string OpenWeeklyOne (DeviceProcess device)
+		{
+			OpenWeeklyGrid (device);
+			device.Send ("item issuesGridList 1");
+			return device.Send ("wait");
+		}
+
+		/// <summary>The issue names the grid's cells show, top to bottom (the header's latest issue not among them).</summary>
+		static string[] Cells (string screen)
+		{
+			return screen.Split ('\n').Where (l => l.Contains ("tvIssueName TextView")).Select (l => l.Trim ()).ToArray ();
+		}
+
+		/// <summary>The part of the screen print from the open dialog on.</summary>
+		static string Dialog (string screen)
+		{
+			int at = screen.IndexOf ("\ndialog ", StringComparison.Ordinal);
+			return at < 0 ? string.Empty : screen.Substring (at + 1);
+		}
+
+		[Fact]
+		public void TitlesListShowsBothTitlesAndEachRowStillOpensItsGridAfterComingBack ()
+		{
+			StartTests.OnDevice (device => {
+				Assert.Contains ("tvTitleName TextView \"Lanno Weekly\"", device.StartedScreen);
+				Assert.Contains ("tvTitleName TextView \"Lanno Living\"", device.StartedScreen);
+				Assert.StartsWith ("activity IssueGridViewList", OpenWeeklyGrid (device));
+				Assert.StartsWith ("activity TitlesListActivity", device.Send ("back"));
+
+				// A row that was tapped once takes the next tap too.
+				Assert.Contains ("title TextView \"Lanno Weekly\"", OpenWeeklyGrid (device));
+				device.Send ("back");
+				device.Send ("item lvTitlesList 2");
+				var living = device.Send ("wait");
+				Assert.Contains ("title TextView \"Lanno Living\"", living);
+				Assert.Contains ("last_issue_title TextView \"Lanno Living 1\"", living);
+			});
+		}
+
+		[Fact]
+		public void TitleGridShowsItsIssuesNewestFirstUnderTheLatestIssuesHeader ()
+		{
+			StartTests.OnDevice (device => {
+				var grid = OpenWeeklyGrid (device);
+				Assert.Contains (string.Join ("\n", new[] {
+					"      last_issue_title TextView \"Lanno Weekly 2\"",
+					"      last_issue_description TextView \"The second issue, bought as a single item.\"",
+					"      last_issue_page_count TextView \"Pages: 4\"",
+				}), grid);
+				Assert.Contains ("last_issue_has_media TextView \"Media: No\"", grid);
+				Assert.Contains ("date_published TextView \"Published on: 08.11.26\"", grid);
+				Assert.Contains ("publisher TextView \"Publisher: Lanno Media\"", grid);
+				Assert.Contains ("cover_image IssueImageView image preview1.jpg", grid);
+				Assert.Contains ("btnPaymentOption Button \"Buy Single issue 2.99 EUR\"", grid);
+				Assert.Equal (new[] { "tvIssueName TextView \"Lanno Weekly 1\"" }, Cells (grid));
+			});
+		}
+
+		[Fact]
+		public void SearchNarrowsTheGridAndClosingItRestoresAll ()
+		{
+			StartTests.OnDevice (device => {
+				OpenWeeklyGrid (device);
+				// The latest issue matches too: with the header hidden while filtering, it is the first cell.
+				var found = device.Send ("type searchItem weekly 2");
+				Assert.DoesNotContain ("last_issue_title", found);
+				Assert.Equal (new[] { "tvIssueName TextView \"Lanno Weekly 2\"" }, Cells (found));
+				Assert.Equal (new[] { "tvIssueName TextView \"Lanno Weekly 1\"" }, Cells (device.Send ("type searchItem WEEKLY 1")));
+
+				var all = device.Send ("type searchItem");
+				Assert.Contains ("last_issue_title TextView \"Lanno Weekly 2\"", all);
+				Assert.Equal (new[] { "tvIssueName TextView \"Lanno Weekly 1\"" }, Cells (all));
+			});
+		}
+
+		[Fact]
+		public void SearchThatMatchesNothingShowsTheGridsNoItemsMessage ()
+		{
+			StartTests.OnDevice (device => {
+				OpenWeeklyGrid (device);
+				var none = device.Send ("type searchItem no such issue");
+				// The grid's view model has an empty message for no items: only the spacer row stays.
+				Assert.Contains ("issuesGridList ListView rows 1\n    row 0\n", none);
+				Assert.Empty (Cells (none));
+				Assert.DoesNotContain ("last_issue_title", none);
+			});
+		}
+
+		[Fact]
+		public void IssueOpensItsDetailScreenWithItsFields ()
+		{
+			StartTests.OnDevice (device => {
+				var detail = OpenWeeklyOne (device);
+				Assert.StartsWith ("activity IssueDetailActivity", detail);
+				Assert.Contains (string.Join ("\n", new[] {
+					"    tvPublicationTitle TextView \"Lanno Weekly\"",
+					"    ivIssueCover IssueImageView image preview1.jpg",
+					"    tvIssueTitle TextView \"Lanno Weekly 1\"",
+					"    tvIssueDescription TextView \"The first issue, free to read.\"",
+					"    tvPageCount TextView \"Pages: 3\"",
+				}), detail);
+				Assert.Contains ("tvPublishedDate TextView \"Published: 01.11.26\"", detail);
+				Assert.Contains ("btnPaymentOption Button \"Download\"", detail);
+				Assert.StartsWith ("activity IssueGridViewList", device.Send ("back"));
+			});
+		}
+
+		[Fact]
+		public void PreviewShowsTheSeedsPreviewPagesOneByOne ()
+		{
+			StartTests.OnDevice (device => {
+				OpenWeeklyOne (device);
+				device.Send ("tap btnPreview");
+				var first = Dialog (device.Send ("wait"));
+				Assert.StartsWith ("dialog PreviewIssueDialog", first);
+				Assert.Contains ("page_image_view ImageView image preview1.jpg", first);
+				// One dot a preview page (the seed's pages 1 and 2).
+				Assert.Contains ("page_indicator_container LinearLayout\n    - TextView \".\"\n    - TextView \".\"\n  topview", first);
+
+				device.Send ("swipe pager");
+				Assert.Contains ("page_image_view ImageView image preview2.jpg", Dialog (device.Send ("wait")));
+				// The last page stays the last.
+				Assert.Contains ("preview2.jpg", Dialog (device.Send ("swipe pager")));
+				Assert.Contains ("page_image_view ImageView image preview1.jpg", Dialog (device.Send ("swipe pager back")));
+
+				Assert.Equal (string.Empty, Dialog (device.Send ("tap close_dialog_button")));
+			});
+		}
+
+		[Fact]
+		public void TableOfContentsListsTheSeedsEntriesWithThumbnails ()
+		{
+			StartTests.OnDevice (device => {
+				OpenWeeklyOne (device);
+				device.Send ("tap btnTOC");
+				var toc = Dialog (device.Send ("wait"));
+				Assert.StartsWith ("dialog TocFragmentDialog", toc);
+				Assert.Contains ("tocFragmentListView ListView rows 3", toc);
+				Assert.Contains ("thumbnail ImageView image thumb1.jpg\n          circle LinearLayout\n            lblPageNumber TextView \"1\"\n          lblTitle TextView \"Cover story\"", toc);
+				Assert.Contains ("lblPageNumber TextView \"2\"\n          lblTitle TextView \"Town news\"", toc);
+				Assert.Contains ("thumbnail ImageView image thumb3.jpg\n          circle LinearLayout\n            lblPageNumber TextView \"3\"\n          lblTitle TextView \"Weather\"", toc);
+				Assert.Equal (string.Empty, Dialog (device.Send ("tap close_dialog_button")));
+			});
+		}
+
+		[Fact]
+		public void RatingAnIssueKeepsTheReadersStarsOnItsDetailScreen ()
+		{
+			StartTests.OnDevice (device => {
+				// Nobody has rated yet: the default three stars.
+				Assert.Contains ("ratingBar CustomRatingBar rating 3", OpenWeeklyOne (device));
+				device.Send ("rate ratingBar 4");
+				device.Send ("wait");
+				device.Send ("back");
+				device.Send ("item issuesGridList 1");
+				// The statistics service keeps ratings in the local store (it does not call the server), and a reader's own
+				// rating comes before any average.
+				Assert.Contains ("ratingBar CustomRatingBar rating 4", device.Send ("wait"));
+			});
+		}
+	}
+}
