@@ -66,11 +66,12 @@ app.Use ((context, next) => {
 // One call at a time works on the state (the CDN files are served side by side); a call that fails
 // answers the "error" envelope.
 var gate = new SemaphoreSlim (1);
-// How long each CDN file waits before it is sent: 0 unless a test sets it (test/cdn/delay/{ms}) to see a download under way.
-var cdnDelay = 0;
+// How long each CDN file waits before it is sent (ms): 0 unless a test's server is started with --PrintStand:CdnDelay=<ms>, to
+// see a download under way.
+var cdnDelay = int.TryParse (app.Configuration ["PrintStand:CdnDelay"], out var delay) ? delay : 0;
 app.Use (async (context, next) => {
 	if (context.Request.Path.StartsWithSegments ("/cdn")) {
-		await System.Threading.Tasks.Task.Delay (Volatile.Read (ref cdnDelay));
+		await System.Threading.Tasks.Task.Delay (cdnDelay);
 		await next (context);
 		return;
 	}
@@ -398,11 +399,6 @@ app.MapGet ("/resources/titles/{id:int}/cover", (HttpRequest request, int id) =>
 	if (long.TryParse (request.Headers ["LastModified"].ToString (), out var ticks) && ticks >= changed.Ticks)
 		return Results.StatusCode (304);
 	return Results.File (path, "image/jpeg", lastModified: new DateTimeOffset (changed, TimeSpan.Zero));
-});
-
-app.MapPost ("/test/cdn/delay/{ms:int}", (int ms) => {
-	Volatile.Write (ref cdnDelay, ms);
-	return Ok (ms);
 });
 
 app.MapGet ("/cdn/{name}", (string name) => {

@@ -1,0 +1,191 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Text.RegularExpressions;
+using AndroidHost;
+
+namespace PrintStand.Tests
+{
+	/// <summary>Issue 8, getting an issue on the device stand-in against the server stand-in: the free issue (Lanno Weekly 1)
+	/// downloads with progress, can be cancelled, and opens in the reader; the paid one (Lanno Weekly 2, lannoza.issue.2) is
+	/// bought through the billing stand-in, which answers unpaid unless the test sets the item owned (INAPPBILLING_OWNED);
+	/// restore, My Library and the offline message.</summary>
+	[Collection ("Server")]
+	public class GetIssueTests
+	{
+		const string Unpaid = "btnPaymentOption Button \"Buy Single issue 2.99 EUR\"";
+		const string Download = "btnPaymentOption Button \"Download\"";
+		readonly ServerFixture server;
+
+		public GetIssueTests (ServerFixture server)
+		{
+			this.server = server;
+		}
+
+		/// <summary>Runs <paramref name="use"/> on the app started on a new device (its storage folder given too), with the
+		/// billing stand-in owning <paramref name="owned"/> when given.</summary>
+		static void OnDevice (Action<DeviceProcess, string> use, string owned = null)
+		{
+			var storage = Path.Combine (Path.GetTempPath (), "get-" + Guid.NewGuid ().ToString ("N"));
+			var environment = new Dictionary<string, string> { { "ANDROID_STORAGE", storage } };
+			if (owned != null)
+				environment ["INAPPBILLING_OWNED"] = owned;
+			try {
+				using (var device = new DeviceProcess (Path.Combine (AppContext.BaseDirectory, "AndroidHost.dll"), AppContext.BaseDirectory, environment))
+					use (device, storage);
+			} finally {
+				if (Directory.Exists (storage))
+					Directory.Delete (storage, true);
+			}
+		}
+
+		/// <summary>The names of the files the device holds for an issue.</summary>
+		static string[] Files (string storage, int issueId)
+		{
+			var marker = Path.DirectorySeparatorChar + "Issues" + Path.DirectorySeparatorChar + issueId + Path.DirectorySeparatorChar;
+			return Directory.Exists (storage) ? Directory.GetFiles (storage, "*", SearchOption.AllDirectories).Where (f => f.Contains (marker)).Select (Path.GetFileName).OrderBy (f => f).ToArray () : new string[0];
+		}
+
+		/// <summary>From the titles list, the issue grid of Lanno Weekly; its header holds Lanno Weekly 2.</summary>
+		static string OpenWeeklyGrid (DeviceProcess device)
+		{
+			device.Send ("item lvTitlesList 1");
+			return device.Send ("wait");
+		}
+
+		/// <summary>From the titles list, the detail screen of Lanno Weekly 1.</summary>
+		static string OpenWeeklyOne (DeviceProcess device)
+		{
+			OpenWeeklyGrid (device);
+			device.Send ("item issuesGridList 1");
+			return device.Send ("wait");
+		}
+
+		/// <summary>The purchases the server has recorded for lannoza.issue.2 so far.</summary>
+		int RecordedPurchases ()
+		{
+			return server.Output.Count (l => l.StartsWith ("purchase: ") && l.Contains (" lannoza.issue.2 standin-order-"));
+		}
+
+		[Fact]
+		public void FreeIssueDownloadsWithProgressIntoStorageAndOpensInTheReader ()
+		{
+			using (new ServerFixture ("--PrintStand:CdnDelay=150"))
+				OnDevice ((device, storage) => {
+					Assert.Contains (Download, OpenWeeklyOne (device));
+					var screen = device.Send ("item lvIssuePayment 0");
+					Assert.Contains ("btnCancelDownload Button \"Cancel\"", screen);
+					// The bar moves on as the files come (three thumbnails, then the document).
+					var progress = new List<int> ();
+					for (int i = 0; i < 200 && screen.StartsWith ("activity IssueDetailActivity") && !progress.Any (p => p > 0); i++, screen = device.Send ("screen")) {
+						progress.AddRange (Regex.Matches (screen, @"pbIssueDownload ProgressBar progress (\d+)/100").Select (m => int.Parse (m.Groups [1].Value)));
+						System.Threading.Thread.Sleep (20);
+					}
+					Assert.Contains (progress, p => p > 0 && p < 100);
+					Assert.StartsWith ("activity IssueViewerActivity", device.Send ("wait"));
+					Assert.Equal (new[] { "doc.pdf", "preview1.jpg", "thumb1.jpg", "thumb2.jpg", "thumb3.jpg" }, Files (storage, 1));
+				});
+		}
+
+		[Fact]
+		public void CancelDuringADownloadStopsItAndLeavesNoDocument ()
+		{
+			using (new ServerFixture ("--PrintStand:CdnDelay=400"))
+				OnDevice ((device, storage) => {
+					OpenWeeklyOne (device);
+					Assert.Contains ("pbIssueDownload ProgressBar", device.Send ("item lvIssuePayment 0"));
+					var screen = device.Send ("tap btnCancelDownload");
+					Assert.DoesNotContain ("pbIssueDownload", screen);
+					screen = device.Send ("wait");
+					Assert.StartsWith ("activity IssueDetailActivity", screen);
+					Assert.Contains (Download, screen);
+					Assert.DoesNotContain ("doc.pdf", Files (storage, 1));
+					Assert.Empty (Directory.GetFiles (storage, "*.pdf", SearchOption.AllDirectories));
+				});
+		}
+
+		[Fact]
+		public void PaidIssueBoughtUnpaidShowsPurchaseFailedAndRecordsNothing ()
+		{
+			OnDevice ((device, storage) => {
+				Assert.Contains (Unpaid, OpenWeeklyGrid (device));
+				int before = RecordedPurchases ();
+				var screen = device.Send ("item payment_option_list 0");
+				Assert.Contains ("toast \"The purchase failed.\"", screen);
+				Assert.Contains (Unpaid, device.Send ("wait"));
+				Assert.Equal (before, RecordedPurchases ());
+				Assert.DoesNotContain ("doc.pdf", Files (storage, 2));
+			});
+		}
+
+		[Fact]
+		public void PaidIssueOwnedCompletesIsRecordedAtTheServerAndDownloads ()
+		{
+			OnDevice ((device, storage) => {
+				OpenWeeklyGrid (device);
+				int before = RecordedPurchases ();
+				var screen = device.Send ("item payment_option_list 0");
+				Assert.DoesNotContain ("toast", screen);
+				Assert.Contains (Download, screen);
+				ServerFixture.Eventually (() => RecordedPurchases () == before + 1);
+
+				device.Send ("item payment_option_list 0");
+				Assert.StartsWith ("activity IssueViewerActivity", device.Send ("wait"));
+				Assert.Contains ("doc.pdf", Files (storage, 2));
+			}, "lannoza.issue.2");
+		}
+
+		[Fact]
+		public void RestorePurchasesRecordsTheOwnedItemAtTheServerAndShowsTheIssueAsOwned ()
+		{
+			OnDevice ((device, storage) => {
+				OpenWeeklyGrid (device);
+				device.Send ("tap more_button");
+				Assert.Contains (Unpaid, device.Send ("wait"));
+				int before = RecordedPurchases ();
+				device.Send ("menu 4");
+				Assert.Contains (Download, device.Send ("wait"));
+				ServerFixture.Eventually (() => RecordedPurchases () == before + 1);
+			}, "lannoza.issue.2");
+		}
+
+		[Fact]
+		public void MyLibraryListsTheDownloadedIssueOpensItAndDeleteRemovesItAndItsDocument ()
+		{
+			OnDevice ((device, storage) => {
+				OpenWeeklyOne (device);
+				device.Send ("item lvIssuePayment 0");
+				Assert.StartsWith ("activity IssueViewerActivity", device.Send ("wait"));
+				device.Send ("back");
+				device.Send ("tap My Library");
+				var library = device.Send ("wait");
+				Assert.StartsWith ("activity MyLibraryActivity", library);
+				Assert.Contains ("tvIssueName TextView \"Lanno Weekly 1\"", library);
+				Assert.StartsWith ("activity IssueViewerActivity", device.Send ("item issuesGridList 0"));
+				device.Send ("back");
+
+				// Delete starts selecting; the row is selected; delete again asks, and yes deletes.
+				device.Send ("menu item_delete");
+				device.Send ("item issuesGridList 0");
+				Assert.Contains ("dialog ConfirmDialog", device.Send ("menu item_delete"));
+				Assert.Contains ("issuesGridList ListView rows 0", device.Send ("tap bt_ok"));
+				Assert.DoesNotContain ("doc.pdf", Files (storage, 1));
+			});
+		}
+
+		[Fact]
+		public void DownloadOfflineShowsTheNetworkNeededMessage ()
+		{
+			OnDevice ((device, storage) => {
+				OpenWeeklyOne (device);
+				device.Send ("offline");
+				var screen = device.Send ("item lvIssuePayment 0");
+				Assert.Contains ("dialog AlertMessage", screen);
+				Assert.Contains ("tv_message_text TextView \"No internet connection. Please connect and try again.\"", screen);
+				Assert.DoesNotContain ("pbIssueDownload", screen);
+				Assert.DoesNotContain ("doc.pdf", Files (storage, 1));
+			});
+		}
+	}
+}
