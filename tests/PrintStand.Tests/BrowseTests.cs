@@ -170,18 +170,31 @@ namespace PrintStand.Tests
 			});
 		}
 
+		/// <summary>The count and sum of the ratings the server holds for Lanno Weekly 1.</summary>
+		Tuple<int, double> ServerRating ()
+		{
+			using (var client = new System.Net.Http.HttpClient ()) {
+				var issue = Newtonsoft.Json.Linq.JObject.Parse (client.GetStringAsync (server.Url + "/svc/issue/1").Result) ["data"];
+				return Tuple.Create ((int)issue ["CountRatings"], (double)issue ["SumRatings"]);
+			}
+		}
+
 		[Fact]
-		public void RatingAnIssueKeepsTheReadersStarsOnItsDetailScreen ()
+		public void RatingAnIssueSendsItAndKeepsTheReadersStarsOnItsDetailScreen ()
 		{
 			StartTests.OnDevice (device => {
 				// Nobody has rated yet: the default three stars.
 				Assert.Contains ("ratingBar CustomRatingBar rating 3", OpenWeeklyOne (device));
+				var before = ServerRating ();
 				device.Send ("rate ratingBar 4");
 				device.Send ("wait");
+				// The rating reaches the server, which averages it with the others.
+				var after = ServerRating ();
+				Assert.Equal (before.Item1 + 1, after.Item1);
+				Assert.Equal (before.Item2 + 4, after.Item2);
 				device.Send ("back");
 				device.Send ("item issuesGridList 1");
-				// The statistics service keeps ratings in the local store (it does not call the server), and a reader's own
-				// rating comes before any average.
+				// A reader's own rating comes before the average.
 				Assert.Contains ("ratingBar CustomRatingBar rating 4", device.Send ("wait"));
 			});
 		}

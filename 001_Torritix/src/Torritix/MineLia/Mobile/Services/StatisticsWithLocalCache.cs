@@ -89,12 +89,13 @@ namespace Torritix.MineLia.Mobile.Services
         }
 
         /// <summary>
-        /// Ratings are read and written only through the local store here; the server is not
-        /// called.
+        /// Ratings are read from the local store; a new rating is stored there and sent to the
+        /// server in the background, like downloads.
         /// </summary>
         public async Task<ItemRating> RateItemAsync(ProductItemType itemType, string itemId, int rating)
         {
             var f = await Local.RateItemAsync(itemType, itemId, rating);
+            Remote.RateItemAsync(itemType, itemId, rating).ContinueWith(resp => { if (resp.IsFaulted) factory.Loger.LogException("STATISTICS_SERVICE", resp.Exception, true, null); });
             return f;
         }
 
