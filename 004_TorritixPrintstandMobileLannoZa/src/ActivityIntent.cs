@@ -9,6 +9,11 @@ namespace Torritix.Printstand.Mobile.LannoZa
 	/// </summary>
 	public class ActivityIntent : INavIntent
 	{
+		/// <summary>
+		/// The request code BaseFragmentActivity recreates itself on (its changeLanguageCode).
+		/// </summary>
+		private const int ChangeLanguageRequestCode = 5;
+
 		private Activity context;
 
 		public ActivityIntent(Activity context, Type activityType)
@@ -25,6 +30,13 @@ namespace Torritix.Printstand.Mobile.LannoZa
 		public void Start()
 		{
 			var intent = new Intent(this.context, this.ActivityType);
+			// The language screen is started for a result, whose request code the screen behind
+			// checks to recreate itself in the new language.
+			if (this.ActivityType == typeof(ChangeLanguage))
+			{
+				this.context.StartActivityForResult(intent, ChangeLanguageRequestCode);
+				return;
+			}
 			this.context.StartActivity(intent);
 		}
 	}

@@ -298,7 +298,11 @@ namespace AndroidHost
 						return "no home item";
 					item = new MenuItem (new Android.Views.Menu (activity), (int)field.GetValue (null), string.Empty);
 				} else if (activity.OptionsMenu != null) {
-					item = activity.OptionsMenu.FindItem (AppResources.ResourceId ("Id", name));
+					// By id name, or by number for the items the app adds in code.
+					int id = AppResources.ResourceId ("Id", name);
+					if (id == 0)
+						int.TryParse (name, NumberStyles.Integer, CultureInfo.InvariantCulture, out id);
+					item = activity.OptionsMenu.FindItem (id);
 				}
 				if (item == null)
 					return "no menu item " + name;

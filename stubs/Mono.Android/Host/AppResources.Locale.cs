@@ -1,5 +1,6 @@
 // Stand-in for Android's choice of alternative resources by the device's language: the strings of values-<lang>/ (the
-// device's UI culture, as LANG sets it) take the place of those of values/ when the app has that folder.
+// device's UI culture, as LANG sets it, or the locale the app sets in the configuration) take the place of those of values/
+// when the app has that folder.
 using System;
 using System.Globalization;
 using System.IO;
@@ -15,7 +16,24 @@ namespace Android.Content.Res
 		/// <summary>Reads the strings of values-&lt;lang&gt; for the device's language, if the app has them.</summary>
 		public static void ApplyDeviceLanguage ()
 		{
-			var language = CultureInfo.CurrentUICulture.TwoLetterISOLanguageName;
+			ReadLanguage (CultureInfo.CurrentUICulture.TwoLetterISOLanguageName);
+		}
+
+		/// <summary>The strings of values/, then those of values-&lt;lang&gt; over them where the app has that folder: a
+		/// change of the configuration's locale (Resources.UpdateConfiguration).</summary>
+		public static void ApplyLanguage (string language)
+		{
+			if (Folder == null)
+				return;
+			lock (locker) {
+				Language = null;
+				ReadValues ();
+			}
+			ReadLanguage (language);
+		}
+
+		static void ReadLanguage (string language)
+		{
 			var dir = Path.Combine (Folder, "values-" + language);
 			if (!Directory.Exists (dir))
 				return;

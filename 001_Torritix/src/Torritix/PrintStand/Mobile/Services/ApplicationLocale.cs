@@ -8,7 +8,7 @@ namespace Torritix.PrintStand.Mobile.Services
 	/// <summary>
 	/// The app's language: the chosen one is kept in the shared preferences; translations are the
 	/// translated entries of the LocalizedItem table for that language, and a key without one
-	/// stays as it is. The system language comes from the device's culture.
+	/// stays as it is; the app's resources are set to that language. The system language comes from the device's culture.
 	/// </summary>
 	public class ApplicationLocale : ApplicationLocaleBase
 	{
@@ -26,6 +26,11 @@ namespace Torritix.PrintStand.Mobile.Services
 		protected override void SetCurrentLocale (string locale)
 		{
 			factory.SharedPreferences.SetObject (CURRENT_LOCALE, locale);
+			// The app's own strings (its Android resources) follow the chosen language.
+			var resources = TorritixApp.Context.Resources;
+			var configuration = resources.Configuration;
+			configuration.Locale = new Java.Util.Locale (locale);
+			resources.UpdateConfiguration (configuration, resources.DisplayMetrics);
 		}
 
 		protected override string StringInLocale (string key)
