@@ -2053,6 +2053,9 @@ namespace Torritix.Printstand.Mobile.LannoZa {
 			// aapt resource value: 0x7f0a0134
 			public const int cancel_download_button = 2131362100;
 			
+			// aapt resource value: 0x7f0a0a10
+			public const int cbOfflineMode = 2131364368;
+			
 			// aapt resource value: 0x7f0a00d3
 			public const int cbWifiOnly = 2131362003;
 			

@@ -6,7 +6,7 @@ using Torritix.PrintStand.Mobile.Services;
 namespace Torritix.Printstand.Mobile.LannoZa
 {
 	/// <summary>
-	/// The app's settings: whether issues download over Wi-Fi only.
+	/// The app's settings: whether issues download over Wi-Fi only, and offline mode.
 	/// </summary>
 	[Activity(Label = "SettingsActivity", Theme = "@style/TorriTix.Theme.Light")]
 	public class SettingsActivity : BaseActionBarActivity
@@ -26,9 +26,19 @@ namespace Torritix.Printstand.Mobile.LannoZa
 			base.OnCreate(bundle);
 
 			IAppSettings settings = this.Factory.Configuration.ApplicationSettings;
-			// The check box flips its own mark on a tap; the setting flips with it.
-			var wifiOnly = FindViewById<Button>(Resource.Id.cbWifiOnly);
-			wifiOnly.Click += (sender, e) => settings.DownloadIssueOnWifi = !settings.DownloadIssueOnWifi;
+			// Each check box shows its setting and flips its own mark on a tap; the setting takes
+			// the mark.
+			var wifiOnly = FindViewById<CheckBox>(Resource.Id.cbWifiOnly);
+			wifiOnly.Checked = settings.DownloadIssueOnWifi;
+			wifiOnly.Click += (sender, e) => settings.DownloadIssueOnWifi = wifiOnly.Checked;
+			// Offline mode's setter only stages the value, so it is committed here.
+			var offlineMode = FindViewById<CheckBox>(Resource.Id.cbOfflineMode);
+			offlineMode.Checked = settings.OfflineMode;
+			offlineMode.Click += (sender, e) =>
+			{
+				settings.OfflineMode = offlineMode.Checked;
+				settings.Commit();
+			};
 		}
 	}
 }

@@ -477,6 +477,8 @@ namespace AndroidHost
 				parts.Add ("disabled");
 			if (view.Selected)
 				parts.Add ("selected");
+			if (view is CompoundButton && ((CompoundButton)view).Checked)
+				parts.Add ("checked");
 			return string.Join (" ", parts);
 		}
 

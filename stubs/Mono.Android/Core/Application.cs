@@ -51,13 +51,14 @@ namespace Android.Content
 
 		static readonly Dictionary<string, ISharedPreferences> preferences = new Dictionary<string, ISharedPreferences> ();
 
-		/// <summary>One in-memory store per name, shared by every context of the process.</summary>
+		/// <summary>One store per name, shared by every context of the process; kept in the file shared_prefs/&lt;name&gt;.json
+		/// of the device's storage folder of the time it is first asked for.</summary>
 		public virtual ISharedPreferences GetSharedPreferences (string name, FileCreationMode mode)
 		{
 			lock (preferences) {
 				ISharedPreferences p;
 				if (!preferences.TryGetValue (name, out p)) {
-					p = new MemorySharedPreferences ();
+					p = new MemorySharedPreferences (Path.Combine (Android.OS.Environment.ExternalStorageDirectory.AbsolutePath, "shared_prefs", name + ".json"));
 					preferences [name] = p;
 				}
 				return p;

@@ -1,7 +1,9 @@
-// Stand-in for android.content.SharedPreferences and its Editor: values kept in memory for the
-// life of the process; an editor's changes land on Commit, as on Android.
+// Stand-in for android.content.SharedPreferences and its Editor: values kept in memory, and in a file of the device's
+// when one is named (so they outlive the app's process, as on Android); an editor's changes land on Commit, as on Android.
 using System;
 using System.Collections.Generic;
+using System.IO;
+using System.Text.Json.Nodes;
 
 namespace Android.Content
 {
@@ -27,6 +29,45 @@ namespace Android.Content
 	public partial class MemorySharedPreferences : ISharedPreferences
 	{
 		readonly Dictionary<string, object> values = new Dictionary<string, object> ();
+		readonly string file;
+
+		public MemorySharedPreferences ()
+		{
+		}
+
+		/// <summary>Values read from <paramref name="file"/> (a JSON object of bools, ints and strings) when it exists, and
+		/// written back to it on each Commit.</summary>
+		public MemorySharedPreferences (string file)
+		{
+			this.file = file;
+			if (!File.Exists (file))
+				return;
+			foreach (var pair in JsonNode.Parse (File.ReadAllText (file)).AsObject ()) {
+				var value = pair.Value as JsonValue;
+				bool b;
+				int i;
+				string text;
+				if (value == null)
+					continue;
+				if (value.TryGetValue (out b))
+					values [pair.Key] = b;
+				else if (value.TryGetValue (out i))
+					values [pair.Key] = i;
+				else if (value.TryGetValue (out text))
+					values [pair.Key] = text;
+			}
+		}
+
+		void Save ()
+		{
+			if (file == null)
+				return;
+			var json = new JsonObject ();
+			foreach (var pair in values)
+				json [pair.Key] = pair.Value is bool ? JsonValue.Create ((bool)pair.Value) : pair.Value is int ? JsonValue.Create ((int)pair.Value) : JsonValue.Create (pair.Value as string);
+			Directory.CreateDirectory (Path.GetDirectoryName (file));
+			File.WriteAllText (file, json.ToJsonString ());
+		}
 
 		T Get<T> (string key, T defValue)
 		{
@@ -98,6 +139,7 @@ namespace Android.Content
 						owner.values.Remove (key);
 					foreach (var change in changes)
 						owner.values [change.Key] = change.Value;
+					owner.Save ();
 				}
 				clear = false;
 				removed.Clear ();
