@@ -128,6 +128,7 @@ namespace Torritix.Printstand.Mobile.LannoZa
 						var navItem = item;
 						var button = new Button(this);
 						button.Text = navItem.Title;
+						button.Selected = navItem.IsSelected;
 						button.Click += (sender, e) => this.NavBarModel.GoToScreen(navItem, this);
 						navBar.AddView(button);
 					}

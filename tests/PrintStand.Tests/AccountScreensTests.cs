@@ -221,8 +221,13 @@ namespace PrintStand.Tests
 		public void NavBarReachesMyLibraryAndBookmarks ()
 		{
 			using (var device = Device ()) {
-				Assert.StartsWith ("activity MyLibraryActivity", device.Send ("tap My Library"));
-				Assert.StartsWith ("activity BookmarksActivity", device.Send ("tap Bookmarks"));
+				var screen = device.Send ("tap My Library");
+				Assert.StartsWith ("activity MyLibraryActivity", screen);
+				Assert.Contains ("- Button \"My Library\" selected", screen);
+				screen = device.Send ("tap Bookmarks");
+				Assert.StartsWith ("activity BookmarksActivity", screen);
+				Assert.Contains ("- Button \"Bookmarks\" selected", screen);
+				Assert.DoesNotContain ("- Button \"My Library\" selected", screen);
 			}
 		}
 	}
