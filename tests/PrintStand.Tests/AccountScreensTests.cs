@@ -139,7 +139,7 @@ namespace PrintStand.Tests
 		}
 
 		[Fact]
-		public void RegistrationErrors_EmptyFormShowsTheValidationMessages_ATakenEmailShowsTheNotValidMessage ()
+		public void RegistrationErrors_EmptyFormShowsTheValidationMessages_ATakenEmailShowsTheNotValidMessage_BackReturnsToLogIn ()
 		{
 			var taken = RegisteredUser ();
 			using (var device = Device ()) {
@@ -154,6 +154,8 @@ namespace PrintStand.Tests
 				var screen = SendAndWait (device, "tap btnSubmit");
 				Assert.Contains ("toast \"EMAIL_ALREADY_REGISTERED\"", screen);
 				Assert.Contains ("dialog RegisterDialog", screen);
+				// Back leaves the form for the log-in dialog it came from.
+				Assert.Contains ("dialog LoginDialog", device.Send ("tap btnBack"));
 			}
 		}
 

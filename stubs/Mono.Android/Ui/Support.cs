@@ -146,11 +146,17 @@ namespace Android.Support.V4.App
 			Theme = theme;
 		}
 
+		/// <summary>The id of the back stack entry of the transaction that showed it, or -1.</summary>
+		int backStackId = -1;
+
+		/// <summary>True while a transaction removes it.</summary>
+		bool removing;
+
 		/// <summary>Adds the fragment to the transaction's manager with no container and commits: it shows in its own dialog.</summary>
 		public int Show (FragmentTransaction transaction, string tag)
 		{
 			transaction.Add (this, tag);
-			return transaction.Commit ();
+			return backStackId = transaction.Commit ();
 		}
 
 		public void Show (FragmentManager manager, string tag)
@@ -164,9 +170,19 @@ namespace Android.Support.V4.App
 				Dialog.Dismiss ();
 		}
 
+		/// <summary>A dialog shown by a transaction on the back stack pops the back stack down to that entry, which undoes
+		/// what that transaction and those after it did (a dialog it removed comes back), as on Android; else it is removed.</summary>
 		public virtual void OnDismiss (IDialogInterface dialog)
 		{
-			if (FragmentManager != null)
+			// A dialog closed because a transaction removed its fragment leaves the back stack as it is.
+			if (removing)
+				return;
+			var manager = FragmentManager as FragmentManagerImpl;
+			int id = backStackId;
+			backStackId = -1;
+			if (manager != null && id >= 0)
+				manager.PopBackStack (id);
+			else if (FragmentManager != null)
 				FragmentManager.BeginTransaction ().Remove (this).Commit ();
 		}
 
@@ -187,9 +203,11 @@ namespace Android.Support.V4.App
 		internal override void PerformRemove ()
 		{
 			var dialog = Dialog;
+			removing = true;
 			base.PerformRemove ();
 			if (dialog != null && dialog.IsShowing)
 				dialog.Dismiss ();
+			removing = false;
 		}
 	}
 
@@ -211,7 +229,7 @@ namespace Android.Support.V4.App
 		readonly FragmentActivity activity;
 		readonly Fragment parent;
 		readonly List<Fragment> added = new List<Fragment> ();
-		readonly List<string> backStack = new List<string> ();
+		readonly List<KeyValuePair<int, List<KeyValuePair<string, object[]>>>> backStack = new List<KeyValuePair<int, List<KeyValuePair<string, object[]>>>> ();
 
 		internal FragmentManagerImpl (FragmentActivity activity, Fragment parent)
 		{
@@ -244,10 +262,33 @@ namespace Android.Support.V4.App
 			return added.FindLast (f => f.Tag == tag);
 		}
 
-		internal void Run (List<KeyValuePair<string, object[]>> ops, bool addToBackStack, string backStackName)
+		/// <summary>Pops the back stack entries down to and with <paramref name="id"/>, newest first, undoing each: what it
+		/// added is removed, what it removed is added again.</summary>
+		internal void PopBackStack (int id)
+		{
+			int index = backStack.FindIndex (e => e.Key == id);
+			if (index < 0)
+				return;
+			while (backStack.Count > index) {
+				var entry = backStack [backStack.Count - 1];
+				backStack.RemoveAt (backStack.Count - 1);
+				var undo = new List<KeyValuePair<string, object[]>> ();
+				for (int i = entry.Value.Count - 1; i >= 0; i--) {
+					var op = entry.Value [i];
+					if (op.Key == "add")
+						undo.Add (new KeyValuePair<string, object[]> ("remove", op.Value));
+					else if (op.Key == "remove" && op.Value.Length > 1)
+						undo.Add (new KeyValuePair<string, object[]> ("add", op.Value));
+				}
+				Run (undo, -1);
+			}
+		}
+
+		internal void Run (List<KeyValuePair<string, object[]>> ops, int backStackId)
 		{
 			var host = activity ?? (parent != null ? parent.Activity : null);
-			foreach (var op in ops) {
+			for (int i = 0; i < ops.Count; i++) {
+				var op = ops [i];
 				var fragment = (Fragment)op.Value [0];
 				switch (op.Key) {
 				case "add":
@@ -261,6 +302,9 @@ namespace Android.Support.V4.App
 					fragment.PerformAdd (this, host, container);
 					break;
 				case "remove":
+					// What re-adds it on a pop of the back stack: its container and tag.
+					if (op.Value.Length == 1)
+						ops [i] = new KeyValuePair<string, object[]> ("remove", new object[] { fragment, fragment.Id, fragment.Tag });
 					if (added.Remove (fragment))
 						fragment.PerformRemove ();
 					break;
@@ -271,8 +315,8 @@ namespace Android.Support.V4.App
 					break;
 				}
 			}
-			if (addToBackStack)
-				backStack.Add (backStackName);
+			if (backStackId >= 0)
+				backStack.Add (new KeyValuePair<int, List<KeyValuePair<string, object[]>>> (backStackId, ops));
 		}
 	}
 
@@ -341,8 +385,9 @@ namespace Android.Support.V4.App
 			if (committed)
 				throw new InvalidOperationException ("commit already called");
 			committed = true;
-			manager.Run (ops, addToBackStack, backStackName);
-			return addToBackStack ? ++lastId : -1;
+			int id = addToBackStack ? ++lastId : -1;
+			manager.Run (ops, id);
+			return id;
 		}
 	}
 
