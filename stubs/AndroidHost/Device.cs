@@ -1,5 +1,5 @@
 // Stand-in for the Android device that runs the app: it creates the app's Application class, starts its MainLauncher activity
-// on the UI thread, takes the user's commands (tap, type, list items, menu, back, home, push messages, network on/off) and
+// on the UI thread, takes the user's commands (tap, type, list items, menu, stars, pager swipes, back, home, push messages, network on/off) and
 // prints what the screen shows. Used by Program (commands on stdin); one device a process, as the stand-in's hooks are static.
 using System;
 using System.Collections.Generic;
@@ -95,7 +95,7 @@ namespace AndroidHost
 					break;
 				case "type":
 					note = OnUi (() => {
-						var text = FindView (Arg (parts, 1)) as TextView;
+						var text = (FindView (Arg (parts, 1)) ?? MenuActionView (parts [1])) as TextView;
 						if (text == null)
 							return NotFound ("text field", parts [1]);
 						text.Text = parts.Length > 2 ? parts [2] : string.Empty;
@@ -121,6 +121,27 @@ namespace AndroidHost
 				case "menu":
 					note = Menu (Arg (parts, 1));
 					break;
+				case "rate":
+					note = OnUi (() => {
+						var bar = FindView (Arg (parts, 1)) as RatingBar;
+						float stars;
+						if (bar == null)
+							return NotFound ("rating bar", parts [1]);
+						if (parts.Length < 3 || !float.TryParse (parts [2], NumberStyles.Float, CultureInfo.InvariantCulture, out stars))
+							return "usage: rate <id> <stars>";
+						bar.PerformRate (stars);
+						return null;
+					});
+					break;
+				case "swipe":
+					note = OnUi (() => {
+						var pager = FindView (Arg (parts, 1)) as Android.Support.V4.View.ViewPager;
+						if (pager == null)
+							return NotFound ("pager", parts [1]);
+						pager.SetCurrentItem (pager.CurrentItem + (parts.Length > 2 && parts [2] == "back" ? -1 : 1), true);
+						return null;
+					});
+					break;
 				case "back":
 					note = OnUi (Back);
 					break;
@@ -143,7 +164,7 @@ namespace AndroidHost
 					Android.Net.ConnectivityManager.DeviceOnline = true;
 					break;
 				default:
-					note = "commands: screen, tap <id or text>, type <id> <text>, item <id> <n>, menu <id>, back, push <type> <text>, home, offline, online, wait, quit";
+					note = "commands: screen, tap <id or text>, type <id> <text>, item <id> <n>, menu <id>, rate <id> <stars>, swipe <pager> [back], back, push <type> <text>, home, offline, online, wait, quit";
 					break;
 				}
 			} catch (ArgumentException e) {
@@ -204,6 +225,15 @@ namespace AndroidHost
 		{
 			var dialog = TopDialog ();
 			return dialog != null ? dialog.Window.DecorView : Activities.Top != null ? Activities.Top.Window.DecorView : null;
+		}
+
+		/// <summary>The view an options menu item of the activity in front shows in the action bar (a search field), when no
+		/// dialog is open.</summary>
+		View MenuActionView (string name)
+		{
+			var menu = TopDialog () == null && Activities.Top != null ? Activities.Top.OptionsMenu : null;
+			var item = menu != null ? menu.FindItem (AppResources.ResourceId ("Id", name)) : null;
+			return item != null ? item.ActionView : null;
 		}
 
 		string NotFound (string what, string name)
@@ -466,7 +496,7 @@ namespace AndroidHost
 				parts.Add ("progress " + progress.Progress + "/" + progress.Max);
 			var image = view as ImageView;
 			if (image != null && (image.ImageBitmap != null || image.Drawable != null || image.ImageResource != 0))
-				parts.Add ("image");
+				parts.Add ("image" + (image.ImageBitmap != null && image.ImageBitmap.Path != null ? " " + Path.GetFileName (image.ImageBitmap.Path) : string.Empty));
 			var web = view as Android.Webkit.WebView;
 			if (web != null && web.Url != null)
 				parts.Add ("url " + web.Url);
