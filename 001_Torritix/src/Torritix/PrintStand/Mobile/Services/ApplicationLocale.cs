@@ -6,9 +6,10 @@ using Torritix.PrintStand.Mobile.Domain;
 namespace Torritix.PrintStand.Mobile.Services
 {
 	/// <summary>
-	/// The app's language: the chosen one is kept in the shared preferences; translations are the
-	/// translated entries of the LocalizedItem table for that language, and a key without one
-	/// stays as it is; the app's resources are set to that language. The system language comes from the device's culture.
+	/// The app's language: the chosen one is kept in the shared preferences and set on the app's
+	/// resources; translations are the translated entries of the LocalizedItem table for that
+	/// language, and a key without one stays as it is. The system language comes from the
+	/// device's culture.
 	/// </summary>
 	public class ApplicationLocale : ApplicationLocaleBase
 	{
