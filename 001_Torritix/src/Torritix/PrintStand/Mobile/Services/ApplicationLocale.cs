@@ -6,9 +6,10 @@ using Torritix.PrintStand.Mobile.Domain;
 namespace Torritix.PrintStand.Mobile.Services
 {
 	/// <summary>
-	/// The app's language: the chosen one is kept in the shared preferences; translations are the
-	/// translated entries of the LocalizedItem table for that language, and a key without one
-	/// stays as it is. The system language comes from the device's culture.
+	/// The app's language: the chosen one is kept in the shared preferences and set on the app's
+	/// resources; translations are the translated entries of the LocalizedItem table for that
+	/// language, and a key without one stays as it is. The system language comes from the
+	/// device's culture.
 	/// </summary>
 	public class ApplicationLocale : ApplicationLocaleBase
 	{
@@ -26,6 +27,11 @@ namespace Torritix.PrintStand.Mobile.Services
 		protected override void SetCurrentLocale (string locale)
 		{
 			factory.SharedPreferences.SetObject (CURRENT_LOCALE, locale);
+			// The app's own strings (its Android resources) follow the chosen language.
+			var resources = TorritixApp.Context.Resources;
+			var configuration = resources.Configuration;
+			configuration.Locale = new Java.Util.Locale (locale);
+			resources.UpdateConfiguration (configuration, resources.DisplayMetrics);
 		}
 
 		protected override string StringInLocale (string key)
