@@ -215,7 +215,8 @@ namespace Torritix.Printstand.Mobile.LannoZa
 
 		/// <summary>
 		/// Items without a screen run their view model; the last viewed issue needs the context to
-		/// navigate from once its issue is loaded.
+		/// navigate from once its issue is loaded, and a restore of purchases made before any screen
+		/// set a store manager gets one of the activity's.
 		/// </summary>
 		private void RunScreenless(MWNavItem item, object context)
 		{
@@ -223,6 +224,11 @@ namespace Torritix.Printstand.Mobile.LannoZa
 			if (lastViewed != null)
 			{
 				lastViewed.Context = new WeakReference<object>(context);
+			}
+			var restore = item.ViewModel as RestorePurchasesViewModel;
+			if (restore != null && restore.PurchaseManager == null && context is Activity)
+			{
+				restore.PurchaseManager = new PlayStoreInAppPurchaseManager((Activity)context, restore.Factory);
 			}
 
 			var screenless = item.ViewModel as IScreenlessEnabled;

@@ -137,16 +137,15 @@ namespace PrintStand.Tests
 		}
 
 		[Fact]
-		public void RestorePurchasesRecordsTheOwnedItemAtTheServerAndShowsTheIssueAsOwned ()
+		public void RestorePurchasesFromTheMenuRecordsTheOwnedItemAtTheServerAndShowsTheIssueAsOwned ()
 		{
 			OnDevice ((device, storage) => {
-				OpenWeeklyGrid (device);
-				device.Send ("tap more_button");
-				Assert.Contains (Unpaid, device.Send ("wait"));
 				int before = RecordedPurchases ();
-				device.Send ("menu 4");
-				Assert.Contains (Download, device.Send ("wait"));
+				var screens = device.Send ("menu 4") + device.Send ("wait");
+				Assert.Contains ("toast \"Restoring your purchases...\"", screens);
+				Assert.Contains ("toast \"Your purchases have been restored.\"", screens);
 				ServerFixture.Eventually (() => RecordedPurchases () == before + 1);
+				Assert.Contains (Download, OpenWeeklyGrid (device));
 			}, "lannoza.issue.2");
 		}
 
