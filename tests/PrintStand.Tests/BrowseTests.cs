@@ -18,14 +18,14 @@ namespace PrintStand.Tests
 		}
 
 		/// <summary>From the titles list, the issue grid of Lanno Weekly (issues 2 and 1).</summary>
-		static string OpenWeeklyGrid (DeviceProcess device)
+		internal static string OpenWeeklyGrid (DeviceProcess device)
 		{
 			device.Send ("item lvTitlesList 1");
 			return device.Send ("wait");
 		}
 
 		/// <summary>From the titles list, the detail screen of Lanno Weekly 1 (the grid's first cell under the header).</summary>
-		static string OpenWeeklyOne (DeviceProcess device)
+		internal static string OpenWeeklyOne (DeviceProcess device)
 		{
 			OpenWeeklyGrid (device);
 			device.Send ("item issuesGridList 1");

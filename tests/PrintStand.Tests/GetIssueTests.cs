@@ -47,21 +47,6 @@ namespace PrintStand.Tests
 			return Directory.Exists (storage) ? Directory.GetFiles (storage, "*", SearchOption.AllDirectories).Where (f => f.Contains (marker)).Select (Path.GetFileName).OrderBy (f => f).ToArray () : new string[0];
 		}
 
-		/// <summary>From the titles list, the issue grid of Lanno Weekly; its header holds Lanno Weekly 2.</summary>
-		static string OpenWeeklyGrid (DeviceProcess device)
-		{
-			device.Send ("item lvTitlesList 1");
-			return device.Send ("wait");
-		}
-
-		/// <summary>From the titles list, the detail screen of Lanno Weekly 1.</summary>
-		static string OpenWeeklyOne (DeviceProcess device)
-		{
-			OpenWeeklyGrid (device);
-			device.Send ("item issuesGridList 1");
-			return device.Send ("wait");
-		}
-
 		/// <summary>The purchases the server has recorded for lannoza.issue.2 so far.</summary>
 		int RecordedPurchases ()
 		{
@@ -73,7 +58,7 @@ namespace PrintStand.Tests
 		{
 			using (new ServerFixture ("--PrintStand:CdnDelay=150"))
 				OnDevice ((device, storage) => {
-					Assert.Contains (Download, OpenWeeklyOne (device));
+					Assert.Contains (Download, BrowseTests.OpenWeeklyOne (device));
 					var screen = device.Send ("item lvIssuePayment 0");
 					Assert.Contains ("btnCancelDownload Button \"Cancel\"", screen);
 					// The bar moves on as the files come (three thumbnails, then the document).
@@ -93,7 +78,7 @@ namespace PrintStand.Tests
 		{
 			using (new ServerFixture ("--PrintStand:CdnDelay=400"))
 				OnDevice ((device, storage) => {
-					OpenWeeklyOne (device);
+					BrowseTests.OpenWeeklyOne (device);
 					Assert.Contains ("pbIssueDownload ProgressBar", device.Send ("item lvIssuePayment 0"));
 					var screen = device.Send ("tap btnCancelDownload");
 					Assert.DoesNotContain ("pbIssueDownload", screen);
@@ -109,7 +94,7 @@ namespace PrintStand.Tests
 		public void PaidIssueBoughtUnpaidShowsPurchaseFailedAndRecordsNothing ()
 		{
 			OnDevice ((device, storage) => {
-				Assert.Contains (Unpaid, OpenWeeklyGrid (device));
+				Assert.Contains (Unpaid, BrowseTests.OpenWeeklyGrid (device));
 				int before = RecordedPurchases ();
 				var screen = device.Send ("item payment_option_list 0");
 				Assert.Contains ("toast \"The purchase failed.\"", screen);
@@ -123,7 +108,7 @@ namespace PrintStand.Tests
 		public void PaidIssueOwnedCompletesIsRecordedAtTheServerAndDownloads ()
 		{
 			OnDevice ((device, storage) => {
-				OpenWeeklyGrid (device);
+				BrowseTests.OpenWeeklyGrid (device);
 				int before = RecordedPurchases ();
 				var screen = device.Send ("item payment_option_list 0");
 				Assert.DoesNotContain ("toast", screen);
@@ -145,7 +130,7 @@ namespace PrintStand.Tests
 				Assert.Contains ("toast \"Restoring your purchases...\"", screens);
 				Assert.Contains ("toast \"Your purchases have been restored.\"", screens);
 				ServerFixture.Eventually (() => RecordedPurchases () == before + 1);
-				Assert.Contains (Download, OpenWeeklyGrid (device));
+				Assert.Contains (Download, BrowseTests.OpenWeeklyGrid (device));
 			}, "lannoza.issue.2");
 		}
 
@@ -153,7 +138,7 @@ namespace PrintStand.Tests
 		public void MyLibraryListsTheDownloadedIssueOpensItAndDeleteRemovesItAndItsDocument ()
 		{
 			OnDevice ((device, storage) => {
-				OpenWeeklyOne (device);
+				BrowseTests.OpenWeeklyOne (device);
 				device.Send ("item lvIssuePayment 0");
 				Assert.StartsWith ("activity IssueViewerActivity", device.Send ("wait"));
 				device.Send ("back");
@@ -177,7 +162,7 @@ namespace PrintStand.Tests
 		public void DownloadOfflineShowsTheNetworkNeededMessage ()
 		{
 			OnDevice ((device, storage) => {
-				OpenWeeklyOne (device);
+				BrowseTests.OpenWeeklyOne (device);
 				device.Send ("offline");
 				var screen = device.Send ("item lvIssuePayment 0");
 				Assert.Contains ("dialog AlertMessage", screen);
