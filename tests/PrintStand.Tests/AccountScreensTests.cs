@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.IO;
 using System.Net.Http;
 using System.Text;
-using System.Text.Json.Nodes;
 using System.Text.RegularExpressions;
 using AndroidHost;
 
@@ -38,12 +37,10 @@ namespace PrintStand.Tests
 			return folder;
 		}
 
-		/// <summary>The device on a storage folder of its own (or the given one), with the fixture's assets or the given ones.</summary>
-		DeviceProcess Device (string storage = null, string assets = null)
+		/// <summary>The device on a storage folder of its own (or the given one).</summary>
+		DeviceProcess Device (string storage = null)
 		{
 			var environment = new Dictionary<string, string> { { "ANDROID_STORAGE", storage ?? NewFolder () } };
-			if (assets != null)
-				environment ["ANDROID_ASSETS"] = assets;
 			return new DeviceProcess (Path.Combine (AppContext.BaseDirectory, "AndroidHost.dll"), AppContext.BaseDirectory, environment);
 		}
 
@@ -175,14 +172,8 @@ namespace PrintStand.Tests
 		[Fact]
 		public void ChoosingAnotherLanguageOfTheConfigChangesTheMenusStrings ()
 		{
-			// The app's config.json offering English (the default) and German.
-			var assets = NewFolder ();
-			Directory.CreateDirectory (assets);
-			var config = JsonNode.Parse (File.ReadAllText (Path.Combine (Environment.GetEnvironmentVariable ("ANDROID_ASSETS"), "config.json")));
-			config ["IsMultiLanguage"] = true;
-			config ["Localization"] ["AvailableLocales"].AsArray ().Add (new JsonObject { ["Code"] = "de", ["Name"] = "Deutsch", ["Selected"] = false });
-			File.WriteAllText (Path.Combine (assets, "config.json"), config.ToJsonString ());
-			using (var device = Device (assets: assets)) {
+			// The app's config.json offers English (the default) and German.
+			using (var device = Device ()) {
 				var screen = device.Send (Menu (device.StartedScreen, "Languages"));
 				Assert.Contains ("textLanguageName TextView \"Deutsch\"", screen);
 				screen = SendAndWait (device, "item LanguagelistView 1");
