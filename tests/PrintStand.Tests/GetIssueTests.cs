@@ -126,7 +126,9 @@ namespace PrintStand.Tests
 		{
 			OnDevice ((device, storage) => {
 				int before = RecordedPurchases ();
-				var screens = device.Send ("menu 4") + device.Send ("wait");
+				// The options menu's items are numbered in code: the one titled "Restore purchases".
+				var restore = Regex.Match (device.StartedScreen, "menu (\\d+) \"Restore purchases\"").Groups [1].Value;
+				var screens = device.Send ("menu " + restore) + device.Send ("wait");
 				Assert.Contains ("toast \"Restoring your purchases...\"", screens);
 				Assert.Contains ("toast \"Your purchases have been restored.\"", screens);
 				ServerFixture.Eventually (() => RecordedPurchases () == before + 1);
