@@ -43,12 +43,24 @@ namespace PDFNetStandIn
 		JniObject errorReportListener;
 		JniObject textSearchListener;
 
+		readonly object context;
+
 		public JavaPDFViewCtrl (object context, object attrs)
 		{
+			this.context = context;
 		}
 
 		public JavaPDFViewCtrl (object context, object attrs, int defStyle)
 		{
+			this.context = context;
+		}
+
+		/// <summary>
+		/// The context the view was made with.
+		/// </summary>
+		public object getContext ()
+		{
+			return context;
 		}
 
 		public JavaPDFDoc getDoc ()

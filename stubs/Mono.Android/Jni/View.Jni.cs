@@ -28,6 +28,17 @@ namespace Android.Views
 		/// </summary>
 		partial void Created (Context context, IAttributeSet attrs);
 
+		/// <summary>
+		/// The context of a view made through its Java side (a binding's constructor), asked of the Java object as getContext.
+		/// </summary>
+		Context JavaContext ()
+		{
+			if (Handle == IntPtr.Zero)
+				return null;
+			IntPtr id = JNIEnv.GetMethodID (JNIEnv.GetObjectClass (Handle), "getContext", "()Landroid/content/Context;");
+			return Java.Lang.Object.GetObject<Context> (JNIEnv.CallObjectMethod (Handle, id), JniHandleOwnership.DoNotTransfer);
+		}
+
 		protected virtual void OnConfigurationChanged (Android.Content.Res.Configuration newConfig)
 		{
 		}

@@ -27,9 +27,9 @@ namespace Android.Views
 			this.context = context;
 		}
 
-		public Context Context { get { return context; } }
+		public Context Context { get { return context ?? JavaContext (); } }
 
-		public Resources Resources { get { return context != null ? context.Resources : Resources.System; } }
+		public Resources Resources { get { return Context != null ? Context.Resources : Resources.System; } }
 
 		public virtual int Id { get; set; }
 
