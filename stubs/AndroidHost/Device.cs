@@ -95,7 +95,7 @@ namespace AndroidHost
 					break;
 				case "type":
 					note = OnUi (() => {
-						var text = FindView (Arg (parts, 1)) as TextView;
+						var text = (FindView (Arg (parts, 1)) ?? MenuActionView (parts [1])) as TextView;
 						if (text == null)
 							return NotFound ("text field", parts [1]);
 						text.Text = parts.Length > 2 ? parts [2] : string.Empty;
@@ -104,7 +104,7 @@ namespace AndroidHost
 					break;
 				case "item":
 					note = OnUi (() => {
-						var list = FindView (Arg (parts, 1)) as AdapterView;
+						var list = ListIn (FindView (Arg (parts, 1)));
 						int position;
 						if (list == null)
 							return NotFound ("list", parts [1]);
@@ -120,6 +120,11 @@ namespace AndroidHost
 					break;
 				case "menu":
 					note = Menu (Arg (parts, 1));
+					break;
+				case "touch":
+				case "press":
+				case "swipe":
+					note = Touch (parts [0], Arg (parts, 1), parts.Length > 2 ? parts [2] : string.Empty);
 					break;
 				case "back":
 					note = OnUi (Back);
@@ -143,7 +148,7 @@ namespace AndroidHost
 					Android.Net.ConnectivityManager.DeviceOnline = true;
 					break;
 				default:
-					note = "commands: screen, tap <id or text>, type <id> <text>, item <id> <n>, menu <id>, back, push <type> <text>, home, offline, online, wait, quit";
+					note = "commands: screen, tap <id or text>, type <id> <text>, item <id> <n>, menu <id>, touch|press <id> <x> <y>, swipe <id> left|right, back, push <type> <text>, home, offline, online, wait, quit";
 					break;
 				}
 			} catch (ArgumentException e) {
@@ -204,6 +209,15 @@ namespace AndroidHost
 		{
 			var dialog = TopDialog ();
 			return dialog != null ? dialog.Window.DecorView : Activities.Top != null ? Activities.Top.Window.DecorView : null;
+		}
+
+		/// <summary>The view an options menu item of the activity in front shows in the action bar (a search field), when no
+		/// dialog is open.</summary>
+		View MenuActionView (string name)
+		{
+			var menu = TopDialog () == null && Activities.Top != null ? Activities.Top.OptionsMenu : null;
+			var item = menu != null ? menu.FindItem (AppResources.ResourceId ("Id", name)) : null;
+			return item != null ? item.ActionView : null;
 		}
 
 		string NotFound (string what, string name)
@@ -463,6 +477,9 @@ namespace AndroidHost
 			var image = view as ImageView;
 			if (image != null && (image.ImageBitmap != null || image.Drawable != null || image.ImageResource != 0))
 				parts.Add ("image");
+			var java = JavaDescription (view);
+			if (java != null)
+				parts.Add (Quote (java));
 			var web = view as Android.Webkit.WebView;
 			if (web != null && web.Url != null)
 				parts.Add ("url " + web.Url);

@@ -22,6 +22,8 @@ namespace PDFNetStandIn
 			JNIEnv.RegisterJavaClass ("pdftron/PDF/PDFViewCtrl", typeof (JavaPDFViewCtrl));
 			JNIEnv.RegisterJavaClass ("pdftron/PDF/Tools/ToolManager", typeof (JavaToolManager));
 			JNIEnv.RegisterJavaClass ("pdftron/PDF/Tools/Pan", typeof (JavaTool));
+			JNIEnv.RegisterJavaClass ("pdftron/PDF/Annot", typeof (JavaAnnot));
+			JNIEnv.RegisterJavaClass ("pdftron/PDF/PDFViewCtrl$Selection", typeof (JavaSelection));
 		}
 	}
 

@@ -191,6 +191,7 @@ namespace PDFNetStandIn
 		{
 			if (textSearchListener != null)
 				textSearchListener.Call ("onTextSearchStart");
+			selection = null;
 			int result = InvalidInput;
 			if (doc != null && !string.IsNullOrEmpty (pattern)) {
 				string expr = regExp ? pattern : Regex.Escape (pattern);
@@ -203,6 +204,7 @@ namespace PDFNetStandIn
 					int page = ((Math.Max (currentPage, 1) - 1 + (searchUp ? count - i : i)) % count) + 1;
 					if (regex.IsMatch (doc.PageTexts [page - 1])) {
 						setCurrentPage (page);
+						selection = new JavaSelection (page, regex.Match (doc.PageTexts [page - 1]).Value);
 						result = Found;
 						break;
 					}

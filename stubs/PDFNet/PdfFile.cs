@@ -47,6 +47,8 @@ namespace PDFNetStandIn
 			pdf.AddPages (int.Parse (pages.Groups [1].Value), 0);
 			while (pdf.PageTexts.Count < pdf.PageCount)
 				pdf.PageTexts.Add ("");
+			while (pdf.PageAnnots.Count < pdf.PageCount)
+				pdf.PageAnnots.Add (new List<PdfAnnot> ());
 			return pdf;
 		}
 
@@ -79,6 +81,7 @@ namespace PDFNetStandIn
 			foreach (Match part in reference.Matches (contents.Groups [1].Value))
 				page.Append (ShownText (StreamData (Object (int.Parse (part.Groups [1].Value))))).Append (' ');
 			PageTexts.Add (page.ToString ().Trim ());
+			PageAnnots.Add (ReadAnnots (dict));
 		}
 
 		/// <summary>

@@ -39,6 +39,17 @@ namespace Android.Views
 			return Java.Lang.Object.GetObject<Context> (JNIEnv.CallObjectMethod (Handle, id), JniHandleOwnership.DoNotTransfer);
 		}
 
+		/// <summary>
+		/// A view made through its Java side takes its touches there (onTouchEvent); any other view takes none.
+		/// </summary>
+		bool JavaTouchEvent (MotionEvent e)
+		{
+			if (Handle == IntPtr.Zero)
+				return false;
+			IntPtr id = JNIEnv.GetMethodID (JNIEnv.GetObjectClass (Handle), "onTouchEvent", "(Landroid/view/MotionEvent;)Z");
+			return JNIEnv.CallBooleanMethod (Handle, id, new JValue (e));
+		}
+
 		protected virtual void OnConfigurationChanged (Android.Content.Res.Configuration newConfig)
 		{
 		}

@@ -220,7 +220,7 @@ namespace Android.Views
 
 		public virtual bool OnTouchEvent (MotionEvent e)
 		{
-			return false;
+			return JavaTouchEvent (e);
 		}
 
 		/// <summary>Called by the inflater once the view and its children are built.</summary>
@@ -661,8 +661,15 @@ namespace Android.Views
 			e.Action = action;
 			e.x = x;
 			e.y = y;
+			e.DownTime = downTime;
+			e.EventTime = eventTime;
 			return e;
 		}
+
+		/// <summary>When the touch went down and when this event came, in milliseconds.</summary>
+		public long DownTime { get; private set; }
+
+		public long EventTime { get; private set; }
 
 		public MotionEventActions Action { get; private set; }
 

@@ -6,14 +6,20 @@ import os, struct
 
 OUT = os.path.join(os.path.dirname(os.path.abspath(__file__)), "cdn")
 
-def pdf(path, title, pages):
+def pdf(path, title, pages, annots={}):
     objs = ["<< /Type /Catalog /Pages 2 0 R >>",
             "<< /Type /Pages /Kids [%s] /Count %d >>" % (" ".join("%d 0 R" % (4 + 2 * i) for i in range(pages)), pages),
             "<< /Type /Font /Subtype /Type1 /BaseFont /Helvetica >>"]
+    extra = []  # annotation objects, numbered after the pages
     for i in range(pages):
         text = "BT /F1 18 Tf 40 200 Td (%s - page %d) Tj ET" % (title, i + 1)
-        objs.append("<< /Type /Page /Parent 2 0 R /MediaBox [0 0 300 400] /Resources << /Font << /F1 3 0 R >> >> /Contents %d 0 R >>" % (5 + 2 * i))
+        refs = ""
+        for subtype, rect, contents in annots.get(i + 1, []):
+            extra.append("<< /Type /Annot /Subtype /%s /Rect [%s] /Contents (%s) >>" % (subtype, " ".join(map(str, rect)), contents))
+            refs += "%d 0 R " % (3 + 2 * pages + len(extra))
+        objs.append("<< /Type /Page /Parent 2 0 R /MediaBox [0 0 300 400] /Resources << /Font << /F1 3 0 R >> >> /Contents %d 0 R%s >>" % (5 + 2 * i, " /Annots [%s]" % refs.strip() if refs else ""))
         objs.append("<< /Length %d >>\nstream\n%s\nendstream" % (len(text), text))
+    objs += extra
     out = b"%PDF-1.4\n"
     offsets = []
     for n, o in enumerate(objs, 1):
@@ -84,9 +90,12 @@ ISSUES = [
     ("lz-t2-i3", "Lanno Living 1", 3, "-imagev2-{0}.jpg", [1, 2], [1, 2], ["lz-t2-i3-clip.mp4"]),
 ]
 
+# Annotations of a seed PDF, by page: (PDF subtype, rect in page points, contents: what the link or video names).
+ANNOTS = {"lz-t1-i1": {2: [("Link", [40, 300, 260, 340], "http://lanno.example/news")]}}
+
 os.makedirs(OUT, exist_ok=True)
 for folder, title, pages, preview, previews, textpages, videos in ISSUES:
-    pdf(os.path.join(OUT, folder + "-pub.pdf"), title, pages)
+    pdf(os.path.join(OUT, folder + "-pub.pdf"), title, pages, ANNOTS.get(folder, {}))
     jpeg(os.path.join(OUT, folder + "-cover.jpg"), 48, 64, 200)
     for p in range(1, pages + 1):
         jpeg(os.path.join(OUT, folder + "-thumbnail-image-%d.jpg" % p), 24, 32, 230)
