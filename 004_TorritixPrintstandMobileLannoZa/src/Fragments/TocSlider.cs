@@ -78,6 +78,11 @@ namespace Torritix.Printstand.Mobile.LannoZa.Fragments
 				var item = this.model.TocList.FirstOrDefault(p => p.Id == this.model.SelectedToc);
 				this.OnSelectedToc(this, new SelectedTocEventArgs { Item = item });
 			}
+			else if (e.PropertyName == "TocList" && this.fragment != null)
+			{
+				// The contents load after the menu may be shown; its list then takes them.
+				this.fragment.RefreshData();
+			}
 		}
 
 		public void Dispose()
