@@ -223,11 +223,16 @@ app.MapPost ("/svc/bookmarks", (HttpRequest request) => {
 		store.Bookmarks.RemoveAll (b => Str (b, "_id") == id);
 		bookmark ["UserId"] = Str (user, "_id");
 		store.Bookmarks.Add (bookmark);
+		Console.WriteLine ("bookmarks: {0} issue {1} page {2} saved", id, Int (bookmark, "IssueId"), Int (bookmark, "PageNumber"));
 		return Ok (bookmark);
 	});
 });
-app.MapGet ("/svc/bookmarks/delete/{id}", (HttpRequest request, string id) => WithUser (request, user =>
-	Ok (store.Bookmarks.RemoveAll (b => Str (b, "_id") == id && Str (b, "UserId") == Str (user, "_id")) > 0)));
+app.MapGet ("/svc/bookmarks/delete/{id}", (HttpRequest request, string id) => WithUser (request, user => {
+	bool deleted = store.Bookmarks.RemoveAll (b => Str (b, "_id") == id && Str (b, "UserId") == Str (user, "_id")) > 0;
+	if (deleted)
+		Console.WriteLine ("bookmarks: {0} deleted", id);
+	return Ok (deleted);
+}));
 
 #endregion
 
