@@ -69,14 +69,21 @@ namespace PDFNetStandIn
 		}
 
 		/// <summary>
-		/// Shows the document from its first page and tells the document-load listener.
+		/// Shows the document from its first page and tells the document-load listener (from the main thread's queue).
 		/// </summary>
 		public void setDoc (JavaPDFDoc value)
 		{
 			doc = value;
 			currentPage = doc == null ? 0 : 1;
-			if (doc != null && documentLoadListener != null)
-				documentLoadListener.Call ("onDocumentLoaded");
+			// The library tells of the loaded document from the main thread's queue once it is loaded, after the caller's
+			// own setup; with no device (no queue) it tells at once.
+			JniObject listener = documentLoadListener;
+			if (doc != null && listener != null) {
+				if (Android.App.DeviceHost.Post != null)
+					Android.App.DeviceHost.Post (() => listener.Call ("onDocumentLoaded"));
+				else
+					listener.Call ("onDocumentLoaded");
+			}
 		}
 
 		public void closeDoc ()
