@@ -366,14 +366,30 @@ namespace Android.Support.V4.App
 				return fragment;
 			fragment = GetItem (position);
 			fragments [position] = fragment;
-			manager.BeginTransaction ().Add (container != null ? container.Id : 0, fragment, null).Commit ();
+			Transaction ().Add (container != null ? container.Id : 0, fragment, null);
 			return fragment;
 		}
 
 		public override void DestroyItem (ViewGroup container, int position, Java.Lang.Object item)
 		{
 			fragments.Remove (position);
-			manager.BeginTransaction ().Remove ((Fragment)item).Commit ();
+			Transaction ().Remove ((Fragment)item);
+		}
+
+		FragmentTransaction pending;
+
+		/// <summary>The pager's adds and removes wait in one transaction until FinishUpdate, as Android's adapter does.</summary>
+		FragmentTransaction Transaction ()
+		{
+			return pending ?? (pending = manager.BeginTransaction ());
+		}
+
+		public override void FinishUpdate (ViewGroup container)
+		{
+			var transaction = pending;
+			pending = null;
+			if (transaction != null)
+				transaction.Commit ();
 		}
 	}
 }
@@ -395,6 +411,11 @@ namespace Android.Support.V4.View
 		public abstract Java.Lang.Object InstantiateItem (ViewGroup container, int position);
 
 		public abstract void DestroyItem (ViewGroup container, int position, Java.Lang.Object item);
+
+		/// <summary>Called by the pager once the pages it asked for are made.</summary>
+		public virtual void FinishUpdate (ViewGroup container)
+		{
+		}
 	}
 
 	/// <summary>Shows one page of its adapter at a time: the current page is instantiated; SetCurrentItem moves and raises PageSelected.</summary>
@@ -419,12 +440,26 @@ namespace Android.Support.V4.View
 				adapter = value;
 				CurrentItem = 0;
 				currentObject = null;
-				if (adapter != null && adapter.Count > 0)
+				if (adapter != null && adapter.Count > 0) {
 					currentObject = adapter.InstantiateItem (this, 0);
+					adapter.FinishUpdate (this);
+				}
 			}
 		}
 
 		public event EventHandler<PageSelectedEventArgs> PageSelected;
+
+		float downX;
+
+		/// <summary>A sideways swipe of 50 or more moves to the next page (to the left) or the previous one (to the right).</summary>
+		public override bool OnTouchEvent (MotionEvent e)
+		{
+			if (e.ActionMasked == MotionEventActions.Down)
+				downX = e.GetX ();
+			else if (e.ActionMasked == MotionEventActions.Up && Math.Abs (e.GetX () - downX) >= 50)
+				SetCurrentItem (CurrentItem + (e.GetX () < downX ? 1 : -1), true);
+			return true;
+		}
 
 		/// <summary>Moves to a page (clamped to the adapter's range), as a swipe does; PageSelected when it changes.</summary>
 		public void SetCurrentItem (int item, bool smoothScroll)
@@ -438,6 +473,7 @@ namespace Android.Support.V4.View
 				adapter.DestroyItem (this, CurrentItem, currentObject);
 			CurrentItem = item;
 			currentObject = adapter.InstantiateItem (this, item);
+			adapter.FinishUpdate (this);
 			var handler = PageSelected;
 			if (handler != null)
 				handler (this, new PageSelectedEventArgs (item));

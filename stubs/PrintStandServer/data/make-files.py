@@ -85,7 +85,7 @@ def jpeg(path, w, h, grey):
 
 # (ContentFolderName, title, pages, preview image format, preview pages, text-view pages, videos)
 ISSUES = [
-    ("lz-t1-i1", "Lanno Weekly 1", 3, "-image-{0}.jpg", [1, 2], [], []),
+    ("lz-t1-i1", "Lanno Weekly 1", 3, "-image-{0}.jpg", [1, 2], [2, 3], []),
     ("lz-t1-i2", "Lanno Weekly 2", 4, "-image-{0}.jpg", [1], [], []),
     ("lz-t2-i3", "Lanno Living 1", 3, "-imagev2-{0}.jpg", [1, 2], [1, 2], ["lz-t2-i3-clip.mp4"]),
 ]
