@@ -157,11 +157,13 @@ namespace Torritix.PrintStand.Mobile.Services
 		}
 
 		/// <summary>
-		/// Only the local store is changed; the remote has no bulk delete.
+		/// The remote has no bulk delete, so each bookmark is deleted there by id; otherwise the next
+		/// sync would save it back into the local store.
 		/// </summary>
 		public void DeleteMany (IEnumerable<string> selectedIds)
 		{
 			Local.DeleteMany(selectedIds);
+			Task.Factory.StartNew (() => { foreach (var id in selectedIds) Remote.DeleteById (id); });
 		}
 	}
 }
