@@ -1,6 +1,4 @@
 using System;
-using System.Collections.Generic;
-using System.IO;
 using System.Linq;
 using System.Text.RegularExpressions;
 using AndroidHost;
@@ -22,20 +20,14 @@ namespace PrintStand.Tests
 		/// <summary>Runs <paramref name="read"/> on a new device (its own storage) with issue 1 downloaded and open in the viewer.</summary>
 		static void Reading (Action<DeviceProcess, string> read)
 		{
-			var storage = Path.Combine (Path.GetTempPath (), "read-" + Guid.NewGuid ().ToString ("N"));
-			try {
-				using (var device = new DeviceProcess (Path.Combine (AppContext.BaseDirectory, "AndroidHost.dll"), AppContext.BaseDirectory, new Dictionary<string, string> { { "ANDROID_STORAGE", storage } })) {
-					device.Send ("item lvTitlesList 1");
-					device.Send ("wait");
-					device.Send ("item issuesGridList 1");
-					device.Send ("wait");
-					device.Send ("item lvIssuePayment 0");
-					read (device, device.Send ("wait"));
-				}
-			} finally {
-				if (Directory.Exists (storage))
-					Directory.Delete (storage, true);
-			}
+			StartTests.OnDevice (device => {
+				device.Send ("item lvTitlesList 1");
+				device.Send ("wait");
+				device.Send ("item issuesGridList 1");
+				device.Send ("wait");
+				device.Send ("item lvIssuePayment 0");
+				read (device, device.Send ("wait"));
+			});
 		}
 
 		const string Page1 = "MWPdfViewCtrl \"page 1 / 3\"", Page2 = "MWPdfViewCtrl \"page 2 / 3\"", Page3 = "MWPdfViewCtrl \"page 3 / 3\"";
