@@ -477,6 +477,9 @@ namespace AndroidHost
 			var image = view as ImageView;
 			if (image != null && (image.ImageBitmap != null || image.Drawable != null || image.ImageResource != 0))
 				parts.Add ("image");
+			var video = view as VideoView;
+			if (video != null && video.IsPlaying)
+				parts.Add ("playing " + Path.GetFileName (video.VideoPath ?? video.VideoUri.ToString ()));
 			var java = JavaDescription (view);
 			if (java != null)
 				parts.Add (Quote (java));

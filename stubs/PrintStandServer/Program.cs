@@ -20,7 +20,8 @@ using static PrintStandServer.Store;
 
 var builder = WebApplication.CreateBuilder (new WebApplicationOptions { Args = args, ContentRootPath = AppContext.BaseDirectory });
 var app = builder.Build ();
-var store = new Store (Path.Combine (AppContext.BaseDirectory, "data"));
+// PrintStand:Data names another seed folder (a test's variant of data/).
+var store = new Store (app.Configuration ["PrintStand:Data"] ?? Path.Combine (AppContext.BaseDirectory, "data"));
 var minimumVersion = app.Configuration ["PrintStand:MinimumClientVersion"];
 var coverFormat = app.Configuration ["PrintStand:CoverFormat"];
 var jsonOptions = new JsonSerializerOptions { PropertyNamingPolicy = null };

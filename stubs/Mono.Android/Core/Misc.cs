@@ -47,9 +47,9 @@ namespace Android.Views
 	{
 		bool isShown = true;
 
-		/// <summary>Whether the view is on screen; views are shown unless the device hides them.</summary>
+		/// <summary>Whether the view is on screen: it and the views it sits in are visible (and the device hides none of them).</summary>
 		public virtual bool IsShown {
-			get { return isShown; }
+			get { return isShown && Visibility == ViewStates.Visible && (!(Parent is View) || ((View)Parent).IsShown); }
 			set { isShown = value; }
 		}
 	}

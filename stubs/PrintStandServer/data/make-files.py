@@ -85,13 +85,14 @@ def jpeg(path, w, h, grey):
 
 # (ContentFolderName, title, pages, preview image format, preview pages, text-view pages, videos)
 ISSUES = [
-    ("lz-t1-i1", "Lanno Weekly 1", 3, "-image-{0}.jpg", [1, 2], [2, 3], []),
+    ("lz-t1-i1", "Lanno Weekly 1", 3, "-image-{0}.jpg", [1, 2], [2, 3], ["lz-t1-i1-clip.mp4"]),
     ("lz-t1-i2", "Lanno Weekly 2", 4, "-image-{0}.jpg", [1], [], []),
     ("lz-t2-i3", "Lanno Living 1", 3, "-imagev2-{0}.jpg", [1, 2], [1, 2], ["lz-t2-i3-clip.mp4"]),
 ]
 
 # Annotations of a seed PDF, by page: (PDF subtype, rect in page points, contents: what the link or video names).
-ANNOTS = {"lz-t1-i1": {2: [("Link", [40, 300, 260, 340], "http://lanno.example/news")]}}
+ANNOTS = {"lz-t1-i1": {2: [("Link", [40, 300, 260, 340], "http://lanno.example/news")],
+                        3: [("Screen", [40, 260, 260, 380], "lz-t1-i1-clip.mp4")]}}
 
 os.makedirs(OUT, exist_ok=True)
 for folder, title, pages, preview, previews, textpages, videos in ISSUES:
