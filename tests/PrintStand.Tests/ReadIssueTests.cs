@@ -7,7 +7,8 @@ using AndroidHost;
 
 namespace PrintStand.Tests
 {
-	/// <summary>Issue 9, reading: the free issue 1 (3 pages; a web link on page 2; article text of pages 2 and 3), downloaded
+	/// <summary>Issue 9, reading: the free issue 1 (3 pages; mail and page links on page 1, a web link on page 2, a video on
+	/// page 3; article text of pages 2 and 3), downloaded
 	/// through its issue screen on a new device, read in the PDF viewer on the device stand-in against the server stand-in.</summary>
 	[Collection ("Server")]
 	public class ReadIssueTests
@@ -117,10 +118,12 @@ namespace PrintStand.Tests
 		}
 
 		[Fact]
-		public void WebLinkOpensTheWebViewOnItsUrl ()
+		public void LinksOpenTheWebViewOnItsUrlAMailChooserOrAPage ()
 		{
 			Reading ((device, viewer) => {
-				device.Send ("swipe pdf_contents left");
+				Assert.Contains ("outside intent android.intent.action.CHOOSER", device.Send ("touch pdf_contents 100 320"));
+				Assert.Contains (Page3, device.Send ("touch pdf_contents 100 60"));
+				device.Send ("swipe pdf_contents right");
 				// Beside the link a tap only shows the bars; on it, the web view opens.
 				Assert.StartsWith ("activity IssueViewerActivity", device.Send ("touch pdf_contents 20 320"));
 				var web = device.Send ("touch pdf_contents 100 320");
