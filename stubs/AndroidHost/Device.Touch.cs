@@ -15,17 +15,28 @@ namespace AndroidHost
 		const long PressTime = 800;
 		const float SwipeFrom = 250, SwipeTo = 50, SwipeY = 200;
 
-		/// <summary>`touch|press <id> <x> <y>`: a tap or a long press at the point; `swipe <id> left|right`: a swipe to that side.</summary>
+		/// <summary>`touch|press <id> <x> <y>`: a tap or a long press at the point; `swipe <id> [left|right|back]`: a swipe to that
+		/// side (a pager turns its page at once).</summary>
 		string Touch (string gesture, string name, string args)
 		{
 			var numbers = args.Split (new[] { ' ' }, StringSplitOptions.RemoveEmptyEntries);
 			float x0, y0, x1, y1;
 			long held = gesture == "press" ? PressTime : 100;
 			if (gesture == "swipe") {
-				if (args != "left" && args != "right")
-					return "usage: swipe <id> left|right";
-				x0 = args == "left" ? SwipeFrom : SwipeTo;
-				x1 = args == "left" ? SwipeTo : SwipeFrom;
+				// To the left (the default) goes on to the next page, to the right (back) to the one before.
+				if (args != string.Empty && args != "left" && args != "right" && args != "back")
+					return "usage: swipe <id> [left|right|back]";
+				bool next = args == string.Empty || args == "left";
+				var pager = OnUi (() => {
+					var found = FindView (name) as Android.Support.V4.View.ViewPager;
+					if (found != null)
+						found.SetCurrentItem (found.CurrentItem + (next ? 1 : -1), true);
+					return found != null ? string.Empty : null;
+				});
+				if (pager != null)
+					return pager.Length > 0 ? pager : null;
+				x0 = next ? SwipeFrom : SwipeTo;
+				x1 = next ? SwipeTo : SwipeFrom;
 				y0 = y1 = SwipeY;
 			} else if (numbers.Length != 2 || !float.TryParse (numbers [0], NumberStyles.Float, CultureInfo.InvariantCulture, out x0)
 				|| !float.TryParse (numbers [1], NumberStyles.Float, CultureInfo.InvariantCulture, out y0)) {

@@ -1,5 +1,5 @@
 // Stand-in for the Android device that runs the app: it creates the app's Application class, starts its MainLauncher activity
-// on the UI thread, takes the user's commands (tap, type, list items, menu, back, home, push messages, network on/off) and
+// on the UI thread, takes the user's commands (tap, type, list items, menu, stars, pager swipes, back, home, push messages, network on/off) and
 // prints what the screen shows. Used by Program (commands on stdin); one device a process, as the stand-in's hooks are static.
 using System;
 using System.Collections.Generic;
@@ -121,6 +121,18 @@ namespace AndroidHost
 				case "menu":
 					note = Menu (Arg (parts, 1));
 					break;
+				case "rate":
+					note = OnUi (() => {
+						var bar = FindView (Arg (parts, 1)) as RatingBar;
+						float stars;
+						if (bar == null)
+							return NotFound ("rating bar", parts [1]);
+						if (parts.Length < 3 || !float.TryParse (parts [2], NumberStyles.Float, CultureInfo.InvariantCulture, out stars))
+							return "usage: rate <id> <stars>";
+						bar.PerformRate (stars);
+						return null;
+					});
+					break;
 				case "touch":
 				case "press":
 				case "swipe":
@@ -148,7 +160,7 @@ namespace AndroidHost
 					Android.Net.ConnectivityManager.DeviceOnline = true;
 					break;
 				default:
-					note = "commands: screen, tap <id or text>, type <id> <text>, item <id> <n>, menu <id>, touch|press <id> <x> <y>, swipe <id> left|right, back, push <type> <text>, home, offline, online, wait, quit";
+					note = "commands: screen, tap <id or text>, type <id> <text>, item <id> <n>, menu <id>, rate <id> <stars>, touch|press <id> <x> <y>, swipe <id> [left|right|back], back, push <type> <text>, home, offline, online, wait, quit";
 					break;
 				}
 			} catch (ArgumentException e) {
@@ -312,7 +324,11 @@ namespace AndroidHost
 						return "no home item";
 					item = new MenuItem (new Android.Views.Menu (activity), (int)field.GetValue (null), string.Empty);
 				} else if (activity.OptionsMenu != null) {
-					item = activity.OptionsMenu.FindItem (AppResources.ResourceId ("Id", name));
+					// By id name, or by number for the items the app adds in code.
+					int id = AppResources.ResourceId ("Id", name);
+					if (id == 0)
+						int.TryParse (name, NumberStyles.Integer, CultureInfo.InvariantCulture, out id);
+					item = activity.OptionsMenu.FindItem (id);
 				}
 				if (item == null)
 					return "no menu item " + name;
@@ -476,7 +492,7 @@ namespace AndroidHost
 				parts.Add ("progress " + progress.Progress + "/" + progress.Max);
 			var image = view as ImageView;
 			if (image != null && (image.ImageBitmap != null || image.Drawable != null || image.ImageResource != 0))
-				parts.Add ("image");
+				parts.Add ("image" + (image.ImageBitmap != null && image.ImageBitmap.Path != null ? " " + Path.GetFileName (image.ImageBitmap.Path) : string.Empty));
 			var video = view as VideoView;
 			if (video != null && video.IsPlaying)
 				parts.Add ("playing " + Path.GetFileName (video.VideoPath ?? video.VideoUri.ToString ()));
@@ -493,6 +509,8 @@ namespace AndroidHost
 				parts.Add ("disabled");
 			if (view.Selected)
 				parts.Add ("selected");
+			if (view is CompoundButton && ((CompoundButton)view).Checked)
+				parts.Add ("checked");
 			return string.Join (" ", parts);
 		}
 

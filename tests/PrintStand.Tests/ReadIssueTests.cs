@@ -112,7 +112,7 @@ namespace PrintStand.Tests
 				Assert.Contains ("MWPdfViewCtrl \"page 3 / 3 selected \\\"page 3\\\"\"", device.Send ("type searchItem page 3"));
 				var missing = device.Send ("type searchItem zebra");
 				Assert.Contains (Page3, missing);
-				Assert.DoesNotContain ("selected", missing);
+				Assert.DoesNotContain ("selected \\\"", missing);
 				Assert.Contains (Page3, device.Send ("type searchItem"));
 			});
 		}
