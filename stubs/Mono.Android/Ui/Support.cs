@@ -407,7 +407,7 @@ namespace Android.Support.V4.App
 		}
 	}
 
-	/// <summary>Pages fragments: each page is the adapter's fragment, added to the pager's child list when instantiated.</summary>
+	/// <summary>Pages fragments: each page is the adapter's fragment, added to the pager's child list when the pager finishes its update.</summary>
 	public abstract partial class FragmentStatePagerAdapter : Android.Support.V4.View.PagerAdapter
 	{
 		readonly FragmentManager manager;
