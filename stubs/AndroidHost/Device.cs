@@ -104,7 +104,7 @@ namespace AndroidHost
 					break;
 				case "item":
 					note = OnUi (() => {
-						var list = FindView (Arg (parts, 1)) as AdapterView;
+						var list = ListIn (FindView (Arg (parts, 1)));
 						int position;
 						if (list == null)
 							return NotFound ("list", parts [1]);
@@ -133,14 +133,10 @@ namespace AndroidHost
 						return null;
 					});
 					break;
+				case "touch":
+				case "press":
 				case "swipe":
-					note = OnUi (() => {
-						var pager = FindView (Arg (parts, 1)) as Android.Support.V4.View.ViewPager;
-						if (pager == null)
-							return NotFound ("pager", parts [1]);
-						pager.SetCurrentItem (pager.CurrentItem + (parts.Length > 2 && parts [2] == "back" ? -1 : 1), true);
-						return null;
-					});
+					note = Touch (parts [0], Arg (parts, 1), parts.Length > 2 ? parts [2] : string.Empty);
 					break;
 				case "back":
 					note = OnUi (Back);
@@ -164,7 +160,7 @@ namespace AndroidHost
 					Android.Net.ConnectivityManager.DeviceOnline = true;
 					break;
 				default:
-					note = "commands: screen, tap <id or text>, type <id> <text>, item <id> <n>, menu <id>, rate <id> <stars>, swipe <pager> [back], back, push <type> <text>, home, offline, online, wait, quit";
+					note = "commands: screen, tap <id or text>, type <id> <text>, item <id> <n>, menu <id>, rate <id> <stars>, touch|press <id> <x> <y>, swipe <id> [left|right|back], back, push <type> <text>, home, offline, online, wait, quit";
 					break;
 				}
 			} catch (ArgumentException e) {
@@ -497,6 +493,12 @@ namespace AndroidHost
 			var image = view as ImageView;
 			if (image != null && (image.ImageBitmap != null || image.Drawable != null || image.ImageResource != 0))
 				parts.Add ("image" + (image.ImageBitmap != null && image.ImageBitmap.Path != null ? " " + Path.GetFileName (image.ImageBitmap.Path) : string.Empty));
+			var video = view as VideoView;
+			if (video != null && video.IsPlaying)
+				parts.Add ("playing " + Path.GetFileName (video.VideoPath ?? video.VideoUri.ToString ()));
+			var java = JavaDescription (view);
+			if (java != null)
+				parts.Add (Quote (java));
 			var web = view as Android.Webkit.WebView;
 			if (web != null && web.Url != null)
 				parts.Add ("url " + web.Url);

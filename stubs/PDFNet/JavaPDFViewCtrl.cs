@@ -43,12 +43,24 @@ namespace PDFNetStandIn
 		JniObject errorReportListener;
 		JniObject textSearchListener;
 
+		readonly object context;
+
 		public JavaPDFViewCtrl (object context, object attrs)
 		{
+			this.context = context;
 		}
 
 		public JavaPDFViewCtrl (object context, object attrs, int defStyle)
 		{
+			this.context = context;
+		}
+
+		/// <summary>
+		/// The context the view was made with.
+		/// </summary>
+		public object getContext ()
+		{
+			return context;
 		}
 
 		public JavaPDFDoc getDoc ()
@@ -57,14 +69,21 @@ namespace PDFNetStandIn
 		}
 
 		/// <summary>
-		/// Shows the document from its first page and tells the document-load listener.
+		/// Shows the document from its first page and tells the document-load listener (from the main thread's queue).
 		/// </summary>
 		public void setDoc (JavaPDFDoc value)
 		{
 			doc = value;
 			currentPage = doc == null ? 0 : 1;
-			if (doc != null && documentLoadListener != null)
-				documentLoadListener.Call ("onDocumentLoaded");
+			// The library tells of the loaded document from the main thread's queue once it is loaded, after the caller's
+			// own setup; with no device (no queue) it tells at once.
+			JniObject listener = documentLoadListener;
+			if (doc != null && listener != null) {
+				if (Android.App.DeviceHost.Post != null)
+					Android.App.DeviceHost.Post (() => listener.Call ("onDocumentLoaded"));
+				else
+					listener.Call ("onDocumentLoaded");
+			}
 		}
 
 		public void closeDoc ()
@@ -179,6 +198,7 @@ namespace PDFNetStandIn
 		{
 			if (textSearchListener != null)
 				textSearchListener.Call ("onTextSearchStart");
+			selection = null;
 			int result = InvalidInput;
 			if (doc != null && !string.IsNullOrEmpty (pattern)) {
 				string expr = regExp ? pattern : Regex.Escape (pattern);
@@ -191,6 +211,7 @@ namespace PDFNetStandIn
 					int page = ((Math.Max (currentPage, 1) - 1 + (searchUp ? count - i : i)) % count) + 1;
 					if (regex.IsMatch (doc.PageTexts [page - 1])) {
 						setCurrentPage (page);
+						selection = new JavaSelection (page, regex.Match (doc.PageTexts [page - 1]).Value);
 						result = Found;
 						break;
 					}

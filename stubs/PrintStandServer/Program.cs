@@ -20,7 +20,8 @@ using static PrintStandServer.Store;
 
 var builder = WebApplication.CreateBuilder (new WebApplicationOptions { Args = args, ContentRootPath = AppContext.BaseDirectory });
 var app = builder.Build ();
-var store = new Store (Path.Combine (AppContext.BaseDirectory, "data"));
+// PrintStand:Data names another seed folder (a test's variant of data/).
+var store = new Store (app.Configuration ["PrintStand:Data"] ?? Path.Combine (AppContext.BaseDirectory, "data"));
 var minimumVersion = app.Configuration ["PrintStand:MinimumClientVersion"];
 var coverFormat = app.Configuration ["PrintStand:CoverFormat"];
 var jsonOptions = new JsonSerializerOptions { PropertyNamingPolicy = null };
@@ -227,11 +228,16 @@ app.MapPost ("/svc/bookmarks", (HttpRequest request) => {
 		store.Bookmarks.RemoveAll (b => Str (b, "_id") == id);
 		bookmark ["UserId"] = Str (user, "_id");
 		store.Bookmarks.Add (bookmark);
+		Console.WriteLine ("bookmarks: {0} issue {1} page {2} saved", id, Int (bookmark, "IssueId"), Int (bookmark, "PageNumber"));
 		return Ok (bookmark);
 	});
 });
-app.MapGet ("/svc/bookmarks/delete/{id}", (HttpRequest request, string id) => WithUser (request, user =>
-	Ok (store.Bookmarks.RemoveAll (b => Str (b, "_id") == id && Str (b, "UserId") == Str (user, "_id")) > 0)));
+app.MapGet ("/svc/bookmarks/delete/{id}", (HttpRequest request, string id) => WithUser (request, user => {
+	bool deleted = store.Bookmarks.RemoveAll (b => Str (b, "_id") == id && Str (b, "UserId") == Str (user, "_id")) > 0;
+	if (deleted)
+		Console.WriteLine ("bookmarks: {0} deleted", id);
+	return Ok (deleted);
+}));
 
 #endregion
 

@@ -407,7 +407,7 @@ namespace Android.Support.V4.App
 		}
 	}
 
-	/// <summary>Pages fragments: each page is the adapter's fragment, added to the pager's child list when instantiated.</summary>
+	/// <summary>Pages fragments: each page is the adapter's fragment, added to the pager's child list when the pager finishes its update.</summary>
 	public abstract partial class FragmentStatePagerAdapter : Android.Support.V4.View.PagerAdapter
 	{
 		readonly FragmentManager manager;
@@ -427,17 +427,38 @@ namespace Android.Support.V4.App
 				return fragment;
 			fragment = GetItem (position);
 			fragments [position] = fragment;
-			manager.BeginTransaction ().Add (container != null ? container.Id : 0, fragment, null).Commit ();
-			// The page's view goes into the pager itself, which its manager may not find by id yet (a dialog's view being built).
-			if (fragment.View != null && fragment.View.Parent == null && container != null)
-				container.AddView (fragment.View);
+			Transaction ().Add (container != null ? container.Id : 0, fragment, null);
+			added.Add (fragment);
 			return fragment;
 		}
 
 		public override void DestroyItem (ViewGroup container, int position, Java.Lang.Object item)
 		{
 			fragments.Remove (position);
-			manager.BeginTransaction ().Remove ((Fragment)item).Commit ();
+			Transaction ().Remove ((Fragment)item);
+		}
+
+		FragmentTransaction pending;
+
+		/// <summary>The pager's adds and removes wait in one transaction until FinishUpdate, as Android's adapter does.</summary>
+		FragmentTransaction Transaction ()
+		{
+			return pending ?? (pending = manager.BeginTransaction ());
+		}
+
+		readonly List<Fragment> added = new List<Fragment> ();
+
+		public override void FinishUpdate (ViewGroup container)
+		{
+			var transaction = pending;
+			pending = null;
+			if (transaction != null)
+				transaction.Commit ();
+			// The pages' views go into the pager itself, which its manager may not find by id yet (a dialog's view being built).
+			foreach (var fragment in added)
+				if (fragment.View != null && fragment.View.Parent == null && container != null)
+					container.AddView (fragment.View);
+			added.Clear ();
 		}
 	}
 }
@@ -459,6 +480,11 @@ namespace Android.Support.V4.View
 		public abstract Java.Lang.Object InstantiateItem (ViewGroup container, int position);
 
 		public abstract void DestroyItem (ViewGroup container, int position, Java.Lang.Object item);
+
+		/// <summary>Called by the pager once the pages it asked for are made.</summary>
+		public virtual void FinishUpdate (ViewGroup container)
+		{
+		}
 	}
 
 	/// <summary>Shows one page of its adapter at a time: the current page is instantiated; SetCurrentItem moves and raises PageSelected.</summary>
@@ -483,8 +509,10 @@ namespace Android.Support.V4.View
 				adapter = value;
 				CurrentItem = 0;
 				currentObject = null;
-				if (adapter != null && adapter.Count > 0)
+				if (adapter != null && adapter.Count > 0) {
 					currentObject = adapter.InstantiateItem (this, 0);
+					adapter.FinishUpdate (this);
+				}
 			}
 		}
 
@@ -502,6 +530,7 @@ namespace Android.Support.V4.View
 				adapter.DestroyItem (this, CurrentItem, currentObject);
 			CurrentItem = item;
 			currentObject = adapter.InstantiateItem (this, item);
+			adapter.FinishUpdate (this);
 			var handler = PageSelected;
 			if (handler != null)
 				handler (this, new PageSelectedEventArgs (item));

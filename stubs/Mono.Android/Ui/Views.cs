@@ -27,9 +27,9 @@ namespace Android.Views
 			this.context = context;
 		}
 
-		public Context Context { get { return context; } }
+		public Context Context { get { return context ?? JavaContext (); } }
 
-		public Resources Resources { get { return context != null ? context.Resources : Resources.System; } }
+		public Resources Resources { get { return Context != null ? Context.Resources : Resources.System; } }
 
 		public virtual int Id { get; set; }
 
@@ -220,7 +220,7 @@ namespace Android.Views
 
 		public virtual bool OnTouchEvent (MotionEvent e)
 		{
-			return false;
+			return JavaTouchEvent (e);
 		}
 
 		/// <summary>Called by the inflater once the view and its children are built.</summary>
@@ -661,8 +661,15 @@ namespace Android.Views
 			e.Action = action;
 			e.x = x;
 			e.y = y;
+			e.DownTime = downTime;
+			e.EventTime = eventTime;
 			return e;
 		}
+
+		/// <summary>When the touch went down and when this event came, in milliseconds.</summary>
+		public long DownTime { get; private set; }
+
+		public long EventTime { get; private set; }
 
 		public MotionEventActions Action { get; private set; }
 
