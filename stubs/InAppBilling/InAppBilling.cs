@@ -1,7 +1,6 @@
 // Stand-in for Xamarin.InAppBilling (Google Play in-app billing v3). The connection connects at once; every purchase answers
 // unpaid (the user did not pay: OnProductPurchasedError with UserCancelled, or ItemAlreadyOwned for an owned item); GetPurchases
-// returns only the items a test has set owned with BillingHandler.SetOwned, or, for the app in a process of its own, with the
-// setting INAPPBILLING_OWNED (product ids, comma separated; unset, nothing is owned). No key is checked or made.
+// returns only the items a test has set owned with BillingHandler.SetOwned. No key is checked or made.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -90,14 +89,6 @@ namespace Xamarin.InAppBilling
 	{
 		static readonly object locker = new object ();
 		static readonly List<KeyValuePair<string, Purchase>> owned = new List<KeyValuePair<string, Purchase>> ();
-
-		/// <summary>The products a test has set owned through INAPPBILLING_OWNED, each with an order and a token of its own.</summary>
-		static BillingHandler ()
-		{
-			foreach (var id in (System.Environment.GetEnvironmentVariable ("INAPPBILLING_OWNED") ?? string.Empty).Split (new[] { ',' }, StringSplitOptions.RemoveEmptyEntries))
-				SetOwned (ItemType.Product, new Purchase { ProductId = id.Trim (), OrderId = "standin-order-" + Guid.NewGuid ().ToString ("N"),
-					PurchaseToken = "standin-token-" + Guid.NewGuid ().ToString ("N"), PurchaseTime = DateTimeOffset.UtcNow.ToUnixTimeMilliseconds () });
-		}
 
 		internal BillingHandler (Activity activity)
 		{

@@ -9,7 +9,7 @@ namespace PrintStand.Tests
 {
 	/// <summary>Issue 8, getting an issue on the device stand-in against the server stand-in: the free issue (Lanno Weekly 1)
 	/// downloads with progress, can be cancelled, and opens in the reader; the paid one (Lanno Weekly 2, lannoza.issue.2) is
-	/// bought through the billing stand-in, which answers unpaid unless the test sets the item owned (INAPPBILLING_OWNED);
+	/// bought through the billing stand-in, which answers unpaid unless the test sets the item owned (StartupHook);
 	/// restore, My Library and the offline message.</summary>
 	[Collection ("Server")]
 	public class GetIssueTests
@@ -29,8 +29,10 @@ namespace PrintStand.Tests
 		{
 			var storage = Path.Combine (Path.GetTempPath (), "get-" + Guid.NewGuid ().ToString ("N"));
 			var environment = new Dictionary<string, string> { { "ANDROID_STORAGE", storage } };
-			if (owned != null)
-				environment ["INAPPBILLING_OWNED"] = owned;
+			if (owned != null) {
+				environment ["DOTNET_STARTUP_HOOKS"] = typeof (StartupHook).Assembly.Location;
+				environment ["BILLING_TEST_OWNED"] = owned;
+			}
 			try {
 				using (var device = new DeviceProcess (Path.Combine (AppContext.BaseDirectory, "AndroidHost.dll"), AppContext.BaseDirectory, environment))
 					use (device, storage);
