@@ -14,7 +14,7 @@ namespace Torritix.PrintStand.Mobile.Services
 		/// </summary>
 		public string GetPublicationCoverUrl (int publicationId)
 		{
-			var pub = db.QueryFirstOrDefault<Publication> ("select * from Publication where Id={0}", publicationId);
+			var pub = db.QueryFirstOrDefault<Publication> ("select * from Publication where Id=?", publicationId);
 			return pub == null ? null : pub.CoverImageUrl;
 		}
 
