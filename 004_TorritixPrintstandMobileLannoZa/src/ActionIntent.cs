@@ -9,12 +9,10 @@ namespace Torritix.Printstand.Mobile.LannoZa
 	/// </summary>
 	public class ActionIntent : INavIntent
 	{
-		private Activity context;
 		private RestorePurchasesViewModel viewModel;
 
 		public ActionIntent(Activity context, RestorePurchasesViewModel viewModel)
 		{
-			this.context = context;
 			this.viewModel = viewModel;
 		}
 

@@ -1,4 +1,3 @@
-using System;
 using Android.Content;
 using Android.Runtime;
 using Android.Util;

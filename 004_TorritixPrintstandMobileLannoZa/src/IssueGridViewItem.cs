@@ -3,7 +3,6 @@ using System.ComponentModel;
 using Android.Content;
 using Android.Runtime;
 using Android.Util;
-using Android.Views;
 using Android.Widget;
 using Torritix.PrintStand.Mobile.Domain;
 using Torritix.PrintStand.Mobile.Services;
