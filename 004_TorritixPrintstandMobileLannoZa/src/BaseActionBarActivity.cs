@@ -264,8 +264,7 @@ namespace Torritix.Printstand.Mobile.LannoZa
 			if (!loginPromptShown && config.AuthenticationPromptBehaviour.ShowLoginOnStart)
 			{
 				var user = this.Factory.Users.GetUser();
-				AuthProviders provider;
-				if (user == null || (Enum.TryParse(user.Provider, out provider) && provider == AuthProviders.autologin))
+				if (user == null || user.Provider == AuthProviders.autologin.ToString())
 				{
 					loginPromptShown = true;
 					GoTo(new MWNavItem(Screens.LoginForm, PresentationStyle.Modal));
