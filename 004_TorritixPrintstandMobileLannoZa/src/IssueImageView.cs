@@ -10,7 +10,7 @@ namespace Torritix.Printstand.Mobile.LannoZa
 {
 	/// <summary>
 	/// An issue cover: keeps its loading indicator visible until a cover image is set, and marks an
-	/// issue that needs an update with a coloured triangle and a label in the top-right corner.
+	/// issue that needs an update with a coloured triangle in the top-right corner.
 	/// </summary>
 	[Register("torritix.printstand.mobile.presentation.IssueImageView")]
 	public class IssueImageView : ImageView
@@ -68,7 +68,7 @@ namespace Torritix.Printstand.Mobile.LannoZa
 		}
 
 		/// <summary>
-		/// Label drawn on the triangle.
+		/// Label of the update mark; it is kept, not drawn.
 		/// </summary>
 		public string Text { get; set; }
 
