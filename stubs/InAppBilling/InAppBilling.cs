@@ -21,7 +21,6 @@ namespace Xamarin.InAppBilling
 	{
 		public const int OK = 0;
 		public const int UserCancelled = 1;
-		public const int ItemUnavailable = 4;
 		public const int Error = 6;
 		public const int ItemAlreadyOwned = 7;
 		public const int ItemNotOwned = 8;
@@ -113,13 +112,6 @@ namespace Xamarin.InAppBilling
 		{
 			lock (locker)
 				owned.Add (new KeyValuePair<string, Purchase> (itemType, purchase));
-		}
-
-		/// <summary>Forgets every owned item.</summary>
-		public static void ClearOwned ()
-		{
-			lock (locker)
-				owned.Clear ();
 		}
 
 		/// <summary>The buyer does not pay: ItemAlreadyOwned for an owned item, else UserCancelled.</summary>

@@ -27,11 +27,6 @@ namespace PushSharp.Client
 		/// <summary>Makes the registration id the push service gives for the sender ids. Default: a new unique id.</summary>
 		public static Func<string[], string> RegistrationIdSource = senderIds => "standin-" + Guid.NewGuid ().ToString ("N");
 
-		/// <summary>The id this device is registered under, or null.</summary>
-		public static string RegistrationId {
-			get { lock (locker) return registrationId; }
-		}
-
 		/// <summary>Registers the device for the sender ids and hands the id to the app's handler service (its OnRegistered).</summary>
 		public static void Register (Context context, params string[] senderIds)
 		{

@@ -92,22 +92,6 @@ namespace Org.Json
 			return this;
 		}
 
-		public virtual object Opt (string name)
-		{
-			object v;
-			return values.TryGetValue (name, out v) ? v : null;
-		}
-
-		public virtual bool Has (string name)
-		{
-			return values.ContainsKey (name);
-		}
-
-		public virtual int Length ()
-		{
-			return values.Count;
-		}
-
 		public override string ToString ()
 		{
 			return System.Text.Json.JsonSerializer.Serialize (values.ToDictionary (p => p.Key, p => p.Value == null ? null : (p.Value is string || p.Value is bool || p.Value.GetType ().IsPrimitive ? p.Value : p.Value.ToString ())));

@@ -25,9 +25,6 @@ namespace Android.App
 
 		public UiThread Ui { get; private set; }
 
-		/// <summary>The activities on the back stack, bottom first.</summary>
-		public IList<Activity> Stack { get { return stack.AsReadOnly (); } }
-
 		/// <summary>The activity in front, or null when the stack is empty.</summary>
 		public Activity Top { get { return stack.Count > 0 ? stack [stack.Count - 1] : null; } }
 

@@ -91,8 +91,6 @@ namespace Android.App
 		{
 			if (DeviceHost.StartActivity != null)
 				DeviceHost.StartActivity (this, intent, requestCode);
-			else
-				DeviceHost.StartedIntents.Add (intent);
 		}
 
 		public void SetResult (Result resultCode, Intent data = null)
@@ -202,11 +200,6 @@ namespace Android.App
 		public void PerformActivityResult (int requestCode, Result resultCode, Intent data)
 		{
 			OnActivityResult (requestCode, resultCode, data);
-		}
-
-		public void PerformConfigurationChanged (Configuration newConfig)
-		{
-			OnConfigurationChanged (newConfig);
 		}
 
 		void PerformCreateOptionsMenu ()

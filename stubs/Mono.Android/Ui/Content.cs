@@ -51,14 +51,6 @@ namespace Android.Content
 		{
 			if (DeviceHost.StartActivity != null)
 				DeviceHost.StartActivity (this, intent, -1);
-			else
-				DeviceHost.StartedIntents.Add (intent);
-		}
-
-		public virtual void SendBroadcast (Intent intent)
-		{
-			lock (DeviceHost.SentBroadcasts)
-				DeviceHost.SentBroadcasts.Add (intent);
 		}
 	}
 

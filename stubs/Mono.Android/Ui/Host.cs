@@ -15,7 +15,7 @@ namespace Android.App
 	/// </summary>
 	public static partial class DeviceHost
 	{
-		/// <summary>Starts the activity an intent names: (caller, intent, requestCode or -1). Null: the intent is only recorded.</summary>
+		/// <summary>Starts the activity an intent names: (caller, intent, requestCode or -1). Null: nothing starts.</summary>
 		public static Action<Context, Intent, int> StartActivity;
 
 		/// <summary>Takes a finishing activity off the device's stack (runs its OnPause/OnDestroy and returns its result). Null: nothing.</summary>
@@ -36,12 +36,6 @@ namespace Android.App
 
 		/// <summary>Runs work on the UI thread after a delay in milliseconds. Null: a timer posts it.</summary>
 		public static Action<Action, long> PostDelayed;
-
-		/// <summary>Intents started while no device was attached, oldest first.</summary>
-		public static readonly List<Intent> StartedIntents = new List<Intent> ();
-
-		/// <summary>Broadcasts sent through Context.SendBroadcast, oldest first (LocalBroadcastManager delivers its own).</summary>
-		public static readonly List<Intent> SentBroadcasts = new List<Intent> ();
 
 		/// <summary>Notifications posted through NotificationManager.Notify, by id.</summary>
 		public static readonly Dictionary<int, Notification> Notifications = new Dictionary<int, Notification> ();

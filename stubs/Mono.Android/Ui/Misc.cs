@@ -221,21 +221,6 @@ namespace Android.Webkit
 				client.OnPageFinished (this, url);
 		}
 
-		/// <summary>Follows a link in the page as a tap on it would: the client may take it, else the view loads it.</summary>
-		public void PerformLinkClick (string url)
-		{
-			if (client != null && client.ShouldOverrideUrlLoading (this, url))
-				return;
-			LoadUrl (url);
-		}
-
-		/// <summary>Reports a failed load to the client as the device would.</summary>
-		public void PerformReceivedError (ClientError errorCode, string description, string failingUrl)
-		{
-			if (client != null)
-				client.OnReceivedError (this, errorCode, description, failingUrl);
-		}
-
 		public bool CanGoBack ()
 		{
 			return history.Count > 1;
@@ -410,9 +395,6 @@ namespace Android.Util
 
 	public partial class TypedValue : Java.Lang.Object
 	{
-		public const int ComplexUnitPx = 0;
-		public const int ComplexUnitDip = 1;
-
 		public TypedValue ()
 		{
 		}

@@ -13,9 +13,6 @@ namespace Android.Runtime
 	[AttributeUsage (AttributeTargets.All)]
 	public sealed partial class PreserveAttribute : Attribute
 	{
-		public bool AllMembers { get; set; }
-
-		public bool Conditional { get; set; }
 	}
 
 	public static partial class ResourceIdManager

@@ -47,8 +47,6 @@ namespace Android.Support.V4.App
 
 		public int Id { get; internal set; }
 
-		public bool IsAdded { get { return Activity != null; } }
-
 		public bool IsHidden { get; internal set; }
 
 		public FragmentManager FragmentManager { get; internal set; }
@@ -140,8 +138,6 @@ namespace Android.Support.V4.App
 	{
 		public const int StyleNormal = 0;
 		public const int StyleNoTitle = 1;
-		public const int StyleNoFrame = 2;
-		public const int StyleNoInput = 3;
 
 		public DialogFragment ()
 		{

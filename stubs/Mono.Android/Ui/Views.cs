@@ -15,7 +15,6 @@ namespace Android.Views
 	{
 		Context context;
 		IOnTouchListener touchListener;
-		IOnLongClickListener longClickListener;
 
 		public View (Context context)
 		{
@@ -40,8 +39,6 @@ namespace Android.Views
 		public virtual bool Enabled { get; set; } = true;
 
 		public virtual bool Selected { get; set; }
-
-		public virtual bool Pressed { get; set; }
 
 		public bool LongClickable { get; set; }
 
@@ -84,12 +81,6 @@ namespace Android.Views
 			return true;
 		}
 
-		/// <summary>Hands a long press to the long-click listener, as the device does.</summary>
-		public virtual bool PerformLongClick ()
-		{
-			return longClickListener != null && longClickListener.OnLongClick (this);
-		}
-
 		/// <summary>Hands a touch to the touch listener, then OnTouchEvent, as the device does.</summary>
 		public virtual bool DispatchTouchEvent (MotionEvent e)
 		{
@@ -105,7 +96,6 @@ namespace Android.Views
 
 		public void SetOnLongClickListener (IOnLongClickListener l)
 		{
-			longClickListener = l;
 			LongClickable = true;
 		}
 
@@ -200,11 +190,6 @@ namespace Android.Views
 
 		protected virtual void OnDraw (Canvas canvas)
 		{
-		}
-
-		public void Measure (int widthMeasureSpec, int heightMeasureSpec)
-		{
-			OnMeasure (widthMeasureSpec, heightMeasureSpec);
 		}
 
 		protected virtual void OnMeasure (int widthMeasureSpec, int heightMeasureSpec)
@@ -332,7 +317,6 @@ namespace Android.Views
 
 		public partial class LayoutParams : Java.Lang.Object
 		{
-			public const int FillParent = -1;
 			public const int MatchParent = -1;
 			public const int WrapContent = -2;
 

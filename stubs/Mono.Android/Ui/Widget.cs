@@ -619,7 +619,7 @@ namespace Android.Widget
 		}
 	}
 
-	/// <summary>Keeps the video it is given and whether it plays; PerformCompletion ends it as the end of the video would.</summary>
+	/// <summary>Keeps the video it is given and whether it plays.</summary>
 	public partial class VideoView : SurfaceView
 	{
 		public VideoView (Context context) : base (context)
@@ -665,14 +665,6 @@ namespace Android.Widget
 		public void StopPlayback ()
 		{
 			IsPlaying = false;
-		}
-
-		public void PerformCompletion ()
-		{
-			IsPlaying = false;
-			var handler = Completion;
-			if (handler != null)
-				handler (this, EventArgs.Empty);
 		}
 	}
 
