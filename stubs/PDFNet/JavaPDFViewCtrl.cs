@@ -14,10 +14,7 @@ namespace PDFNetStandIn
 	{
 		// setZoomLimits' modes and getPagePresentationMode's values, as the binding's enums give them.
 		const int ZoomLimitNone = 0;
-		const int SinglePage = 1;
 		const int SingleContinuous = 2;
-		const int FacingContinuous = 4;
-		const int FacingCoverContinuous = 6;
 
 		// onTextSearchEnd's results, as the binding's TextSearchResult gives them.
 		const int Found = 0;
@@ -120,8 +117,6 @@ namespace PDFNetStandIn
 
 		public bool gotoNextPage () { return setCurrentPage (currentPage + 1); }
 		public bool gotoPreviousPage () { return setCurrentPage (currentPage - 1); }
-		public bool gotoFirstPage () { return setCurrentPage (1); }
-		public bool gotoLastPage () { return doc != null && setCurrentPage (doc.getPageCount ()); }
 
 		public double getZoom ()
 		{
@@ -159,16 +154,6 @@ namespace PDFNetStandIn
 		public void setPagePresentationMode (int mode)
 		{
 			presentationMode = mode;
-		}
-
-		public bool isContinuousPagePresentationMode (int mode)
-		{
-			return mode == SingleContinuous || mode == FacingContinuous || mode == FacingCoverContinuous;
-		}
-
-		public bool isFacingPagePresentationMode (int mode)
-		{
-			return mode > SingleContinuous && mode <= FacingCoverContinuous;
 		}
 
 		public object getToolManager () { return toolManager; }
@@ -297,6 +282,5 @@ namespace PDFNetStandIn
 		}
 
 		public int getMode () { return mode; }
-		public int getNextToolMode () { return mode; }
 	}
 }

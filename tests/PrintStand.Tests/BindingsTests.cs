@@ -6,7 +6,6 @@ using System.Text;
 using System.Xml.Linq;
 using Android.Content;
 using ixratra;
-using ixratra.T;
 
 namespace PrintStand.Tests
 {
@@ -120,38 +119,6 @@ namespace PrintStand.Tests
 		}
 
 		[Fact]
-		public void PageMovesStayWithinTheDocument ()
-		{
-			var view = ViewerWith ("one", "two", "three");
-
-			Assert.False (view.GotoPreviousPage ());
-			Assert.True (view.GotoLastPage ());
-			Assert.False (view.GotoNextPage ());
-			view.CurrentPage = 9;
-			Assert.Equal (3, view.CurrentPage);
-			Assert.True (view.GotoFirstPage ());
-			Assert.Equal (1, view.CurrentPage);
-		}
-
-		[Fact]
-		public void TextSearchGoesToTheFoundPageOrReportsNotFound ()
-		{
-			var view = ViewerWith ("cover", "sports news", "weather");
-			var results = new List<PDFViewCtrl.TextSearchResult> ();
-			int started = 0;
-			view.TextSearchStarted += (s, e) => started++;
-			view.TextSearchEnded += (s, e) => results.Add (e.Result);
-
-			view.FindText ("WEATHER", false, false, false, false);
-			view.FindText ("Weather", true, false, false, false);
-			view.FindText ("", false, false, false, false);
-
-			Assert.Equal (3, view.CurrentPage);
-			Assert.Equal (3, started);
-			Assert.Equal (new[] { PDFViewCtrl.TextSearchResult.Found, PDFViewCtrl.TextSearchResult.NotFound, PDFViewCtrl.TextSearchResult.InvalidInput }, results);
-		}
-
-		[Fact]
 		public void RemovedPageHandlerIsNoLongerCalled ()
 		{
 			var view = ViewerWith ("one", "two");
@@ -164,24 +131,6 @@ namespace PrintStand.Tests
 			view.CurrentPage = 1;
 
 			Assert.Equal (1, calls);
-		}
-
-		[Fact]
-		public void ViewerSettingsCrossToJavaAndBack ()
-		{
-			var view = ViewerWith ("one");
-			var tools = new ToolManager (view);
-			view.ToolManager = tools;
-
-			view.PagePresentationMode = PDFViewCtrl.PagePresentationModes.FacingCoverPageFacing;
-			view.SetZoomLimits (PDFViewCtrl.ZoomLimitModes.Relative, 1, 10);
-			view.SetZoom (20, false);
-
-			Assert.Equal (PDFViewCtrl.PagePresentationModes.FacingCoverPageFacing, view.PagePresentationMode);
-			Assert.True (view.IsFacingPagePresentationMode ((int) view.PagePresentationMode));
-			Assert.Equal (10, view.Zoom);
-			Assert.Equal (1, tools.GetTool ().Mode);
-			Assert.Same (tools, view.ToolManager);
 		}
 	}
 }

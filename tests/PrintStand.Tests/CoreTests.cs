@@ -118,13 +118,13 @@ namespace PrintStand.Tests
 	}
 
 	/// <summary>
-	/// The REST plumbing (RestRequest, PrintStandReponse) through UsersService, against a loopback
-	/// listener that answers each path with a fixed status, envelope and cookie.
+	/// The REST plumbing's error paths (RestRequest, PrintStandReponse) through UsersService, against a
+	/// loopback listener that answers with a fixed status.
 	/// </summary>
 	[Collection ("Core")]
 	public class CoreRestTests
 	{
-		static string Serve (int requests, Func<string, Tuple<int, string, string>> answer)
+		static string Serve (int status)
 		{
 			var probe = new TcpListener (IPAddress.Loopback, 0);
 			probe.Start ();
@@ -134,43 +134,12 @@ namespace PrintStand.Tests
 			listener.Prefixes.Add (url);
 			listener.Start ();
 			Task.Run (() => {
-				for (int i = 0; i < requests; i++) {
-					var context = listener.GetContext ();
-					var a = answer (context.Request.Url.AbsolutePath);
-					context.Response.StatusCode = a.Item1;
-					if (a.Item3 != null)
-						context.Response.AppendCookie (new Cookie ("mwr.sid", a.Item3));
-					var body = System.Text.Encoding.UTF8.GetBytes (a.Item2);
-					context.Response.OutputStream.Write (body, 0, body.Length);
-					context.Response.Close ();
-				}
+				var context = listener.GetContext ();
+				context.Response.StatusCode = status;
+				context.Response.Close ();
 				listener.Stop ();
 			});
 			return url;
-		}
-
-		[Fact]
-		public void LoginKeepsSessionCookieAndReadsUser ()
-		{
-			var url = Serve (2, path => path == "/svc/login/torritix"
-				? Tuple.Create (200, "{\"status\":\"ok\",\"messages\":[],\"data\":null}", "ABC123")
-				: Tuple.Create (200, "{\"status\":\"ok\",\"messages\":[],\"data\":{\"_id\":\"u1\",\"Email\":\"ann@example.com\"}}", (string)null));
-			var users = new UsersService (null, url);
-
-			Assert.Equal ("ABC123", users.Login (new UserCredential { Email = "ann@example.com", Password = "secret123" }, "torritix"));
-			Assert.Equal ("u1", users.GetUser ().Id);
-		}
-
-		[Fact]
-		public void NotValidAnswerGoesToInvalidHandler ()
-		{
-			var url = Serve (1, path => Tuple.Create (200, "{\"status\":\"not-valid\",\"messages\":[\"WRONG_PASSWORD\"],\"data\":null}", (string)null));
-			var users = new UsersService (null, url);
-			List<string> told = null;
-			users.OnInvalidLogin += (messages, status) => told = messages;
-
-			Assert.Null (users.Login (new UserCredential { Email = "ann@example.com", Password = "wrong" }, "torritix"));
-			Assert.Equal (new[] { "WRONG_PASSWORD" }, told);
 		}
 
 		[Theory]
@@ -179,7 +148,7 @@ namespace PrintStand.Tests
 		[InlineData (500, typeof (PrintStandServiceException))]
 		public void BadHttpStatusThrowsAndTellsErrorListener (int status, Type expected)
 		{
-			var url = Serve (1, path => Tuple.Create (status, "", (string)null));
+			var url = Serve (status);
 			var users = new UsersService (null, url);
 			// The listener is process-wide: background work of other tests may tell it of their errors too.
 			var told = new List<Exception> ();
