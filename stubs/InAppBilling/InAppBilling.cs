@@ -60,10 +60,7 @@ namespace Xamarin.InAppBilling
 		public InAppBillingServiceConnection (Activity activity, string publicKey)
 		{
 			this.activity = activity;
-			PublicKey = publicKey;
 		}
-
-		public string PublicKey { get; private set; }
 
 		public bool Connected { get; private set; }
 

@@ -101,10 +101,7 @@ namespace PushSharp.Client
 	{
 		protected PushHandlerServiceBase (params string[] senderIds)
 		{
-			SenderIds = senderIds;
 		}
-
-		public string[] SenderIds { get; private set; }
 
 		protected abstract void OnRegistered (Context context, string oldRegistrationId, string newRegistrationId);
 

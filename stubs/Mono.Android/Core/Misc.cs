@@ -28,15 +28,12 @@ namespace Android.Graphics.Drawables
 {
 	public partial class Drawable : Java.Lang.Object
 	{
-		/// <summary>The file the drawable was read from, if any.</summary>
-		public string SourcePath { get; protected set; }
-
 		/// <summary>Null when the file does not exist, as on Android.</summary>
 		public static Drawable CreateFromPath (string pathName)
 		{
 			if (pathName == null || !File.Exists (pathName))
 				return null;
-			return new Drawable { SourcePath = pathName };
+			return new Drawable ();
 		}
 	}
 }

@@ -389,13 +389,7 @@ namespace Android.App
 	{
 		public Notification (int icon, string tickerText)
 		{
-			Icon = icon;
-			TickerText = tickerText;
 		}
-
-		public int Icon { get; private set; }
-
-		public string TickerText { get; private set; }
 
 		public NotificationFlags Flags { get; set; }
 

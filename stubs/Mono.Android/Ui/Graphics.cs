@@ -1,8 +1,7 @@
 // Stand-in for android.graphics (Color, Paint, Path, Rect, RectF, Canvas, Bitmap, BitmapFactory, Typeface, ColorFilter) and
-// android.graphics.drawables (the Drawable members, ColorDrawable) as the app calls it. Nothing is drawn: a Canvas records
-// what is drawn on it, the other objects keep their values.
+// android.graphics.drawables (the Drawable members, ColorDrawable) as the app calls it. Nothing is drawn (the device
+// never draws a view), the other objects keep their values.
 using System;
-using System.Collections.Generic;
 using System.Globalization;
 
 namespace Android.Graphics
@@ -123,11 +122,8 @@ namespace Android.Graphics
 
 		public Typeface Typeface { get; set; }
 
-		public Style CurrentStyle { get; private set; }
-
 		public void SetStyle (Style style)
 		{
-			CurrentStyle = style;
 		}
 
 		public enum Style
@@ -152,38 +148,30 @@ namespace Android.Graphics
 		}
 	}
 
-	/// <summary>A path as the list of its segments (verb and points).</summary>
 	public partial class Path : Java.Lang.Object
 	{
-		public readonly List<KeyValuePair<string, float[]>> Segments = new List<KeyValuePair<string, float[]>> ();
-
 		public Path ()
 		{
 		}
 
 		public void MoveTo (float x, float y)
 		{
-			Segments.Add (new KeyValuePair<string, float[]> ("M", new[] { x, y }));
 		}
 
 		public void LineTo (float x, float y)
 		{
-			Segments.Add (new KeyValuePair<string, float[]> ("L", new[] { x, y }));
 		}
 
 		public void CubicTo (float x1, float y1, float x2, float y2, float x3, float y3)
 		{
-			Segments.Add (new KeyValuePair<string, float[]> ("C", new[] { x1, y1, x2, y2, x3, y3 }));
 		}
 
 		public void AddOval (RectF oval, Direction dir)
 		{
-			Segments.Add (new KeyValuePair<string, float[]> ("O", new[] { oval.Left, oval.Top, oval.Right, oval.Bottom }));
 		}
 
 		public void Close ()
 		{
-			Segments.Add (new KeyValuePair<string, float[]> ("Z", new float[0]));
 		}
 
 		public enum Direction
@@ -239,52 +227,35 @@ namespace Android.Graphics
 		public float Bottom { get; set; }
 	}
 
-	/// <summary>Records what is drawn on it (no pixels), with the save depth and translation.</summary>
 	public partial class Canvas
 	{
-		public readonly List<string> Drawn = new List<string> ();
-
-		public int SaveCount { get; private set; }
-
-		public float TranslateX { get; private set; }
-
-		public float TranslateY { get; private set; }
-
 		public int Save ()
 		{
-			return SaveCount++;
+			return 0;
 		}
 
 		public void Restore ()
 		{
-			if (SaveCount > 0)
-				SaveCount--;
 		}
 
 		public void Translate (float dx, float dy)
 		{
-			TranslateX += dx;
-			TranslateY += dy;
 		}
 
 		public void DrawRect (RectF rect, Paint paint)
 		{
-			Drawn.Add (string.Format (CultureInfo.InvariantCulture, "rect {0},{1},{2},{3} {4}", rect.Left, rect.Top, rect.Right, rect.Bottom, paint.Color));
 		}
 
 		public void DrawRect (Rect rect, Paint paint)
 		{
-			Drawn.Add (string.Format (CultureInfo.InvariantCulture, "rect {0},{1},{2},{3} {4}", rect.Left, rect.Top, rect.Right, rect.Bottom, paint.Color));
 		}
 
 		public void DrawPath (Path path, Paint paint)
 		{
-			Drawn.Add (string.Format (CultureInfo.InvariantCulture, "path {0} {1}", path.Segments.Count, paint.Color));
 		}
 
 		public void DrawCircle (float cx, float cy, float radius, Paint paint)
 		{
-			Drawn.Add (string.Format (CultureInfo.InvariantCulture, "circle {0},{1} {2} {3}", cx, cy, radius, paint.Color));
 		}
 	}
 
@@ -298,11 +269,8 @@ namespace Android.Graphics
 
 		public string Path { get; private set; }
 
-		public bool IsRecycled { get; private set; }
-
 		public void Recycle ()
 		{
-			IsRecycled = true;
 		}
 	}
 

@@ -143,21 +143,12 @@ namespace Android.Text
 
 	public partial class TextChangedEventArgs : EventArgs
 	{
-		public TextChangedEventArgs (string text, int start, int before, int after)
+		public TextChangedEventArgs (string text)
 		{
 			Text = text;
-			Start = start;
-			BeforeCount = before;
-			AfterCount = after;
 		}
 
 		public string Text { get; private set; }
-
-		public int Start { get; private set; }
-
-		public int BeforeCount { get; private set; }
-
-		public int AfterCount { get; private set; }
 	}
 }
 
@@ -191,13 +182,6 @@ namespace Android.Webkit
 
 		public WebSettings Settings { get { return settings ?? (settings = new WebSettings ()); } }
 
-		public WebChromeClient ChromeClient { get; private set; }
-
-		/// <summary>The scripts run through "javascript:" URLs, oldest first.</summary>
-		public readonly List<string> Scripts = new List<string> ();
-
-		public bool IsDestroyed { get; private set; }
-
 		public void SetWebViewClient (WebViewClient client)
 		{
 			this.client = client;
@@ -205,15 +189,13 @@ namespace Android.Webkit
 
 		public void SetWebChromeClient (WebChromeClient client)
 		{
-			ChromeClient = client;
 		}
 
 		public void LoadUrl (string url)
 		{
-			if (url != null && url.StartsWith ("javascript:", StringComparison.Ordinal)) {
-				Scripts.Add (url.Substring ("javascript:".Length));
+			// A "javascript:" URL runs in the page; it does not navigate.
+			if (url != null && url.StartsWith ("javascript:", StringComparison.Ordinal))
 				return;
-			}
 			Url = url;
 			if (!string.IsNullOrEmpty (url))
 				history.Add (url);
@@ -248,9 +230,7 @@ namespace Android.Webkit
 
 		public void Destroy ()
 		{
-			IsDestroyed = true;
 			client = null;
-			ChromeClient = null;
 		}
 	}
 
@@ -264,18 +244,12 @@ namespace Android.Webkit
 
 		public bool UseWideViewPort { get; set; }
 
-		public bool SupportZoom { get; private set; } = true;
-
-		public PluginState CurrentPluginState { get; private set; }
-
 		public void SetSupportZoom (bool support)
 		{
-			SupportZoom = support;
 		}
 
 		public void SetPluginState (PluginState state)
 		{
-			CurrentPluginState = state;
 		}
 
 		public enum PluginState
@@ -436,13 +410,7 @@ namespace Android.Views.Animations
 	{
 		public AlphaAnimation (float fromAlpha, float toAlpha)
 		{
-			FromAlpha = fromAlpha;
-			ToAlpha = toAlpha;
 		}
-
-		public float FromAlpha { get; private set; }
-
-		public float ToAlpha { get; private set; }
 	}
 }
 

@@ -51,17 +51,7 @@ namespace Android.Views
 
 		public int Height { get; set; }
 
-		public int MeasuredWidth { get; private set; }
-
 		public int MeasuredHeight { get; private set; }
-
-		public int PaddingLeft { get; private set; }
-
-		public int PaddingTop { get; private set; }
-
-		public int PaddingRight { get; private set; }
-
-		public int PaddingBottom { get; private set; }
 
 		public Drawable Background { get; set; }
 
@@ -117,10 +107,6 @@ namespace Android.Views
 
 		public virtual void SetPadding (int left, int top, int right, int bottom)
 		{
-			PaddingLeft = left;
-			PaddingTop = top;
-			PaddingRight = right;
-			PaddingBottom = bottom;
 		}
 
 		public virtual void SetBackgroundColor (Color color)
@@ -199,7 +185,6 @@ namespace Android.Views
 
 		protected void SetMeasuredDimension (int measuredWidth, int measuredHeight)
 		{
-			MeasuredWidth = measuredWidth;
 			MeasuredHeight = measuredHeight;
 		}
 
@@ -570,12 +555,6 @@ namespace Android.Views
 
 		public IWindowManager WindowManager { get { return windowManager ?? (windowManager = new WindowManagerImpl ()); } }
 
-		public SoftInput SoftInputMode { get; private set; }
-
-		public Drawable BackgroundDrawable { get; private set; }
-
-		public List<WindowFeatures> Features { get; } = new List<WindowFeatures> ();
-
 		public void SetContentView (View view)
 		{
 			Decor.RemoveAllViews ();
@@ -591,18 +570,15 @@ namespace Android.Views
 
 		public void SetSoftInputMode (SoftInput mode)
 		{
-			SoftInputMode = mode;
 		}
 
 		public bool RequestFeature (WindowFeatures featureId)
 		{
-			Features.Add (featureId);
 			return true;
 		}
 
 		public void SetBackgroundDrawable (Drawable drawable)
 		{
-			BackgroundDrawable = drawable;
 		}
 	}
 

@@ -151,8 +151,6 @@ namespace Android.Widget
 			set { SetText (value != null ? value.ToString () : string.Empty); }
 		}
 
-		public Color CurrentTextColor { get; private set; } = Color.Black;
-
 		public float TextSize { get; set; }
 
 		public Typeface Typeface { get; set; }
@@ -169,12 +167,11 @@ namespace Android.Widget
 				return;
 			var handler = TextChanged;
 			if (handler != null)
-				handler (this, new TextChangedEventArgs (text, 0, old.Length, text.Length));
+				handler (this, new TextChangedEventArgs (text));
 		}
 
 		public void SetTextColor (Color color)
 		{
-			CurrentTextColor = color;
 		}
 	}
 
@@ -605,11 +602,8 @@ namespace Android.Widget
 
 		public bool IsShowing { get; private set; }
 
-		public View Anchor { get; private set; }
-
 		public void ShowAsDropDown (View anchor, int xoff, int yoff)
 		{
-			Anchor = anchor;
 			IsShowing = true;
 		}
 
