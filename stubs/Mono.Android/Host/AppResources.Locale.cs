@@ -10,9 +10,6 @@ namespace Android.Content.Res
 {
 	public static partial class AppResources
 	{
-		/// <summary>The language whose values-&lt;lang&gt; strings were read over values/, or null.</summary>
-		public static string Language { get; private set; }
-
 		/// <summary>Reads the strings of values-&lt;lang&gt; for the device's language, if the app has them.</summary>
 		public static void ApplyDeviceLanguage ()
 		{
@@ -25,10 +22,8 @@ namespace Android.Content.Res
 		{
 			if (Folder == null)
 				return;
-			lock (locker) {
-				Language = null;
+			lock (locker)
 				ReadValues ();
-			}
 			ReadLanguage (language);
 		}
 
@@ -38,7 +33,6 @@ namespace Android.Content.Res
 			if (!Directory.Exists (dir))
 				return;
 			lock (locker) {
-				Language = language;
 				foreach (var file in Directory.GetFiles (dir, "*.xml")) {
 					foreach (var e in XDocument.Load (file).Root.Elements ("string")) {
 						var name = (string)e.Attribute ("name");
