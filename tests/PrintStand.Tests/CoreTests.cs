@@ -58,10 +58,7 @@ namespace PrintStand.Tests
 		public void BookmarkSavedOfflineIsReadBack ()
 		{
 			var factory = OfflineFactory ();
-			var users = (UsersServiceLocal)factory.Users;
-			var credential = new UserCredential { Email = "reader@example.com", Password = "secret123" };
-			// What an earlier online login left on the device.
-			users.SaveLoginActionFromMaster ("TOKEN1", new User { Id = "u1", Email = credential.Email }, credential, "torritix");
+			var credential = ViewModelTests.StoreLogin (factory);
 			Assert.Equal ("TOKEN1", factory.Users.Login (credential, "torritix"));
 
 			var saved = factory.Bookmarks.Save (new Bookmark { IssueId = 7, PageNumber = 3, BookmarkName = "Editorial", Date = DateTime.Now });

@@ -50,7 +50,7 @@ namespace PrintStand.Tests
 		/// <summary>
 		/// What an earlier online login leaves on the device; returns its credential.
 		/// </summary>
-		static UserCredential StoreLogin(ServiceFactory factory)
+		internal static UserCredential StoreLogin(ServiceFactory factory)
 		{
 			var credential = new UserCredential { Email = "reader@example.com", Password = "secret123" };
 			((UsersServiceLocal)factory.Users).SaveLoginActionFromMaster("TOKEN1", new User { Id = "u1", Email = credential.Email }, credential, "torritix");
