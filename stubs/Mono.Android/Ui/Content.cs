@@ -20,7 +20,6 @@ namespace Android.Content
 		public const string ActivityService = "activity";
 
 		LayoutInflater layoutInflater;
-		int themeResId;
 
 		public virtual Resources Resources { get { return Resources.System; } }
 
@@ -30,11 +29,10 @@ namespace Android.Content
 
 		public LayoutInflater LayoutInflater { get { return layoutInflater ?? (layoutInflater = new LayoutInflater (this)); } }
 
-		public Resources.Theme Theme { get { return new Resources.Theme (Resources, themeResId); } }
+		public Resources.Theme Theme { get { return new Resources.Theme (Resources); } }
 
 		public virtual void SetTheme (int resid)
 		{
-			themeResId = resid;
 		}
 
 		public string GetString (int resId)
@@ -293,13 +291,10 @@ namespace Android.Content.Res
 		{
 			readonly Resources resources;
 
-			internal Theme (Resources resources, int resId)
+			internal Theme (Resources resources)
 			{
 				this.resources = resources;
-				ResId = resId;
 			}
-
-			public int ResId { get; private set; }
 
 			/// <summary>Resolves a theme attribute to its value through Resources.Values; false when there is none.</summary>
 			public bool ResolveAttribute (int resid, TypedValue outValue, bool resolveRefs)
