@@ -21,7 +21,6 @@ namespace Xamarin.InAppBilling
 	{
 		public const int OK = 0;
 		public const int UserCancelled = 1;
-		public const int ItemUnavailable = 4;
 		public const int Error = 6;
 		public const int ItemAlreadyOwned = 7;
 		public const int ItemNotOwned = 8;
@@ -61,10 +60,7 @@ namespace Xamarin.InAppBilling
 		public InAppBillingServiceConnection (Activity activity, string publicKey)
 		{
 			this.activity = activity;
-			PublicKey = publicKey;
 		}
-
-		public string PublicKey { get; private set; }
 
 		public bool Connected { get; private set; }
 
@@ -113,13 +109,6 @@ namespace Xamarin.InAppBilling
 		{
 			lock (locker)
 				owned.Add (new KeyValuePair<string, Purchase> (itemType, purchase));
-		}
-
-		/// <summary>Forgets every owned item.</summary>
-		public static void ClearOwned ()
-		{
-			lock (locker)
-				owned.Clear ();
 		}
 
 		/// <summary>The buyer does not pay: ItemAlreadyOwned for an owned item, else UserCancelled.</summary>

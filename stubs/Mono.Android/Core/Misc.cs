@@ -28,15 +28,12 @@ namespace Android.Graphics.Drawables
 {
 	public partial class Drawable : Java.Lang.Object
 	{
-		/// <summary>The file the drawable was read from, if any.</summary>
-		public string SourcePath { get; protected set; }
-
 		/// <summary>Null when the file does not exist, as on Android.</summary>
 		public static Drawable CreateFromPath (string pathName)
 		{
 			if (pathName == null || !File.Exists (pathName))
 				return null;
-			return new Drawable { SourcePath = pathName };
+			return new Drawable ();
 		}
 	}
 }
@@ -90,22 +87,6 @@ namespace Org.Json
 		{
 			values [name] = value;
 			return this;
-		}
-
-		public virtual object Opt (string name)
-		{
-			object v;
-			return values.TryGetValue (name, out v) ? v : null;
-		}
-
-		public virtual bool Has (string name)
-		{
-			return values.ContainsKey (name);
-		}
-
-		public virtual int Length ()
-		{
-			return values.Count;
 		}
 
 		public override string ToString ()

@@ -143,21 +143,12 @@ namespace Android.Text
 
 	public partial class TextChangedEventArgs : EventArgs
 	{
-		public TextChangedEventArgs (string text, int start, int before, int after)
+		public TextChangedEventArgs (string text)
 		{
 			Text = text;
-			Start = start;
-			BeforeCount = before;
-			AfterCount = after;
 		}
 
 		public string Text { get; private set; }
-
-		public int Start { get; private set; }
-
-		public int BeforeCount { get; private set; }
-
-		public int AfterCount { get; private set; }
 	}
 }
 
@@ -191,13 +182,6 @@ namespace Android.Webkit
 
 		public WebSettings Settings { get { return settings ?? (settings = new WebSettings ()); } }
 
-		public WebChromeClient ChromeClient { get; private set; }
-
-		/// <summary>The scripts run through "javascript:" URLs, oldest first.</summary>
-		public readonly List<string> Scripts = new List<string> ();
-
-		public bool IsDestroyed { get; private set; }
-
 		public void SetWebViewClient (WebViewClient client)
 		{
 			this.client = client;
@@ -205,35 +189,18 @@ namespace Android.Webkit
 
 		public void SetWebChromeClient (WebChromeClient client)
 		{
-			ChromeClient = client;
 		}
 
 		public void LoadUrl (string url)
 		{
-			if (url != null && url.StartsWith ("javascript:", StringComparison.Ordinal)) {
-				Scripts.Add (url.Substring ("javascript:".Length));
+			// A "javascript:" URL runs in the page; it does not navigate.
+			if (url != null && url.StartsWith ("javascript:", StringComparison.Ordinal))
 				return;
-			}
 			Url = url;
 			if (!string.IsNullOrEmpty (url))
 				history.Add (url);
 			if (client != null && !string.IsNullOrEmpty (url))
 				client.OnPageFinished (this, url);
-		}
-
-		/// <summary>Follows a link in the page as a tap on it would: the client may take it, else the view loads it.</summary>
-		public void PerformLinkClick (string url)
-		{
-			if (client != null && client.ShouldOverrideUrlLoading (this, url))
-				return;
-			LoadUrl (url);
-		}
-
-		/// <summary>Reports a failed load to the client as the device would.</summary>
-		public void PerformReceivedError (ClientError errorCode, string description, string failingUrl)
-		{
-			if (client != null)
-				client.OnReceivedError (this, errorCode, description, failingUrl);
 		}
 
 		public bool CanGoBack ()
@@ -263,9 +230,7 @@ namespace Android.Webkit
 
 		public void Destroy ()
 		{
-			IsDestroyed = true;
 			client = null;
-			ChromeClient = null;
 		}
 	}
 
@@ -279,18 +244,12 @@ namespace Android.Webkit
 
 		public bool UseWideViewPort { get; set; }
 
-		public bool SupportZoom { get; private set; } = true;
-
-		public PluginState CurrentPluginState { get; private set; }
-
 		public void SetSupportZoom (bool support)
 		{
-			SupportZoom = support;
 		}
 
 		public void SetPluginState (PluginState state)
 		{
-			CurrentPluginState = state;
 		}
 
 		public enum PluginState
@@ -410,9 +369,6 @@ namespace Android.Util
 
 	public partial class TypedValue : Java.Lang.Object
 	{
-		public const int ComplexUnitPx = 0;
-		public const int ComplexUnitDip = 1;
-
 		public TypedValue ()
 		{
 		}
@@ -454,13 +410,7 @@ namespace Android.Views.Animations
 	{
 		public AlphaAnimation (float fromAlpha, float toAlpha)
 		{
-			FromAlpha = fromAlpha;
-			ToAlpha = toAlpha;
 		}
-
-		public float FromAlpha { get; private set; }
-
-		public float ToAlpha { get; private set; }
 	}
 }
 

@@ -15,7 +15,6 @@ namespace Android.Views
 	{
 		Context context;
 		IOnTouchListener touchListener;
-		IOnLongClickListener longClickListener;
 
 		public View (Context context)
 		{
@@ -41,8 +40,6 @@ namespace Android.Views
 
 		public virtual bool Selected { get; set; }
 
-		public virtual bool Pressed { get; set; }
-
 		public bool LongClickable { get; set; }
 
 		public ViewGroup.LayoutParams LayoutParameters { get; set; }
@@ -54,17 +51,7 @@ namespace Android.Views
 
 		public int Height { get; set; }
 
-		public int MeasuredWidth { get; private set; }
-
 		public int MeasuredHeight { get; private set; }
-
-		public int PaddingLeft { get; private set; }
-
-		public int PaddingTop { get; private set; }
-
-		public int PaddingRight { get; private set; }
-
-		public int PaddingBottom { get; private set; }
 
 		public Drawable Background { get; set; }
 
@@ -84,12 +71,6 @@ namespace Android.Views
 			return true;
 		}
 
-		/// <summary>Hands a long press to the long-click listener, as the device does.</summary>
-		public virtual bool PerformLongClick ()
-		{
-			return longClickListener != null && longClickListener.OnLongClick (this);
-		}
-
 		/// <summary>Hands a touch to the touch listener, then OnTouchEvent, as the device does.</summary>
 		public virtual bool DispatchTouchEvent (MotionEvent e)
 		{
@@ -105,7 +86,6 @@ namespace Android.Views
 
 		public void SetOnLongClickListener (IOnLongClickListener l)
 		{
-			longClickListener = l;
 			LongClickable = true;
 		}
 
@@ -127,10 +107,6 @@ namespace Android.Views
 
 		public virtual void SetPadding (int left, int top, int right, int bottom)
 		{
-			PaddingLeft = left;
-			PaddingTop = top;
-			PaddingRight = right;
-			PaddingBottom = bottom;
 		}
 
 		public virtual void SetBackgroundColor (Color color)
@@ -202,11 +178,6 @@ namespace Android.Views
 		{
 		}
 
-		public void Measure (int widthMeasureSpec, int heightMeasureSpec)
-		{
-			OnMeasure (widthMeasureSpec, heightMeasureSpec);
-		}
-
 		protected virtual void OnMeasure (int widthMeasureSpec, int heightMeasureSpec)
 		{
 			SetMeasuredDimension (MeasureSpec.GetSize (widthMeasureSpec), MeasureSpec.GetSize (heightMeasureSpec));
@@ -214,7 +185,6 @@ namespace Android.Views
 
 		protected void SetMeasuredDimension (int measuredWidth, int measuredHeight)
 		{
-			MeasuredWidth = measuredWidth;
 			MeasuredHeight = measuredHeight;
 		}
 
@@ -332,7 +302,6 @@ namespace Android.Views
 
 		public partial class LayoutParams : Java.Lang.Object
 		{
-			public const int FillParent = -1;
 			public const int MatchParent = -1;
 			public const int WrapContent = -2;
 
@@ -586,12 +555,6 @@ namespace Android.Views
 
 		public IWindowManager WindowManager { get { return windowManager ?? (windowManager = new WindowManagerImpl ()); } }
 
-		public SoftInput SoftInputMode { get; private set; }
-
-		public Drawable BackgroundDrawable { get; private set; }
-
-		public List<WindowFeatures> Features { get; } = new List<WindowFeatures> ();
-
 		public void SetContentView (View view)
 		{
 			Decor.RemoveAllViews ();
@@ -607,18 +570,15 @@ namespace Android.Views
 
 		public void SetSoftInputMode (SoftInput mode)
 		{
-			SoftInputMode = mode;
 		}
 
 		public bool RequestFeature (WindowFeatures featureId)
 		{
-			Features.Add (featureId);
 			return true;
 		}
 
 		public void SetBackgroundDrawable (Drawable drawable)
 		{
-			BackgroundDrawable = drawable;
 		}
 	}
 
