@@ -1,5 +1,5 @@
 // Stand-in for the Android host's part (the OS that starts activities, inflates layouts and runs the UI thread).
-// These are the hooks that the device stand-in (stubs/AndroidHost, written later) fills; until it does, the defaults
+// These are the hooks that the device stand-in (stubs/AndroidHost) fills; until it does, the defaults
 // below keep the app's calls harmless and in memory.
 using System;
 using System.Collections.Generic;
