@@ -31,7 +31,6 @@ namespace Torritix.PrintStand.Mobile.Domain
 		protected string c18;
 		protected string c19;
 
-		public string C0 { get { return c0; } }
 		public string C1 { get { return c1; } }
 		public string C2 { get { return c2; } }
 		public string C3 { get { return c3; } }
@@ -40,16 +39,10 @@ namespace Torritix.PrintStand.Mobile.Domain
 		public string C6 { get { return c6; } }
 		public string C7 { get { return c7; } }
 		public string C8 { get { return c8; } }
-		public string C9 { get { return c9; } }
 		public string C10 { get { return c10; } }
-		public string C11 { get { return c11; } }
 		public string C12 { get { return c12; } }
 		public string C13 { get { return c13; } }
-		public string C14 { get { return c14; } }
-		public string C15 { get { return c15; } }
-		public string C16 { get { return c16; } }
 		public string C17 { get { return c17; } }
-		public string C18 { get { return c18; } }
 		public string C19 { get { return c19; } }
 
 		static ApplicationThemeColors current;

@@ -8,7 +8,6 @@ namespace Torritix.PrintStand.Mobile.Domain
 	{
 		Document,
 		CoverImage,
-		COVER = CoverImage,
 		Cover = CoverImage,
 		PageThumb,
 		Thumbnail = PageThumb,
