@@ -11,20 +11,8 @@ namespace Com.Mixpanel.Android.Mpmetrics
 
 		readonly List<KeyValuePair<string, Org.Json.JSONObject>> tracked = new List<KeyValuePair<string, Org.Json.JSONObject>> ();
 
-		MixpanelAPI (string token)
+		MixpanelAPI ()
 		{
-			Token = token;
-		}
-
-		public string Token { get; private set; }
-
-		/// <summary>The events tracked so far: name and properties, oldest first.</summary>
-		public IList<KeyValuePair<string, Org.Json.JSONObject>> TrackedEvents {
-			get {
-				lock (tracked) {
-					return tracked.ToArray ();
-				}
-			}
 		}
 
 		public static MixpanelAPI GetInstance (global::Android.Content.Context context, string token)
@@ -32,7 +20,7 @@ namespace Com.Mixpanel.Android.Mpmetrics
 			lock (instances) {
 				MixpanelAPI instance;
 				if (!instances.TryGetValue (token ?? string.Empty, out instance)) {
-					instance = new MixpanelAPI (token);
+					instance = new MixpanelAPI ();
 					instances [token ?? string.Empty] = instance;
 				}
 				return instance;
