@@ -59,7 +59,7 @@ namespace Torritix.PrintStand.Mobile.Services.Utils
 			return default(T);
 		}
 
-		static bool IsOk (PrintStandReponse<T> envelope)
+		static bool IsOk<TData> (PrintStandReponse<TData> envelope)
 		{
 			return string.Equals (envelope.Status, "ok", StringComparison.OrdinalIgnoreCase);
 		}
@@ -118,11 +118,6 @@ namespace Torritix.PrintStand.Mobile.Services.Utils
 				};
 			}
 			return JsonConvert.DeserializeObject<PrintStandReponse<T>> (response.Content);
-		}
-
-		static bool IsOk (PrintStandReponse<object> envelope)
-		{
-			return string.Equals (envelope.Status, "ok", StringComparison.OrdinalIgnoreCase);
 		}
 
 		/// <summary>
