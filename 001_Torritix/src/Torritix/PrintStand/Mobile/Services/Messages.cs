@@ -6,8 +6,7 @@ using Android.Widget;
 namespace Torritix.PrintStand.Mobile.Services
 {
 	/// <summary>
-	/// Messages for the user. The one on screen is kept in Current (null once dismissed), shown
-	/// as a toast and written to the device log.
+	/// Messages for the user, shown as a toast and written to the device log.
 	/// </summary>
 	public class Messages : IMessages
 	{
@@ -16,11 +15,6 @@ namespace Torritix.PrintStand.Mobile.Services
 		public Messages ()
 		{
 		}
-
-		/// <summary>
-		/// The message on screen, or null.
-		/// </summary>
-		public string Current { get; private set; }
 
 		public void ShowError (string message, int ms = 0)
 		{
@@ -48,13 +42,14 @@ namespace Torritix.PrintStand.Mobile.Services
 
 		void Show (string message)
 		{
-			Current = message;
 			Toast.MakeText (Application.Context, message, ToastLength.Long).Show ();
 		}
 
+		/// <summary>
+		/// A toast goes by itself; nothing is left to dismiss.
+		/// </summary>
 		public void Dismiss ()
 		{
-			Current = null;
 		}
 	}
 }

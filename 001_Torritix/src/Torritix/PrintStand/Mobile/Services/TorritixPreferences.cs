@@ -12,12 +12,10 @@ namespace Torritix.PrintStand.Mobile.Services
 	{
 		const string PREFERENCES = "TORRITIX_PREFERENCES";
 
-		IServiceFactory factory;
 		ISharedPreferences preferences;
 
 		public TorritixPreferences (IServiceFactory factory)
 		{
-			this.factory = factory;
 			preferences = TorritixApp.Context.GetSharedPreferences (PREFERENCES, FileCreationMode.Private);
 		}
 

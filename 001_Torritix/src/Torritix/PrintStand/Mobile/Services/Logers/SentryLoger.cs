@@ -13,13 +13,11 @@ namespace Torritix.PrintStand.Mobile.Services.Logers
 	public class SentryLoger : LogerAsyncBase
 	{
 		IServiceFactory factory;
-		Context context;
 		string dsn;
 
 		public SentryLoger (IServiceFactory factory, Context context, string dsn)
 		{
 			this.factory = factory;
-			this.context = context;
 			this.dsn = dsn;
 			Init ();
 		}
