@@ -18,10 +18,7 @@ namespace Torritix.PrintStand.Mobile.Services
 		public BrandedAppServiceLocal (string dbPath)
 		{
 			db = new SQLiteFluent (dbPath);
-			db.OpenConnection (conn => {
-				conn.CreateTable<BrandedApp> ();
-				conn.CreateTable<Publisher> ();
-			});
+			db.CreateTable<BrandedApp, Publisher> ();
 		}
 
 		/// <summary>
