@@ -198,6 +198,8 @@ namespace PrintStand.Tests
 				using (new ServerFixture ("--PrintStand:Data=" + data))
 					Reading ((device, viewer) => {
 						device.Send ("item pdf_thumbs_scroller 2");
+						// The page turns through the UI queue: the touch goes to page 3 once it has.
+						device.Send ("wait");
 						device.Send ("touch pdf_contents 100 300");
 						Assert.Contains ("VideoView VideoView playing lz-t1-i1-clip.mp4", device.Send ("wait"));
 						var closed = device.Send ("back");
