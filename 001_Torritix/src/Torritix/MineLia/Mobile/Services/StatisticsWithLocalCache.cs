@@ -7,8 +7,8 @@ using System.Threading.Tasks;
 namespace Torritix.MineLia.Mobile.Services
 {
     /// <summary>
-    /// Writes statistics to the local store first and then, for downloads and online opens, sends
-    /// them to the server in the background.
+    /// Writes statistics to the local store first and then, for downloads, online opens and ratings,
+    /// sends them to the server in the background.
     /// </summary>
     public class StatisticsWithLocalCache : ServiceBaseWithSyncCheck, IStatisticsService
     {
