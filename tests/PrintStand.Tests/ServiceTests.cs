@@ -305,12 +305,13 @@ namespace PrintStand.Tests
 		{
 			var factory = server.Factory ();
 			var issue = factory.Issues.ById (3);
-			var finished = new System.Threading.ManualResetEventSlim ();
-			factory.CDN.DownloadFullIssueFinished += (s, e) => finished.Set ();
+			// The download manager is shared and ignores a download of an issue it already holds: this one starts when it holds
+			// none, and is waited for by its files in this device's storage (the document comes last).
+			ServerFixture.Eventually (() => !factory.CDN.IsFullIssueDownloading (issue));
 
 			factory.CDN.DownloadFullIssueAsync (issue);
 			factory.CDN.DownloadIssueCoverTaskAsync (issue).Wait ();
-			Assert.True (finished.Wait (TimeSpan.FromSeconds (30)));
+			ServerFixture.Eventually (() => factory.Storage.IsIssueDocumentDownloaded (issue));
 
 			Assert.True (factory.Storage.IsIssueDocumentDownloaded (issue));
 			Assert.True (factory.Storage.IsIssueCoverDownloaded (issue));
