@@ -1,5 +1,6 @@
 namespace Torritix.Printstand.Mobile.LannoZa
 {
+    using Android.App;
     using Android.Content;
     using Android.Net;
     using Torritix.PrintStand.Mobile.Services;
@@ -8,6 +9,8 @@ namespace Torritix.Printstand.Mobile.LannoZa
     /// <summary>
     /// Handles connectivity broadcasts and forwards them to the app's network state listener.
     /// </summary>
+    [BroadcastReceiver]
+    [IntentFilter(new[] { ConnectivityManager.ConnectivityAction })]
     public class ConnectionChangeReceiver : BroadcastReceiver
     {
         public ConnectionChangeReceiver()

@@ -154,13 +154,12 @@ namespace AndroidHost
 					});
 					break;
 				case "offline":
-					Android.Net.ConnectivityManager.DeviceOnline = false;
-					break;
 				case "online":
-					Android.Net.ConnectivityManager.DeviceOnline = true;
+				case "mobile":
+					note = Network (parts [0]);
 					break;
 				default:
-					note = "commands: screen, tap <id or text>, type <id> <text>, item <id> <n>, menu <id>, rate <id> <stars>, touch|press <id> <x> <y>, swipe <id> [left|right|back], back, push <type> <text>, home, offline, online, wait, quit";
+					note = "commands: screen, tap <id or text>, type <id> <text>, item <id> <n>, menu <id>, rate <id> <stars>, touch|press <id> <x> <y>, swipe <id> [left|right|back], back, push <type> <text>, home, offline, online, mobile, wait, quit";
 					break;
 				}
 			} catch (ArgumentException e) {
@@ -246,12 +245,16 @@ namespace AndroidHost
 		{
 			if (Activities.InBackground && name == "notification")
 				return OnUi (() => {
-					Notification latest;
-					lock (DeviceHost.Notifications)
-						latest = DeviceHost.Notifications.Values.LastOrDefault ();
-					if (latest == null || latest.ContentIntent == null)
+					KeyValuePair<int, Notification> latest;
+					lock (DeviceHost.Notifications) {
+						latest = DeviceHost.Notifications.LastOrDefault ();
+						// A self-cancelling notice goes when it is tapped.
+						if (latest.Value != null && latest.Value.Flags.HasFlag (NotificationFlags.AutoCancel))
+							DeviceHost.Notifications.Remove (latest.Key);
+					}
+					if (latest.Value == null || latest.Value.ContentIntent == null)
 						return "no notification";
-					latest.ContentIntent.Send ();
+					latest.Value.ContentIntent.Send ();
 					return null;
 				});
 			return OnUi (() => {
@@ -260,6 +263,13 @@ namespace AndroidHost
 				int which = name == "button1" ? (int)DialogButtonType.Positive : name == "button2" ? (int)DialogButtonType.Negative : name == "button3" ? (int)DialogButtonType.Neutral : 0;
 				if (alert != null && which != 0 && alert.Buttons.ContainsKey (which)) {
 					alert.PerformButtonClick (which);
+					return null;
+				}
+				// A link of a shown web view: `tap <webview id> <url>`.
+				int space = name.IndexOf (' ');
+				var web = space > 0 ? FindView (name.Substring (0, space)) as Android.Webkit.WebView : null;
+				if (web != null) {
+					web.FollowLink (name.Substring (space + 1));
 					return null;
 				}
 				var view = FindView (name) ?? FindByText (name);
@@ -380,6 +390,20 @@ namespace AndroidHost
 				extras [key ("MESSAGE_VALUE_KEY")] = text;
 			Ui.Invoke (() => PushSharp.Client.PushClient.Deliver (new ReceiverContext (Application), extras));
 			return null;
+		}
+
+		/// <summary>Takes the device offline, online on Wi-Fi or online on mobile data, and sends the connectivity-change
+		/// broadcast to each receiver of the app whose [IntentFilter] takes it, as Android does; says which got it.</summary>
+		string Network (string state)
+		{
+			Android.Net.ConnectivityManager.DeviceOnline = state != "offline";
+			Android.Net.ConnectivityManager.DeviceOnMobileData = state == "mobile";
+			var intent = new Intent (Android.Net.ConnectivityManager.ConnectivityAction);
+			var receivers = App.GetTypes ().Where (t => !t.IsAbstract && typeof (BroadcastReceiver).IsAssignableFrom (t)
+				&& t.GetCustomAttributes<IntentFilterAttribute> ().Any (f => f.Actions.Contains (intent.Action))).ToList ();
+			foreach (var type in receivers)
+				Ui.Invoke (() => ((BroadcastReceiver)Activator.CreateInstance (type)).OnReceive (new ReceiverContext (Application), intent));
+			return "broadcast " + intent.Action + " to " + (receivers.Count > 0 ? string.Join (", ", receivers.Select (t => t.Name)) : "no receiver");
 		}
 
 		/// <summary>What the screen shows: the activity (or the home screen), the open dialogs, each visible view with its id name,

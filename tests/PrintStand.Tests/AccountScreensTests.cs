@@ -51,7 +51,7 @@ namespace PrintStand.Tests
 		}
 
 		/// <summary>The id of the options menu item showing <paramref name="title"/> (the app numbers them).</summary>
-		static string Menu (string screen, string title)
+		internal static string Menu (string screen, string title)
 		{
 			var m = Regex.Match (screen, "^  menu (\\S+) \"" + Regex.Escape (title) + "\"$", RegexOptions.Multiline);
 			Assert.True (m.Success, "no menu item \"" + title + "\" in\n" + screen);
@@ -207,6 +207,18 @@ namespace PrintStand.Tests
 				Assert.Contains ("webView ExtendedWebView url " + server.Url + "/terms", device.Send (Menu (device.StartedScreen, "Terms and privacy")));
 				Assert.StartsWith ("activity TitlesListActivity", device.Send ("back"));
 				Assert.Contains ("webView ExtendedWebView url " + server.Url + "/help", device.Send (Menu (device.StartedScreen, "Help")));
+			}
+		}
+
+		[Fact]
+		public void WebPageMailLinkGoesToAMailAppAndAWebLinkOpensInThePage ()
+		{
+			using (var device = Device ()) {
+				device.Send (Menu (device.StartedScreen, "Help"));
+				var mail = device.Send ("tap webView mailto:help@lanno.example");
+				Assert.Contains ("outside intent android.intent.action.SENDTO mailto:help@lanno.example", mail);
+				Assert.Contains ("webView ExtendedWebView url " + server.Url + "/help", mail);
+				Assert.Contains ("webView ExtendedWebView url http://lanno.example/about", device.Send ("tap webView http://lanno.example/about"));
 			}
 		}
 

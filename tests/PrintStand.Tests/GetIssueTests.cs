@@ -61,9 +61,10 @@ namespace PrintStand.Tests
 			using (new ServerFixture ("--PrintStand:CdnDelay=150"))
 				OnDevice ((device, storage) => {
 					Assert.Contains (Download, BrowseTests.OpenWeeklyOne (device));
-					var screen = device.Send ("item lvIssuePayment 0");
+					device.Send ("item lvIssuePayment 0");
+					var screen = device.Send ("tap bt_ok");
 					Assert.Contains ("btnCancelDownload Button \"Cancel\"", screen);
-					// The bar moves on as the files come (three thumbnails, then the document).
+					// The bar moves on as the files come (three thumbnails, the video, then the document).
 					var progress = new List<int> ();
 					for (int i = 0; i < 200 && screen.StartsWith ("activity IssueDetailActivity") && !progress.Any (p => p > 0); i++, screen = device.Send ("screen")) {
 						progress.AddRange (Regex.Matches (screen, @"pbIssueDownload ProgressBar progress (\d+)/100").Select (m => int.Parse (m.Groups [1].Value)));
@@ -71,7 +72,7 @@ namespace PrintStand.Tests
 					}
 					Assert.Contains (progress, p => p > 0 && p < 100);
 					Assert.StartsWith ("activity IssueViewerActivity", device.Send ("wait"));
-					Assert.Equal (new[] { "doc.pdf", "preview1.jpg", "thumb1.jpg", "thumb2.jpg", "thumb3.jpg" }, Files (storage, 1));
+					Assert.Equal (new[] { "doc.pdf", "lz-t1-i1-clip.mp4", "preview1.jpg", "thumb1.jpg", "thumb2.jpg", "thumb3.jpg" }, Files (storage, 1));
 				});
 		}
 
@@ -81,7 +82,8 @@ namespace PrintStand.Tests
 			using (new ServerFixture ("--PrintStand:CdnDelay=400"))
 				OnDevice ((device, storage) => {
 					BrowseTests.OpenWeeklyOne (device);
-					Assert.Contains ("pbIssueDownload ProgressBar", device.Send ("item lvIssuePayment 0"));
+					device.Send ("item lvIssuePayment 0");
+					Assert.Contains ("pbIssueDownload ProgressBar", device.Send ("tap bt_ok"));
 					var screen = device.Send ("tap btnCancelDownload");
 					Assert.DoesNotContain ("pbIssueDownload", screen);
 					screen = device.Send ("wait");
@@ -144,6 +146,7 @@ namespace PrintStand.Tests
 			OnDevice ((device, storage) => {
 				BrowseTests.OpenWeeklyOne (device);
 				device.Send ("item lvIssuePayment 0");
+				device.Send ("tap bt_ok");
 				Assert.StartsWith ("activity IssueViewerActivity", device.Send ("wait"));
 				device.Send ("back");
 				device.Send ("tap My Library");
@@ -173,6 +176,28 @@ namespace PrintStand.Tests
 				Assert.Contains ("tv_message_text TextView \"No internet connection. Please connect and try again.\"", screen);
 				Assert.DoesNotContain ("pbIssueDownload", screen);
 				Assert.DoesNotContain ("doc.pdf", Files (storage, 1));
+			});
+		}
+
+		[Fact]
+		public void OnMobileDataTheWifiOnlySettingRefusesTheDownloadAndUntickedLetsItRun ()
+		{
+			OnDevice ((device, storage) => {
+				BrowseTests.OpenWeeklyOne (device);
+				// The switch reaches the app's connectivity receiver, as Android's broadcast does.
+				Assert.StartsWith ("broadcast android.net.conn.CONNECTIVITY_CHANGE to ConnectionChangeReceiver\n", device.Send ("mobile"));
+				device.Send ("item lvIssuePayment 0");
+				var refused = device.Send ("tap bt_ok") + device.Send ("wait");
+				Assert.Contains ("toast \"You have set that you can download issues only over Wifi Connection\"", refused);
+				Assert.DoesNotContain ("pbIssueDownload", refused);
+				Assert.DoesNotContain ("doc.pdf", Files (storage, 1));
+
+				device.Send (AccountScreensTests.Menu (refused, "Settings"));
+				device.Send ("tap cbWifiOnly");
+				device.Send ("back");
+				device.Send ("item lvIssuePayment 0");
+				device.Send ("tap bt_ok");
+				Assert.StartsWith ("activity IssueViewerActivity", device.Send ("wait"));
 			});
 		}
 	}

@@ -68,6 +68,23 @@ namespace PrintStand.Tests
 		}
 
 		[Fact]
+		public void NotificationTapOpensTheNoticePostedLastAndRemovesIt ()
+		{
+			StartTests.OnDevice (device => {
+				device.Send ("home");
+				device.Send ("push PublisherMessage First news");
+				device.Send ("push IssuePublished 2");
+				// Posted again under its id (1), the publisher message is the latest.
+				device.Send ("push PublisherMessage Latest news");
+				device.Send ("tap notification");
+				Assert.Contains ("textViewMessageText TextView \"Latest news\"", device.Send ("wait"));
+				var home = device.Send ("home");
+				Assert.Contains ("notification 100 ", home);
+				Assert.DoesNotContain ("notification 1 ", home);
+			});
+		}
+
+		[Fact]
 		public void ANewRegistrationIdReplacesTheOldAtTheServer ()
 		{
 			StartTests.OnDevice (device => {

@@ -1,6 +1,4 @@
 using System;
-using System.IO;
-using System.Text.Json.Nodes;
 using System.Linq;
 using System.Text.RegularExpressions;
 using AndroidHost;
@@ -20,8 +18,9 @@ namespace PrintStand.Tests
 			this.server = server;
 		}
 
-		/// <summary>Runs <paramref name="read"/> on a new device (its own storage) with issue 1 downloaded and open in the viewer.</summary>
-		static void Reading (Action<DeviceProcess, string> read, bool withMedia = false)
+		/// <summary>Runs <paramref name="read"/> on a new device (its own storage) with issue 1 downloaded (with its video) and
+		/// open in the viewer.</summary>
+		static void Reading (Action<DeviceProcess, string> read)
 		{
 			StartTests.OnDevice (device => {
 				device.Send ("item lvTitlesList 1");
@@ -29,8 +28,7 @@ namespace PrintStand.Tests
 				device.Send ("item issuesGridList 1");
 				device.Send ("wait");
 				device.Send ("item lvIssuePayment 0");
-				if (withMedia)
-					device.Send ("tap bt_ok");
+				device.Send ("tap bt_ok");
 				read (device, device.Send ("wait"));
 			});
 		}
@@ -180,36 +178,17 @@ namespace PrintStand.Tests
 		[Fact]
 		public void VideoAnnotationPlaysAndBackClosesItFirst ()
 		{
-			// A server of its own whose issue 1 lists the video its PDF shows on page 3 (the shared seed lists none, so its
-			// download asks nothing about media).
-			var repo = AppContext.BaseDirectory;
-			while (!File.Exists (Path.Combine (repo, "PrintStand.sln")))
-				repo = Path.GetDirectoryName (repo.TrimEnd (Path.DirectorySeparatorChar));
-			var data = Path.Combine (Path.GetTempPath (), "read-data-" + Guid.NewGuid ().ToString ("N"));
-			var seed = Path.Combine (repo, "stubs", "PrintStandServer", "data");
-			foreach (var file in Directory.GetFiles (seed, "*", SearchOption.AllDirectories)) {
-				Directory.CreateDirectory (Path.GetDirectoryName (file.Replace (seed, data)));
-				File.Copy (file, file.Replace (seed, data));
-			}
-			var issues = JsonNode.Parse (File.ReadAllText (Path.Combine (data, "issues.json"))).AsArray ();
-			issues [0] ["VideoAnnotations"] = JsonNode.Parse ("[{\"Title\": \"Clip\", \"FileName\": \"lz-t1-i1-clip.mp4\", \"Format\": \"mp4\", \"Page\": 3, \"IssueId\": 1}]");
-			File.WriteAllText (Path.Combine (data, "issues.json"), issues.ToJsonString ());
-			try {
-				using (new ServerFixture ("--PrintStand:Data=" + data))
-					Reading ((device, viewer) => {
-						device.Send ("item pdf_thumbs_scroller 2");
-						// The page turns through the UI queue: the touch goes to page 3 once it has.
-						device.Send ("wait");
-						device.Send ("touch pdf_contents 100 300");
-						Assert.Contains ("VideoView VideoView playing lz-t1-i1-clip.mp4", device.Send ("wait"));
-						var closed = device.Send ("back");
-						Assert.StartsWith ("activity IssueViewerActivity", closed);
-						Assert.DoesNotContain ("VideoView", closed);
-						Assert.StartsWith ("activity IssueDetailActivity", device.Send ("back"));
-					}, true);
-			} finally {
-				Directory.Delete (data, true);
-			}
+			Reading ((device, viewer) => {
+				device.Send ("item pdf_thumbs_scroller 2");
+				// The page turns through the UI queue: the touch goes to page 3 once it has.
+				device.Send ("wait");
+				device.Send ("touch pdf_contents 100 300");
+				Assert.Contains ("VideoView VideoView playing lz-t1-i1-clip.mp4", device.Send ("wait"));
+				var closed = device.Send ("back");
+				Assert.StartsWith ("activity IssueViewerActivity", closed);
+				Assert.DoesNotContain ("VideoView", closed);
+				Assert.StartsWith ("activity IssueDetailActivity", device.Send ("back"));
+			});
 		}
 	}
 }

@@ -14,13 +14,19 @@ namespace Android.Net
 
 	public partial class ConnectivityManager : Java.Lang.Object
 	{
+		/// <summary>The broadcast Android sends when the connectivity changes.</summary>
+		public const string ConnectivityAction = "android.net.conn.CONNECTIVITY_CHANGE";
+
 		/// <summary>The device's switch: online (on Wi-Fi) unless set offline.</summary>
 		public static bool DeviceOnline { get; set; } = true;
 
-		/// <summary>Wi-Fi is connected while the device is online; mobile data never is.</summary>
+		/// <summary>The device's other switch: online on mobile data instead of Wi-Fi.</summary>
+		public static bool DeviceOnMobileData { get; set; }
+
+		/// <summary>Wi-Fi, or mobile data when so switched, is connected while the device is online.</summary>
 		public virtual NetworkInfo GetNetworkInfo (ConnectivityType type)
 		{
-			return new NetworkInfo (type, type == ConnectivityType.Wifi && DeviceOnline);
+			return new NetworkInfo (type, (type == ConnectivityType.Mobile) == DeviceOnMobileData && DeviceOnline);
 		}
 
 		public virtual NetworkInfo[] GetAllNetworkInfo ()

@@ -417,8 +417,11 @@ namespace Android.App
 	{
 		public void Notify (int id, Notification notification)
 		{
-			lock (DeviceHost.Notifications)
+			// A notice posted again under its id becomes the latest.
+			lock (DeviceHost.Notifications) {
+				DeviceHost.Notifications.Remove (id);
 				DeviceHost.Notifications [id] = notification;
+			}
 		}
 	}
 

@@ -37,8 +37,8 @@ namespace Android.App
 		/// <summary>Runs work on the UI thread after a delay in milliseconds. Null: a timer posts it.</summary>
 		public static Action<Action, long> PostDelayed;
 
-		/// <summary>Notifications posted through NotificationManager.Notify, by id.</summary>
-		public static readonly Dictionary<int, Notification> Notifications = new Dictionary<int, Notification> ();
+		/// <summary>Notifications posted through NotificationManager.Notify, by id, the one posted last at the end.</summary>
+		public static readonly OrderedDictionary<int, Notification> Notifications = new OrderedDictionary<int, Notification> ();
 
 		/// <summary>Toasts shown, oldest first.</summary>
 		public static readonly List<string> Toasts = new List<string> ();

@@ -203,6 +203,13 @@ namespace Android.Webkit
 				client.OnPageFinished (this, url);
 		}
 
+		/// <summary>A tap on a link of the page (the device calls it): the client may take the URL, else the view loads it.</summary>
+		public void FollowLink (string url)
+		{
+			if (client == null || !client.ShouldOverrideUrlLoading (this, url))
+				LoadUrl (url);
+		}
+
 		public bool CanGoBack ()
 		{
 			return history.Count > 1;

@@ -93,7 +93,8 @@ ISSUES = [
 # Annotations of a seed PDF, by page: (PDF subtype, rect in page points, contents: what the link or video names).
 ANNOTS = {"lz-t1-i1": {1: [("Link", [40, 300, 260, 340], "mailto:editor@lanno.example"), ("Link", [40, 40, 260, 80], "3")],
                         2: [("Link", [40, 300, 260, 340], "http://lanno.example/news")],
-                        3: [("Screen", [40, 260, 260, 380], "lz-t1-i1-clip.mp4")]}}
+                        3: [("Screen", [40, 260, 260, 380], "lz-t1-i1-clip.mp4")]},
+          "lz-t2-i3": {2: [("Screen", [40, 220, 260, 340], "lz-t2-i3-clip.mp4")]}}
 
 os.makedirs(OUT, exist_ok=True)
 for folder, title, pages, preview, previews, textpages, videos in ISSUES:
