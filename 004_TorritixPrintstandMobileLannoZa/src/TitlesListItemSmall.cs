@@ -91,7 +91,7 @@ namespace Torritix.Printstand.Mobile.LannoZa
 		public void RequestImageDownload()
 		{
 			// Subscribes before requesting, so a download that finishes quickly is not missed.
-			model.Factory.CDN.DownloadIssueThumbnailFinished += OnImageDownloadFinished;
+			model.Factory.CDN.DownloadIssueCoverFinished += OnImageDownloadFinished;
 			model.RequestCoverDownload();
 		}
 		public void ReloadImage()
@@ -100,7 +100,7 @@ namespace Torritix.Printstand.Mobile.LannoZa
 		}
 		
 		/// <summary>
-		/// The CDN event fires for every thumbnail download. Only a successful cover download of
+		/// The CDN event fires for every cover download. Only a successful cover download of
 		/// this title's latest issue is handled. A failed or cancelled one leaves the handler
 		/// attached.
 		/// </summary>
@@ -109,7 +109,7 @@ namespace Torritix.Printstand.Mobile.LannoZa
 			if(token != null && !e.Cancelled && e.Error == null && token.Issue != null && token.ItemType == IssueFileItemTypes.CoverImage && token.Issue == model.LastIssue) {
 				(Context as Activity).RunOnUiThread(()=> {
 					ReloadImage();
-					model.Factory.CDN.DownloadIssueThumbnailFinished -= OnImageDownloadFinished;
+					model.Factory.CDN.DownloadIssueCoverFinished -= OnImageDownloadFinished;
 				});
 			}
 		}
