@@ -29,6 +29,9 @@ namespace Torritix.Printstand.Mobile.LannoZa
 			this.collectionView.Adapter = this.adapter;
 			this.collectionView.ItemClick += OnItemClick;
 
+			this.OnCloseSearchMenu = (s, e) => this.Model.FilterEnabled = false;
+			this.OnSearchTextChange = (s, e) => this.Model.Filter = e.Query;
+
 			this.Model.RefreshItemsAsync(-1, 0);
 		}
 
@@ -64,7 +67,7 @@ namespace Torritix.Printstand.Mobile.LannoZa
 
 		private void OnModelPropertyChanged(object sender, PropertyChangedEventArgs e)
 		{
-			if (e.PropertyName == "IssueVMS" || e.PropertyName == "IsEditing")
+			if (e.PropertyName == "IssueVMS" || e.PropertyName == "IsEditing" || e.PropertyName == "Filter")
 			{
 				RunOnUiThread(() => this.adapter.NotifyDataSetChanged());
 			}

@@ -40,6 +40,19 @@ namespace Torritix.Printstand.Mobile.LannoZa
 			this.adapter = new TitlesListAdapter(this, this.Model, GetListConfig());
 			titlesList.Adapter = this.adapter;
 
+			this.OnCloseSearchMenu = (s, e) => {
+				this.Model.FilterEnabled = false;
+				this.adapter.NotifyDataSetChanged();
+			};
+			this.OnSearchTextChange = (s, e) => {
+				// An empty query turns filtering off rather than filtering by an empty string.
+				this.Model.FilterEnabled = !string.IsNullOrEmpty(e.Query);
+				this.Model.Filter = e.Query;
+				this.adapter.NotifyDataSetChanged();
+			};
+			string appShareUrlFormat = this.Factory.Configuration.GetConfig().ShareUrls.ShareAppUrlFormat;
+			this.ActionBarMenu.SetShareContent(string.Format(appShareUrlFormat, this.Model.Factory.BrandedApps.App.Code));
+
 			this.Model.RefreshItemsAsync(-1, 0);
 
 			CheckForPushMessage();
