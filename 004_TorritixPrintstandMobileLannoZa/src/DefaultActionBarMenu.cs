@@ -10,10 +10,11 @@ using Torritix.PrintStand.Mobile.ViewModels;
 namespace Torritix.Printstand.Mobile.LannoZa
 {
 	/// <summary>
-	/// The options menu of the app's screens: search, share and the items of the default menu view
-	/// model (login, settings, languages, restore purchases, terms, help ...), which run through the
-	/// router. The search item's field reports each change of its text as a query, and an emptied
-	/// field as the search closing. Every other item is a button in the action bar.
+	/// The options menu of the app's screens: search and share from the default menu, and the items
+	/// of the default menu view model (login, settings, languages, restore purchases, terms, help ...),
+	/// which run through the router. The search item's SearchView reports a submitted query and its
+	/// closing; the share item's provider offers the share intent. Every other item is a button in the
+	/// action bar.
 	/// </summary>
 	public class DefaultActionBarMenu : IActionBarMenu
 	{
@@ -21,7 +22,8 @@ namespace Torritix.Printstand.Mobile.LannoZa
 		private const string ExtraText = "android.intent.extra.TEXT";
 		private const string ExtraStream = "android.intent.extra.STREAM";
 
-		private EditText searchField;
+		private SearchView searchView;
+		private ShareActionProvider shareProvider;
 		private string shareText;
 		private string shareImageFilePath;
 		private Action<object, SearchView.QueryTextSubmitEventArgs> searchAction;
@@ -41,10 +43,22 @@ namespace Torritix.Printstand.Mobile.LannoZa
 		/// </summary>
 		public virtual void Initialize(IMenu menu, IRouter router)
 		{
-			this.searchField = new EditText(this.Activity);
-			this.searchField.TextChanged += OnSearchTextChanged;
-			menu.Add(0, Resource.Id.searchItem, 0, string.Empty).SetActionView(this.searchField);
-			AddButton(menu, Resource.Id.btnShare, string.Empty, Share);
+			this.Activity.MenuInflater.Inflate(Resource.Menu.default_menu, menu);
+			this.searchView = (SearchView)menu.FindItem(Resource.Id.searchItem).ActionView;
+			this.searchView.QueryTextSubmit += (sender, e) => {
+				if (this.searchAction != null)
+				{
+					this.searchAction(sender, e);
+				}
+			};
+			this.searchView.Close += (sender, e) => {
+				if (this.closeSearchAction != null)
+				{
+					this.closeSearchAction(sender, e);
+				}
+			};
+			this.shareProvider = (ShareActionProvider)menu.FindItem(Resource.Id.btnShare).ActionProvider;
+			SetShareIntent();
 
 			this.OptionMenuVM = ViewModelFactory.CreateDefaultMenuViewModel(router);
 			int id = 1;
@@ -71,6 +85,7 @@ namespace Torritix.Printstand.Mobile.LannoZa
 		{
 			this.shareText = shareText;
 			this.shareImageFilePath = shareImageFilePath;
+			SetShareIntent();
 		}
 
 		public void SetSearchAction(Action<object, SearchView.QueryTextSubmitEventArgs> action)
@@ -83,24 +98,9 @@ namespace Torritix.Printstand.Mobile.LannoZa
 		/// </summary>
 		public void SetSearchText(string search)
 		{
-			if (this.searchField != null)
+			if (this.searchView != null)
 			{
-				this.searchField.TextChanged -= OnSearchTextChanged;
-				this.searchField.Text = search;
-				this.searchField.TextChanged += OnSearchTextChanged;
-			}
-		}
-
-		private void OnSearchTextChanged(object sender, Android.Text.TextChangedEventArgs e)
-		{
-			string query = this.searchField.Text;
-			if (string.IsNullOrEmpty(query) && this.closeSearchAction != null)
-			{
-				this.closeSearchAction(sender, new SearchView.CloseEventArgs(false));
-			}
-			else if (!string.IsNullOrEmpty(query) && this.searchAction != null)
-			{
-				this.searchAction(sender, new SearchView.QueryTextSubmitEventArgs(false, query));
+				this.searchView.SetQuery(search, false);
 			}
 		}
 
@@ -110,10 +110,15 @@ namespace Torritix.Printstand.Mobile.LannoZa
 		}
 
 		/// <summary>
-		/// Offers the share text, and the image when there is one, to the apps that can send it.
+		/// Gives the share provider the share text, and the image when there is one, to offer to the
+		/// apps that can send it.
 		/// </summary>
-		private void Share()
+		private void SetShareIntent()
 		{
+			if (this.shareProvider == null)
+			{
+				return;
+			}
 			var intent = new Intent(ActionSend);
 			intent.Type = "text/plain";
 			intent.PutExtra(ExtraText, this.shareText);
@@ -121,7 +126,7 @@ namespace Torritix.Printstand.Mobile.LannoZa
 			{
 				intent.PutExtra(ExtraStream, "file://" + this.shareImageFilePath);
 			}
-			this.Activity.StartActivity(Intent.CreateChooser(intent, string.Empty));
+			this.shareProvider.SetShareIntent(intent);
 		}
 	}
 }

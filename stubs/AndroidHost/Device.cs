@@ -95,7 +95,17 @@ namespace AndroidHost
 					break;
 				case "type":
 					note = OnUi (() => {
-						var text = (FindView (Arg (parts, 1)) ?? MenuActionView (parts [1])) as TextView;
+						var field = FindView (Arg (parts, 1)) ?? MenuActionView (parts [1]);
+						var search = field as Android.Support.V7.Widget.SearchView;
+						if (search != null) {
+							// The query is typed and sent; no text taps the close button.
+							if (parts.Length > 2)
+								search.SetQuery (parts [2], true);
+							else
+								search.PerformClose ();
+							return null;
+						}
+						var text = field as TextView;
 						if (text == null)
 							return NotFound ("text field", parts [1]);
 						text.Text = parts.Length > 2 ? parts [2] : string.Empty;
@@ -437,6 +447,8 @@ namespace AndroidHost
 				for (; outsideShown < Activities.OutsideIntents.Count; outsideShown++) {
 					var intent = Activities.OutsideIntents [outsideShown];
 					text.AppendLine ("outside intent " + (intent.Action ?? "-") + (intent.Data != null ? " " + intent.Data : string.Empty));
+					if (intent.GetStringExtra ("android.intent.extra.TEXT") != null)
+						text.AppendLine ("  text " + Quote (intent.GetStringExtra ("android.intent.extra.TEXT")));
 				}
 			}
 			lock (Ui.Errors) {

@@ -431,7 +431,7 @@ namespace Android.Content.Res
 			return register != null && register.ConstructorArguments.Count > 0 ? register.ConstructorArguments [0].Value as string : null;
 		}
 
-		// Menus: each item by id, title, visibility and action provider.
+		// Menus: each item by id, title, visibility, action view and action provider.
 
 		static void InflateMenu (Context context, int menuId, IMenu menu)
 		{
@@ -450,6 +450,8 @@ namespace Android.Content.Res
 				var item = (MenuItem)menu.Add (0, id, order++, title);
 				if (attributes.TryGetValue ("visible", out value))
 					item.SetVisible (bool.Parse (value));
+				if (attributes.TryGetValue ("actionViewClass", out value))
+					item.SetActionView ((View)Activator.CreateInstance (FindType (value), context));
 				if (attributes.TryGetValue ("actionProviderClass", out value)) {
 					var providerType = FindProviderType (value);
 					if (providerType != null)

@@ -614,10 +614,30 @@ namespace Android.Support.V7.App
 
 namespace Android.Support.V7.Widget
 {
+	/// <summary>A menu item's search field: a query set with submit raises QueryTextSubmit; its close button raises Close.</summary>
 	public partial class SearchView : LinearLayout
 	{
 		public SearchView (Context context) : base (context)
 		{
+		}
+
+		public event EventHandler<QueryTextSubmitEventArgs> QueryTextSubmit;
+
+		public event EventHandler<CloseEventArgs> Close;
+
+		public void SetQuery (string query, bool submit)
+		{
+			var handler = QueryTextSubmit;
+			if (submit && !string.IsNullOrEmpty (query) && handler != null)
+				handler (this, new QueryTextSubmitEventArgs (false, query));
+		}
+
+		/// <summary>Taps the close button, as the device does.</summary>
+		public void PerformClose ()
+		{
+			var handler = Close;
+			if (handler != null)
+				handler (this, new CloseEventArgs (false));
 		}
 
 		public partial class QueryTextSubmitEventArgs : EventArgs
@@ -644,11 +664,14 @@ namespace Android.Support.V7.Widget
 		}
 	}
 
-	/// <summary>The share button of the action bar: its view is a frame holding one image view whose id is <see cref="ImageViewId"/>.</summary>
+	/// <summary>The share button of the action bar: its view is a frame holding one image view whose id is <see cref="ImageViewId"/>;
+	/// a tap sends the share intent as the first app offered would get it.</summary>
 	public partial class ShareActionProvider : ActionProvider
 	{
 		/// <summary>The id of the image view inside the button (the app's Resource.Id.actifsp__image; the device sets it).</summary>
 		public static int ImageViewId;
+
+		Intent shareIntent;
 
 		public ShareActionProvider (Context context) : base (context)
 		{
@@ -658,9 +681,18 @@ namespace Android.Support.V7.Widget
 		{
 		}
 
+		public void SetShareIntent (Intent shareIntent)
+		{
+			this.shareIntent = shareIntent;
+		}
+
 		public override View OnCreateActionView ()
 		{
 			var frame = new FrameLayout (Context);
+			frame.Click += (sender, e) => {
+				if (shareIntent != null)
+					Context.StartActivity (shareIntent);
+			};
 			var image = new ImageView (Context);
 			image.Id = ImageViewId;
 			image.LayoutParameters = new FrameLayout.LayoutParams (ViewGroup.LayoutParams.WrapContent, ViewGroup.LayoutParams.WrapContent);
