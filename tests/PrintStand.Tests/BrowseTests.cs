@@ -32,10 +32,11 @@ namespace PrintStand.Tests
 			return device.Send ("wait");
 		}
 
-		/// <summary>The issue names the grid's cells show, top to bottom (the header's latest issue not among them).</summary>
-		static string[] Cells (string screen)
+		/// <summary>The issue names the grid's cells show, top to bottom (the header's latest issue not among them), or the
+		/// lines of another view named in each row.</summary>
+		internal static string[] Cells (string screen, string view = "tvIssueName")
 		{
-			return screen.Split ('\n').Where (l => l.Contains ("tvIssueName TextView")).Select (l => l.Trim ()).ToArray ();
+			return screen.Split ('\n').Where (l => l.Contains (view + " TextView")).Select (l => l.Trim ()).ToArray ();
 		}
 
 		/// <summary>The part of the screen print from the open dialog on.</summary>
@@ -61,6 +62,29 @@ namespace PrintStand.Tests
 				var living = device.Send ("wait");
 				Assert.Contains ("title TextView \"Lanno Living\"", living);
 				Assert.Contains ("last_issue_title TextView \"Lanno Living 1\"", living);
+			});
+		}
+
+		[Fact]
+		public void TitlesListShowsBothCoversOnTheFirstStartAndItsSearchLeavesTheMatchingTitle ()
+		{
+			StartTests.OnDevice (device => {
+				var titles = device.Send ("wait");
+				Assert.Contains ("ivCoverImage IssueImageView image 2-cover.jpg", titles);
+				Assert.Contains ("ivCoverImage IssueImageView image 3-cover.jpg", titles);
+				Assert.Equal (new[] { "tvTitleName TextView \"Lanno Living\"" }, Cells (device.Send ("type searchItem Living"), "tvTitleName"));
+				Assert.Equal (2, Cells (device.Send ("type searchItem"), "tvTitleName").Length);
+			});
+		}
+
+		[Fact]
+		public void ShareFromTheTitlesListAndTheGridSendsTheAppsShareAddress ()
+		{
+			var shared = "outside intent android.intent.action.SEND\n  text \"" + server.Url + "/apps/lannoza\"";
+			StartTests.OnDevice (device => {
+				Assert.Contains (shared, device.Send ("menu btnShare"));
+				OpenWeeklyGrid (device);
+				Assert.Contains (shared, device.Send ("menu btnShare"));
 			});
 		}
 

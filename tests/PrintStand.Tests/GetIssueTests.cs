@@ -163,6 +163,28 @@ namespace PrintStand.Tests
 		}
 
 		[Fact]
+		public void MyLibrarySearchLeavesTheMatchingIssueAndClosingItBringsBothBack ()
+		{
+			OnDevice ((device, storage) => {
+				// The owned Lanno Weekly 2 and the free Lanno Weekly 1, each downloaded and opened.
+				BrowseTests.OpenWeeklyGrid (device);
+				device.Send ("item payment_option_list 0");
+				device.Send ("item payment_option_list 0");
+				Assert.StartsWith ("activity IssueViewerActivity", device.Send ("wait"));
+				device.Send ("back");
+				device.Send ("item issuesGridList 1");
+				device.Send ("wait");
+				device.Send ("item lvIssuePayment 0");
+				Assert.StartsWith ("activity IssueViewerActivity", device.Send ("wait"));
+				device.Send ("back");
+				device.Send ("tap My Library");
+				Assert.Equal (2, BrowseTests.Cells (device.Send ("wait")).Length);
+				Assert.Equal (new[] { "tvIssueName TextView \"Lanno Weekly 2\"" }, BrowseTests.Cells (device.Send ("type searchItem weekly 2")));
+				Assert.Equal (2, BrowseTests.Cells (device.Send ("type searchItem")).Length);
+			}, "lannoza.issue.2");
+		}
+
+		[Fact]
 		public void DownloadOfflineShowsTheNetworkNeededMessage ()
 		{
 			OnDevice ((device, storage) => {
