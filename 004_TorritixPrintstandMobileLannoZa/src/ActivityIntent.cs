@@ -14,6 +14,13 @@ namespace Torritix.Printstand.Mobile.LannoZa
 		/// </summary>
 		private const int ChangeLanguageRequestCode = 5;
 
+		/// <summary>
+		/// The extra that carries the intent's number to the activity it starts.
+		/// </summary>
+		public const string NumberExtra = "NavIntentNumber";
+
+		private static int count;
+
 		private Activity context;
 
 		public ActivityIntent(Activity context, Type activityType)
@@ -27,9 +34,15 @@ namespace Torritix.Printstand.Mobile.LannoZa
 		/// </summary>
 		public Type ActivityType { get; private set; }
 
+		/// <summary>
+		/// Unique in the process: the started activity finds its back stack entry by it.
+		/// </summary>
+		public int Number { get; } = System.Threading.Interlocked.Increment(ref count);
+
 		public void Start()
 		{
 			var intent = new Intent(this.context, this.ActivityType);
+			intent.PutExtra(NumberExtra, this.Number);
 			// The language screen is started for a result, whose request code the screen behind
 			// checks to recreate itself in the new language.
 			if (this.ActivityType == typeof(ChangeLanguage))

@@ -58,7 +58,7 @@ namespace Torritix.Printstand.Mobile.LannoZa
 		{
 			get
 			{
-				var current = AppRouter.CurrentNonModal;
+				var current = AppRouter.ItemOf(this);
 				return current == null ? null : current.ViewModel;
 			}
 		}

@@ -21,7 +21,7 @@ namespace Torritix.Printstand.Mobile.LannoZa
 		{
 			base.OnCreate(bundle);
 
-			this.Model = AppRouter.CurrentNonModal.ViewModel as BaseIssueGridViewModel;
+			this.Model = CurrentViewModel as BaseIssueGridViewModel;
 			this.Model.PropertyChanged += OnModelPropertyChanged;
 
 			this.collectionView = FindViewById<ListView>(Resource.Id.issuesGridList);

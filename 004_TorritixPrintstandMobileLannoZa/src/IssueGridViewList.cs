@@ -103,9 +103,9 @@ namespace Torritix.Printstand.Mobile.LannoZa
 		void SetModel ()
 		{
 
-			// The view model comes from the router's current non-modal entry; it must be an
+			// The view model comes from the router's entry that opened this screen; it must be an
 			// IssueGridViewModel or Model becomes null and the next line throws.
-			this.Model = AppRouter.CurrentNonModal.ViewModel as  IssueGridViewModel;
+			this.Model = CurrentViewModel as  IssueGridViewModel;
 			this.Model.PropertyChanged += PropertyChange;
 
 			this.Model.Offset = 1;

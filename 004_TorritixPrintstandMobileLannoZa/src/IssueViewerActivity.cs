@@ -80,7 +80,7 @@ namespace Torritix.Printstand.Mobile.LannoZa
             base.OnCreate(bundle);
             // Finish before any setup: every later step reads the PdfViewModel from the router, so
             // without one the screen would fail on the first dereference.
-            if (AppRouter.CurrentNonModal.ViewModel as PdfViewModel == null)
+            if (CurrentViewModel as PdfViewModel == null)
             { Finish(); return; }
             // Order matters: the viewer must exist before SetModel hands it the model, the model
             // must be set before thumbnails, events, TOC and text button read it, and SetBookmarks
@@ -232,7 +232,7 @@ namespace Torritix.Printstand.Mobile.LannoZa
 
         private void SetModel()
         {
-            model = AppRouter.CurrentNonModal.ViewModel as PdfViewModel;
+            model = CurrentViewModel as PdfViewModel;
             pdfViewControl.SetModel(model);
             pdfViewControl.LoadDocument();
             pdfViewControl.CurrentPage = model.CurrentPage;

@@ -69,6 +69,20 @@ namespace Torritix.Printstand.Mobile.LannoZa
 		}
 
 		/// <summary>
+		/// The item that opened the activity (by the number its intent carried); the topmost screen
+		/// for an activity the router did not open.
+		/// </summary>
+		public MWNavItem ItemOf(Activity activity)
+		{
+			int number = activity.Intent.GetIntExtra(ActivityIntent.NumberExtra, 0);
+			lock (locker)
+			{
+				var entry = stack.LastOrDefault(p => p.Intent is ActivityIntent && (p.Intent as ActivityIntent).Number == number);
+				return entry == null ? CurrentNonModal : entry.Item;
+			}
+		}
+
+		/// <summary>
 		/// The context is an Activity, a support Fragment, an IRouterActivity or a Context. Items
 		/// that need the network are refused with a notice while offline. Screenless items run here
 		/// and are not put on the back stack. The animated flag has no effect on this device.

@@ -33,7 +33,7 @@ namespace Torritix.Printstand.Mobile.LannoZa
 		{
 			base.OnCreate(bundle);
 
-			this.Model = AppRouter.CurrentNonModal.ViewModel as TitleListViewModel;
+			this.Model = CurrentViewModel as TitleListViewModel;
 			this.Model.PropertyChanged += OnModelPropertyChanged;
 
 			var titlesList = FindViewById<ListView>(Resource.Id.lvTitlesList);

@@ -3,6 +3,8 @@ using Android.App;
 using Android.Content;
 using Android.Telephony;
 using Torritix.PrintStand.Mobile.Domain;
+using Torritix.Printstand.Mobile.LannoZa;
+using Torritix.PrintStand.Mobile.ViewModels;
 
 namespace Torritix.PrintStand.Mobile.Services
 {
@@ -14,6 +16,7 @@ namespace Torritix.PrintStand.Mobile.Services
 	{
 		static Context context;
 		static TelephonyManager telManager;
+		static IRouter appRouter;
 
 		public TorritixApp ()
 		{
@@ -33,8 +36,26 @@ namespace Torritix.PrintStand.Mobile.Services
 		}
 
 		/// <summary>
-		/// The router that moves between the app's screens; set at start-up by the splash screen.
+		/// The one router that moves between the app's screens, made on first use. A reset request
+		/// (Refresh Issues) refreshes the view model of the current screen, then those of the back
+		/// stack, as the log out does; a new language drops the cached nav bar, whose titles are in
+		/// the old one.
 		/// </summary>
-		public static IRouter AppRouter { get; set; }
+		public static IRouter AppRouter {
+			get {
+				if (appRouter == null) {
+					appRouter = MWRouterMonoDroid.Create ();
+					ServiceFactory.Instance.Administration.ResetRequested += async (sender, e) => {
+						await appRouter.RefreshCurrentViewModelAsync ();
+						appRouter.RefreshViewModelsInBackstackAsync ().ContinueWith (r => {
+							if (r.IsFaulted)
+								ServiceFactory.Instance.Loger.LogException ("RefreshViewModelsInBackstackAsync", r.Exception, true);
+						});
+					};
+					ServiceFactory.Instance.ApplicationLocale.OnLanguageChanged += (sender, e) => ViewModelFactory.ClearNavBarCache ();
+				}
+				return appRouter;
+			}
+		}
 	}
 }

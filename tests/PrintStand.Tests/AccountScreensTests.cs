@@ -51,7 +51,7 @@ namespace PrintStand.Tests
 		}
 
 		/// <summary>The id of the options menu item showing <paramref name="title"/> (the app numbers them).</summary>
-		static string Menu (string screen, string title)
+		internal static string Menu (string screen, string title)
 		{
 			var m = Regex.Match (screen, "^  menu (\\S+) \"" + Regex.Escape (title) + "\"$", RegexOptions.Multiline);
 			Assert.True (m.Success, "no menu item \"" + title + "\" in\n" + screen);
@@ -170,16 +170,33 @@ namespace PrintStand.Tests
 		}
 
 		[Fact]
-		public void ChoosingAnotherLanguageOfTheConfigChangesTheMenusStrings ()
+		public void ALoggedInUserIsLoggedInAgainAfterARestart ()
+		{
+			var email = RegisteredUser ();
+			var storage = NewFolder ();
+			using (var device = Device (storage))
+				Assert.Contains ("toast \"Logged In\"", LogIn (device, email, Password));
+			using (var device = Device (storage))
+				Menu (device.StartedScreen, "Log out");
+		}
+
+		[Fact]
+		public void ChoosingAnotherLanguageOfTheConfigChangesTheMenusAndNavBarsStringsAndSurvivesARestart ()
 		{
 			// The app's config.json offers English (the default) and German.
-			using (var device = Device ()) {
+			var storage = NewFolder ();
+			using (var device = Device (storage)) {
 				var screen = device.Send (Menu (device.StartedScreen, "Languages"));
 				Assert.Contains ("textLanguageName TextView \"Deutsch\"", screen);
 				screen = SendAndWait (device, "item LanguagelistView 1");
 				Assert.StartsWith ("activity TitlesListActivity", screen);
 				Menu (screen, "Anmelden");
+				Assert.Contains ("- Button \"Meine Bibliothek\"", screen);
 				Assert.DoesNotContain ("\"Log in\"", device.Send ("screen"));
+			}
+			using (var device = Device (storage)) {
+				Menu (device.StartedScreen, "Anmelden");
+				Assert.Contains ("- Button \"Meine Bibliothek\"", device.StartedScreen);
 			}
 		}
 

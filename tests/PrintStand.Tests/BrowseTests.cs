@@ -1,5 +1,7 @@
 using System;
+using System.IO;
 using System.Linq;
+using System.Text.Json.Nodes;
 using AndroidHost;
 
 namespace PrintStand.Tests
@@ -168,6 +170,35 @@ namespace PrintStand.Tests
 				Assert.Contains ("thumbnail ImageView image thumb3.jpg\n          circle LinearLayout\n            lblPageNumber TextView \"3\"\n          lblTitle TextView \"Weather\"", toc);
 				Assert.Equal (string.Empty, Dialog (device.Send ("tap close_dialog_button")));
 			});
+		}
+
+		[Fact]
+		public void RefreshIssuesShowsAnIssueTheServerGainedOnTheOpenScreen ()
+		{
+			// The seed with a third issue of Lanno Weekly, served by a new server on the same port.
+			var data = Path.Combine (Path.GetTempPath (), "browse-data-" + Guid.NewGuid ().ToString ("N"));
+			foreach (var file in Directory.GetFiles (ServerFixture.Seed, "*", SearchOption.AllDirectories)) {
+				Directory.CreateDirectory (Path.GetDirectoryName (file.Replace (ServerFixture.Seed, data)));
+				File.Copy (file, file.Replace (ServerFixture.Seed, data));
+			}
+			var issues = JsonNode.Parse (File.ReadAllText (Path.Combine (data, "issues.json"))).AsArray ();
+			var added = issues [0].DeepClone ();
+			added ["_id"] = 4;
+			issues.Add (added);
+			File.WriteAllText (Path.Combine (data, "issues.json"), issues.ToJsonString ());
+			try {
+				using (var first = new ServerFixture ())
+					StartTests.OnDevice (device => {
+						Assert.Contains ("tvTotalItems TextView \"Issues: 2\"", device.StartedScreen);
+						first.Dispose ();
+						using (new ServerFixture ("--urls", first.Url, "--PrintStand:Data=" + data)) {
+							device.Send (AccountScreensTests.Menu (device.StartedScreen, "Refresh Issues"));
+							Assert.Contains ("tvTotalItems TextView \"Issues: 3\"", device.Send ("wait"));
+						}
+					});
+			} finally {
+				Directory.Delete (data, true);
+			}
 		}
 
 		/// <summary>The count and sum of the ratings the server holds for Lanno Weekly 1.</summary>

@@ -124,6 +124,24 @@ namespace PrintStand.Tests
 		}
 
 		[Fact]
+		public void ScreensPushedTogetherEachTakeTheirOwnViewModel ()
+		{
+			OnDevice ((device, storage) => {
+				// The download from the header's issue screen ends in two readers pushed at once (the header's and the
+				// issue screen's), each with a view model of its own.
+				BrowseTests.OpenWeeklyGrid (device);
+				Assert.StartsWith ("activity IssueDetailActivity", device.Send ("tap more_button"));
+				device.Send ("item lvIssuePayment 0");
+				device.Send ("wait");
+				device.Send ("item lvIssuePayment 0");
+				Assert.StartsWith ("activity IssueViewerActivity", device.Send ("wait"));
+				Assert.Contains ("MWPdfViewCtrl \"page 2 / 4\"", device.Send ("swipe pdf_contents left"));
+				Assert.Contains ("MWPdfViewCtrl \"page 1 / 4\"", device.Send ("back"));
+				Assert.Contains ("tvIssueTitle TextView \"Lanno Weekly 2\"", device.Send ("back"));
+			}, "lannoza.issue.2");
+		}
+
+		[Fact]
 		public void RestorePurchasesFromTheMenuRecordsTheOwnedItemAtTheServerAndShowsTheIssueAsOwned ()
 		{
 			OnDevice ((device, storage) => {

@@ -64,6 +64,12 @@ namespace PrintStand.Tests
 				var opened = device.Send ("wait");
 				Assert.StartsWith ("activity TitlesListActivity", opened);
 				Assert.Contains ("textViewMessageText TextView \"Lanno Weekly\\nA new issue has been published.\\n\\nThe issue Lanno Weekly 2 is now available.\"", opened);
+
+				// Back to the titles list that was open before, which still navigates.
+				device.Send ("tap buttonCloseDialog");
+				Assert.StartsWith ("activity TitlesListActivity", device.Send ("back"));
+				Assert.StartsWith ("activity MyLibraryActivity", device.Send ("tap My Library"));
+				Assert.DoesNotContain ("Exception", device.Log);
 			});
 		}
 

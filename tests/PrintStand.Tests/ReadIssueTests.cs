@@ -145,6 +145,22 @@ namespace PrintStand.Tests
 		}
 
 		[Fact]
+		public void AfterARestartMyLibraryListsTheIssueAndReadReopensItAtItsLastPage ()
+		{
+			StartTests.OnDevice (device => {
+				BrowseTests.OpenWeeklyOne (device);
+				device.Send ("item lvIssuePayment 0");
+				device.Send ("wait");
+				Assert.Contains (Page2, device.Send ("swipe pdf_contents left"));
+				device.Send ("back");
+			}, device => {
+				Assert.Contains ("tvIssueName TextView \"Lanno Weekly 1\"", device.Send ("tap My Library") + device.Send ("wait"));
+				device.Send ("tap Read");
+				Assert.Contains (Page2, device.Send ("wait"));
+			});
+		}
+
+		[Fact]
 		public void TextViewShowsTheArticlePageAndReturnsItsPage ()
 		{
 			Reading ((device, viewer) => {

@@ -32,11 +32,7 @@ namespace PrintStand.Tests
 		internal ServerFixture (params string[] serverArgs)
 		{
 			var testDir = AppContext.BaseDirectory.TrimEnd (Path.DirectorySeparatorChar);
-			var configuration = Path.GetFileName (Path.GetDirectoryName (testDir));
-			var repo = testDir;
-			while (!File.Exists (Path.Combine (repo, "PrintStand.sln")))
-				repo = Path.GetDirectoryName (repo);
-			var dll = Path.Combine (repo, "stubs", "PrintStandServer", "bin", configuration, "net10.0", "PrintStandServer.dll");
+			var dll = Path.Combine (Path.GetDirectoryName (Seed), "PrintStandServer.dll");
 
 			var start = new ProcessStartInfo ("dotnet") { RedirectStandardOutput = true, RedirectStandardError = true, UseShellExecute = false };
 			start.ArgumentList.Add (dll);
@@ -71,6 +67,17 @@ namespace PrintStand.Tests
 			var config = File.ReadAllText (Path.Combine (testDir, "Assets", "config.json"));
 			File.WriteAllText (Path.Combine (root, "Assets", "config.json"), config.Replace ("http://127.0.0.1:5080", Url));
 			Environment.SetEnvironmentVariable ("ANDROID_ASSETS", Path.Combine (root, "Assets"));
+		}
+
+		/// <summary>The seed folder (data/) beside the server stand-in's build output.</summary>
+		internal static string Seed {
+			get {
+				var testDir = AppContext.BaseDirectory.TrimEnd (Path.DirectorySeparatorChar);
+				var repo = testDir;
+				while (!File.Exists (Path.Combine (repo, "PrintStand.sln")))
+					repo = Path.GetDirectoryName (repo);
+				return Path.Combine (repo, "stubs", "PrintStandServer", "bin", Path.GetFileName (Path.GetDirectoryName (testDir)), "net10.0", "data");
+			}
 		}
 
 		/// <summary>What the server printed so far.</summary>

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using AndroidHost;
 
 namespace PrintStand.Tests
@@ -18,13 +19,14 @@ namespace PrintStand.Tests
 		}
 
 		/// <summary>Runs <paramref name="use"/> on the app started on a new device (its own storage), whose config.json is
-		/// the one in ANDROID_ASSETS now.</summary>
-		internal static void OnDevice (Action<DeviceProcess> use)
+		/// the one in ANDROID_ASSETS now, then each of <paramref name="restarts"/> on the app started again there.</summary>
+		internal static void OnDevice (Action<DeviceProcess> use, params Action<DeviceProcess>[] restarts)
 		{
 			var storage = Path.Combine (Path.GetTempPath (), "start-" + Guid.NewGuid ().ToString ("N"));
 			try {
-				using (var device = new DeviceProcess (Path.Combine (AppContext.BaseDirectory, "AndroidHost.dll"), AppContext.BaseDirectory, new Dictionary<string, string> { { "ANDROID_STORAGE", storage } }))
-					use (device);
+				foreach (var run in new[] { use }.Concat (restarts))
+					using (var device = new DeviceProcess (Path.Combine (AppContext.BaseDirectory, "AndroidHost.dll"), AppContext.BaseDirectory, new Dictionary<string, string> { { "ANDROID_STORAGE", storage } }))
+						run (device);
 			} finally {
 				if (Directory.Exists (storage))
 					Directory.Delete (storage, true);

@@ -53,7 +53,6 @@ namespace Torritix.Printstand.Mobile.LannoZa.Activities
 		}
 		void InitStaticServices()
 		{
-			TorritixApp.AppRouter = MWRouterMonoDroid.Create();
 			var strprovider = new StringProviderAndroid (TorritixApp.Context);
 			ViewModelFactory.Init (Factory, strprovider);
 

@@ -52,15 +52,14 @@ namespace Android.Content
 		static readonly Dictionary<string, ISharedPreferences> preferences = new Dictionary<string, ISharedPreferences> ();
 
 		/// <summary>One store per name, shared by every context of the process; kept in the file shared_prefs/&lt;name&gt;.json
-		/// of the device's storage folder (ANDROID_STORAGE, as it is when the store is first asked for) when one is named,
-		/// else in memory only.</summary>
+		/// of the device's storage folder (Environment.ExternalStorageDirectory, as it is when the store is first asked for).</summary>
 		public virtual ISharedPreferences GetSharedPreferences (string name, FileCreationMode mode)
 		{
 			lock (preferences) {
 				ISharedPreferences p;
 				if (!preferences.TryGetValue (name, out p)) {
-					var storage = System.Environment.GetEnvironmentVariable ("ANDROID_STORAGE");
-					p = string.IsNullOrEmpty (storage) ? new MemorySharedPreferences () : new MemorySharedPreferences (Path.Combine (storage, "shared_prefs", name + ".json"));
+					var storage = Android.OS.Environment.ExternalStorageDirectory.AbsolutePath;
+					p = new MemorySharedPreferences (Path.Combine (storage, "shared_prefs", name + ".json"));
 					preferences [name] = p;
 				}
 				return p;

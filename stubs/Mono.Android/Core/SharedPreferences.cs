@@ -1,5 +1,5 @@
-// Stand-in for android.content.SharedPreferences and its Editor: values kept in memory, and in a file of the device's
-// when one is named (so they outlive the app's process, as on Android); an editor's changes land on Commit, as on Android.
+// Stand-in for android.content.SharedPreferences and its Editor: values kept in memory and in a file of the device's (so
+// they outlive the app's process, as on Android); an editor's changes land on Commit, as on Android.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -31,10 +31,6 @@ namespace Android.Content
 		readonly Dictionary<string, object> values = new Dictionary<string, object> ();
 		readonly string file;
 
-		public MemorySharedPreferences ()
-		{
-		}
-
 		/// <summary>Values read from <paramref name="file"/> (a JSON object of bools, ints and strings) when it exists, and
 		/// written back to it on each Commit.</summary>
 		public MemorySharedPreferences (string file)
@@ -60,8 +56,6 @@ namespace Android.Content
 
 		void Save ()
 		{
-			if (file == null)
-				return;
 			var json = new JsonObject ();
 			foreach (var pair in values)
 				json [pair.Key] = pair.Value is bool ? JsonValue.Create ((bool)pair.Value) : pair.Value is int ? JsonValue.Create ((int)pair.Value) : JsonValue.Create (pair.Value as string);

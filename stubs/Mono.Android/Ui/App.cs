@@ -57,6 +57,8 @@ namespace Android.App
 		/// <summary>The options menu last built by OnCreateOptionsMenu.</summary>
 		public IMenu OptionsMenu { get; private set; }
 
+		bool optionsMenuCreated;
+
 		public void SetContentView (int layoutResID)
 		{
 			SetContentView (DeviceHost.InflateLayout (this, layoutResID, null, false));
@@ -117,6 +119,7 @@ namespace Android.App
 			PerformPause ();
 			PerformDestroy ();
 			window = null;
+			optionsMenuCreated = false;
 			PerformCreate (state);
 			PerformResume ();
 		}
@@ -181,10 +184,12 @@ namespace Android.App
 			OnCreate (savedInstanceState);
 		}
 
+		/// <summary>Resumes; the options menu is made on the first resume only (again after InvalidateOptionsMenu).</summary>
 		public void PerformResume ()
 		{
 			OnResume ();
-			PerformCreateOptionsMenu ();
+			if (!optionsMenuCreated)
+				PerformCreateOptionsMenu ();
 		}
 
 		public void PerformPause ()
@@ -204,6 +209,7 @@ namespace Android.App
 
 		void PerformCreateOptionsMenu ()
 		{
+			optionsMenuCreated = true;
 			var menu = new Menu (this);
 			if (OnCreateOptionsMenu (menu))
 				OptionsMenu = menu;

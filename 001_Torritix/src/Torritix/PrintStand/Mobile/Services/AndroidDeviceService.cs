@@ -108,8 +108,9 @@ namespace Torritix.PrintStand.Mobile.Services
                     }
                     else
                     {
-                        // The stored id is the hash code of the joined text, not the text itself.
-                        deviceId = txtId.GetHashCode().ToString();
+                        // The stored id is a hash of the joined text, not the text itself; unlike
+                        // string.GetHashCode it is the same in every run.
+                        deviceId = txtId.Aggregate(0, (hash, c) => unchecked(hash * 31 + c)).ToString();
                     }
                 }            
                 return deviceId;

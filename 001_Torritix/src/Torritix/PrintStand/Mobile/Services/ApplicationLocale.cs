@@ -15,8 +15,14 @@ namespace Torritix.PrintStand.Mobile.Services
 	{
 		const string CURRENT_LOCALE = "CURRENT_LOCALE";
 
+		/// <summary>
+		/// Made at start (ServiceFactory.Bootstrap): a language chosen in an earlier run is set on the
+		/// app's resources again.
+		/// </summary>
 		public ApplicationLocale (IServiceFactory parent) : base (parent)
 		{
+			if (GetCurrentLocale () != null)
+				SetCurrentLocale (GetCurrentLocale ());
 		}
 
 		protected override string GetCurrentLocale ()

@@ -316,8 +316,11 @@ namespace Torritix.PrintStand.Mobile.Services
 			// get settings
 			var v = VersionCheck;
 			var e = ApplicationSettings;
+			// made now, the locale sets the language chosen in an earlier run on the resources
+			var l = ApplicationLocale;
 			e = null;
 			v = null;
+			l = null;
 		}
 
 		public virtual IBrandedAppService BrandedApps{
@@ -370,11 +373,12 @@ namespace Torritix.PrintStand.Mobile.Services
 							
 							
 							// Switching from offline to online turns the local service into the
-							// composite's slave and logs the last user in again. An autologin user
-							// is logged in with the phone identification.
-							if(target is UsersServiceLocal)
+							// composite's slave and logs the last user in again; so does the start
+							// (no service yet), with a new local service. An autologin user is
+							// logged in with the phone identification.
+							if(target == null || target is UsersServiceLocal)
 							{
-								var localService= (UsersServiceLocal)target;
+								var localService= (target as UsersServiceLocal) ?? new UsersServiceLocal(this,DatabasePath);
 								var composite = new UsersServiceComposite(this,new UsersService(this,ServiceUrl) ,new IUsersService[]{localService});
 
 								var lastUser = composite.GetLastLoginUser();
