@@ -68,7 +68,7 @@ namespace Torritix.MineLia.Mobile.Services
 					break;
 				case IssueFileItemTypes.Audio:
 					if (index < 0) throw new InvalidOperationException("Index is not specified");
-					itemPathSuffixName = "preview" + index + ".jpg";
+					itemPathSuffixName = "audio" + index;
 					break;
                 case IssueFileItemTypes.FDFFile:
                     if (index < 0) throw new InvalidOperationException("Index is not specified");
