@@ -112,6 +112,7 @@ namespace Torritix.MineLia.Mobile.Services
         public ItemRating RateItem(ProductItemType itemType, string itemId, int rating)
         {
             var user = factory.Users.GetUser();
+            if (user == null) return null;
             var urating = db.QueryFirstOrDefault<UserItemRating>("select * from UserItemRating where ItemType={0} and ItemId ='{1}' and UserId='{2}'", (int)itemType, SqlText(itemId), SqlText(user.Id));
             var brating = db.QueryFirstOrDefault<ItemRating>("select * from ItemRating where ItemType={0} and ItemId ='{1}'", (int)itemType, SqlText(itemId));
             var isAlreadyRated = urating != null;
@@ -169,7 +170,7 @@ namespace Torritix.MineLia.Mobile.Services
         public ItemRating GetItemRating(ProductItemType itemType, string itemId)
         {
             var user = factory.Users.GetUser();
-            var urating = db.QueryFirstOrDefault<UserItemRating>("select * from UserItemRating where ItemType={0} and ItemId ='{1}' and UserId='{2}'", (int)itemType, SqlText(itemId), SqlText(user.Id));
+            var urating = user == null ? null : db.QueryFirstOrDefault<UserItemRating>("select * from UserItemRating where ItemType={0} and ItemId ='{1}' and UserId='{2}'", (int)itemType, SqlText(itemId), SqlText(user.Id));
             var brating = db.QueryFirstOrDefault<ItemRating>("select * from ItemRating where ItemType={0} and ItemId ='{1}'", (int)itemType, SqlText(itemId));
             bool isAlreadyRated = urating != null;
             bool hasBaseRate = brating != null;
