@@ -18,8 +18,8 @@ namespace Torritix.PrintStand.Mobile.Domain
         /// <returns></returns>
         public static string GetWebViewZoomInScript(decimal zoomValue)
         {
-            // zoomValue is concatenated with the current culture, so a culture using a comma
-            // decimal separator gives invalid JavaScript, e.g. 1,5.
+            // zoomValue is formatted with the invariant culture, so the JavaScript always
+            // gets a dot decimal separator, e.g. 1.5.
             return @"javascript:
 						var supportedTags = ['p', 'ul', 'ol', 'span'];
 						var elements = [];
@@ -32,7 +32,7 @@ namespace Torritix.PrintStand.Mobile.Domain
 						for(var i=0;i<elements.length;i++){
 							var elem=elements[i];
 							var current=window.getComputedStyle(elem)['font-size'];
-							elem.style.fontSize=(parseInt(current.replace('px',''))*" + zoomValue + @").toString()+'px';
+							elem.style.fontSize=(parseInt(current.replace('px',''))*" + zoomValue.ToString(System.Globalization.CultureInfo.InvariantCulture) + @").toString()+'px';
 							elem.style['margin-top'] = '0px';
 							elem.style['margin-bottom'] = '0px';
 							var tag = elem.tagName.toLowerCase();	        
