@@ -277,13 +277,13 @@ namespace Torritix.PrintStand.Mobile.Domain
 		{
 			// Index within the sorted text-view pages, -1 when absent; for pages [2,4,7], page 7
 			// gives 2.
-			return TextViewIncludedPages.IndexOf (pageNumber);
+			return TextViewIncludedPages == null ? -1 : TextViewIncludedPages.IndexOf (pageNumber);
 		}
 
 		[Ignore]
 		public Int32 TextViewTotalPages
 		{
-			get { return TextViewIncludedPages.Count; }
+			get { return TextViewIncludedPages == null ? 0 : TextViewIncludedPages.Count; }
 		}
 
 		#region Equality
@@ -296,7 +296,7 @@ namespace Torritix.PrintStand.Mobile.Domain
 
 		public override int GetHashCode ()
 		{
-			return base.GetHashCode ();
+			return Id.GetHashCode ();
 		}
 
 		public static Boolean operator == (Issue a, Issue b)

@@ -62,7 +62,7 @@ namespace Torritix.PrintStand.Mobile.ViewModels
 			get 
 			{
 				// For text, pdf and comic issues this logic is different.
-				return this.Issue.TextViewPositionForPageNumber(this.PageNumber) < (this.Issue.TextViewIncludedPages.Count -1);
+				return this.Issue.TextViewPositionForPageNumber(this.PageNumber) < (this.Issue.TextViewTotalPages -1);
 			}
 		}
 		
