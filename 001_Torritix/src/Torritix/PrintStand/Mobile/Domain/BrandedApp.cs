@@ -66,12 +66,13 @@ namespace Torritix.PrintStand.Mobile.Domain
 		}
 
 		/// <summary>
-		/// Equality compares hash codes only; distinct apps or even a different type with a
-		/// colliding hash count as equal.
+		/// Equal when every field is equal.
 		/// </summary>
 		public override bool Equals (object obj)
 		{
-			return obj != null && obj.GetHashCode () == this.GetHashCode ();
+			var other = obj as BrandedApp;
+			return other != null && Id == other.Id && Name == other.Name && Description == other.Description
+				&& AppUrls == other.AppUrls && Code == other.Code && GlobalIdentifier == other.GlobalIdentifier && ActiveVersion == other.ActiveVersion;
 		}
 	}
 }

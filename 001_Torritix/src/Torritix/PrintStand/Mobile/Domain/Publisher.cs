@@ -66,7 +66,9 @@ namespace Torritix.PrintStand.Mobile.Domain
 
         public override bool Equals(object obj)
         {
-            return obj != null && obj.GetHashCode() == GetHashCode();
+            var other = obj as Publisher;
+            return other != null && Id == other.Id && Name == other.Name && Description == other.Description
+                && MainContact == other.MainContact && PublisherUrl == other.PublisherUrl;
         }
     }
 }
