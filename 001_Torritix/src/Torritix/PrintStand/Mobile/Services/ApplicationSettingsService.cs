@@ -66,8 +66,9 @@ namespace Torritix.PrintStand.Mobile.Services
 		}
 
 		public void Reset(){
+			editor = preferences.Edit();
 			editor.Clear();
-			editor = null;
+			Commit();
 		}
 
 		void EnsureEditor(){
