@@ -58,7 +58,7 @@ namespace Torritix.PrintStand.Mobile.Services
 
 		public List<Bookmark> GetBookmarksByIssueAndPage (int IssueId, int PageNumber)
 		{
-			string syncToken = "GetBookmarksByIssueAndPage" + IssueId.ToString() + PageNumber.ToString();
+			string syncToken = "GetBookmarksByIssueAndPage" + IssueId.ToString() + "_" + PageNumber.ToString();
 			long maxAge = -1;
 			if (IsRefreshNeeded(syncToken, maxAge))
 				Task.Factory.StartNew (() => {
