@@ -65,8 +65,8 @@ namespace Torritix.PrintStand.Mobile.Services
 
             return new SQLiteFluent(dbPath).OpenConnection(conn =>
             {                
-                // The link rows are built before an insert can replace the category id, so a new
-                // category's links carry the id it had on entry.
+                // The link rows carry the category's own id, which Insert keeps (the key is not
+                // AutoIncrement).
                 List<CategoryPublication> newPublications = category.Publications.ConvertAll(new Converter<int, CategoryPublication>(p => new CategoryPublication() { CategoryId = category.Id, PublicationId = p }));                                
                 // Existing links are deleted first, so the saved list replaces the old one and
                 // repeated saves leave no duplicates.
@@ -79,9 +79,8 @@ namespace Torritix.PrintStand.Mobile.Services
                 }
                 else
                 {                    
-                    // Takes the id from the value Insert returns, which is written back onto the
-                    // same object.
-                    category.Id = (int)conn.Insert(category);
+                    // Insert returns the row count, so the category keeps the id it came with.
+                    conn.Insert(category);
                 }
                 
                 conn.InsertAll(newPublications);
