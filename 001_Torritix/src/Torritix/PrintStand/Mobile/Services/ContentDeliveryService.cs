@@ -223,7 +223,7 @@ namespace Torritix.PrintStand.Mobile.Services
 				request.Headers.Add("LastModified", creationTime.Ticks.ToString());
 				request.Method = (Method.GET).ToString();
 
-				using(var response = request.GetResponse() as HttpWebResponse)
+				using(var response = GetResponseOrNotModified(request))
 				if( response.StatusCode == HttpStatusCode.NotModified)
 				{
 					return false;
@@ -247,6 +247,21 @@ namespace Torritix.PrintStand.Mobile.Services
 			return true;
 		}
 	
+		private static HttpWebResponse GetResponseOrNotModified(WebRequest request)
+		{
+			try
+			{
+				return request.GetResponse() as HttpWebResponse;
+			}
+			catch(WebException ex)
+			{
+				var errorResponse = ex.Response as HttpWebResponse;
+				if(errorResponse == null || errorResponse.StatusCode != HttpStatusCode.NotModified)
+					throw;
+				return errorResponse;
+			}
+		}
+
 		public async Task DownloadIssueCoverTaskAsync ( Issue issue )		
 		{
 			storage.EnsureIssueStorageIsSet (issue);
@@ -475,7 +490,7 @@ namespace Torritix.PrintStand.Mobile.Services
 				 networkStatus = reachabilityManager.GetNetworkStatus();
 
 			if(networkStatus == NetworkStatus.NotReachable)
-				Task.Factory.StartNew( () => { throw new ContentDeliveryServiceException("Network is not reachable!"); });
+				throw new ContentDeliveryServiceException("Network is not reachable!");
 		}
 
 		private void OnDownloadProgressChanged(object sender, ItemDownloadProgressChangedEventArgs args)
@@ -713,17 +728,17 @@ namespace Torritix.PrintStand.Mobile.Services
 		private List<DownloadItem> CreateIssueVideoDownloadList(Issue issue)
 		{
 			// The issue's annotation list is replaced here. CreateVideoDownloadItem indexes this
-			// same list by the position taken from the distinct copy.
+			// same list by the position of each distinct video within it.
 			issue.VideoAnnotations = FactoryFacade.Factory.Issues.GetVideos ( issue );
 			// Duplicate annotations are dropped so each video file is fetched once. The index of
-			// each distinct video becomes its file number and its token index.
+			// each distinct video's first occurrence in the issue's list becomes its file number
+			// and its token index.
 			List<VideoAnnotation> distictVideos = issue.VideoAnnotations.Distinct().ToList();
 			return distictVideos.ConvertAll(p =>
 			                                {
-								// IndexOf gives the position of the first equal item, which
-								// matches its position in the distinct list because that list has
-								// no duplicates.
-								return CreateVideoDownloadItem( issue, distictVideos.IndexOf(p));
+								// IndexOf gives the position of the first equal item in the
+								// issue's list, which CreateVideoDownloadItem indexes.
+								return CreateVideoDownloadItem( issue, issue.VideoAnnotations.ToList().IndexOf(p));
 							}
 			                                );
 		}
