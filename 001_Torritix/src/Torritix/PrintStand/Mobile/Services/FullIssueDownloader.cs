@@ -223,9 +223,8 @@ namespace Torritix.PrintStand.Mobile.Services
 			if (args.Error != null) {
 				EnsureErrorSummaryExists ();
 				((DownloadExceptionSummary)Error).AddException (args.Error);
-				// This delete is not guarded, so a failure here throws out of the completion
-				// handler.
-				File.Delete (document.TempDestination);
+				// A failure of this delete is recorded in the error summary rather than thrown.
+				EnsureCleanDownloadDestination (document.TempDestination);
 			} else if (IsCanceled) {
 				try {
 
@@ -248,6 +247,10 @@ namespace Torritix.PrintStand.Mobile.Services
 					EnsureErrorSummaryExists ();
 					((DownloadExceptionSummary)Error).AddException (ex);
 				}
+			}
+
+			lock(percentCompletedLock) {
+				documentPercentage = 100;
 			}
 
 			RaiseOnDownloadProgressChanged (new ItemDownloadProgressChangedEventArgs (Token, (int)Math.Floor (TotalPercentage)));
@@ -361,7 +364,8 @@ namespace Torritix.PrintStand.Mobile.Services
 						videosPercentage += (float)100 / videos.Count;
 					}
 					RaiseOnDownloadProgressChanged (new ItemDownloadProgressChangedEventArgs (Token, (int)Math.Floor (TotalPercentage)));
-					TryDownloadingNextVideo ();
+					if (!TryDownloadingNextVideo ())
+						StartDocumentDownload ();
 					RaiseIfCompleted ();
 				}
 			} else {
