@@ -61,7 +61,7 @@ namespace Torritix.PrintStand.Mobile.Services
 							// The forced path blocks on the remote call and replaces the cached
 							// issues of each returned publication before reading back with the
 							// caller's limit and offset.
-							var remoteResult = Remote.GetIssuesForPublication (publicationId, false, limit, offset);
+							var remoteResult = Remote.GetIssuesForPublication (publicationId, false, -1, 0);
 							SaveIssuesToLocal (remoteResult, (forceUpdate));
 							issuesAreRefreshing.Remove (publicationId);
 							return Local.GetIssuesForPublication (publicationId, default(bool), limit, offset);
@@ -123,7 +123,7 @@ namespace Torritix.PrintStand.Mobile.Services
 			} else {
 				Console.WriteLine ("Refresh requested but i'm still refreshing from the previous request. so skipping it");
 			}
-			return localResult;
+			return (limit == -1 && offset == 0) ? localResult : Local.GetIssuesForPublication (publicationId, false, limit, offset);
 		}
 
 		public Issue GetLastIssueForPublication (int id)
