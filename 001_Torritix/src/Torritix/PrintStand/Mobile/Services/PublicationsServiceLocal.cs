@@ -189,6 +189,7 @@ namespace  Torritix.PrintStand.Mobile.Services
 
         public void DeleteById (object id)
         {
+            ClearCache ();
             var item = ById (id);
             db.OpenConnection (conn => 
                                {
