@@ -272,9 +272,15 @@ namespace Torritix.PrintStand.Mobile.Services
             if (forceRemote)
             {
                 this.Activate(syncTag);
-                List<Publication> freshData = this.remote.ForApp(applicationIdentifier, false, false);
-                SaveToLocal(freshData);
-                this.Deactivate(syncTag);
+                try
+                {
+                    List<Publication> freshData = this.remote.ForApp(applicationIdentifier, false, false);
+                    SaveToLocal(freshData);
+                }
+                finally
+                {
+                    this.Deactivate(syncTag);
+                }
                 this.SaveSyncLog(syncTag, DateTime.Now);
                 this.NotifyRepositoryDataChanged(this, new RepositoryChangedEventArgs());
             }

@@ -50,9 +50,10 @@ namespace Torritix.PrintStand.Mobile.Services
 				}
 				);
 				tsk.ContinueOnCurrentThread (r => {
-					// On failure the token is not deactivated here. Only a successful fetch
-					// records the sync.
+					// On failure the token is deactivated without recording a sync. Only a successful
+					// fetch records the sync.
 					if (r.IsFaulted) {
+						Deactivate (token);
 						Loger.LogException ("GET_TOC_FOR_ISSUE", r.Exception, true);
 					} else if ((r.Result.Count > 0)) {
 						SaveDeactivate (token);
@@ -73,9 +74,8 @@ namespace Torritix.PrintStand.Mobile.Services
 
 		public List<TableOfContentsItem> GetTocForIssue (int[] issueIds, long timeStamp = -1)
 		{
-			// The token is the sum of the ids, so different sets with the same sum, such as {1,4}
-			// and {2,3}, share one refresh token.
-			var token = "TOC-" + issueIds.Sum ();
+			// The token is built from the sorted ids, so each distinct set has its own refresh token.
+			var token = "TOC-" + string.Join (",", issueIds.OrderBy (i => i));
 			if (IsRefreshNeeded (token, 1)) {
 				Activate (token);
 				var tsk = Task.Factory.StartNew<List<TableOfContentsItem>> (() => {
