@@ -129,6 +129,9 @@ namespace Torritix.PrintStand.Mobile.Services
 			}
 			request.OnlyGetCookieValue = true;
 			string sid = PrintStandReponse<string>.ExecuteRest (request, baseUrl, OnAutoLoginError, OnInvalidAutoLogin, false);
+			if (sid != null) {
+				sid = sid.Replace (@" ", @"+");
+			}
 			AuthorisationToken = sid;
 			GetUserRemote ();
 			return sid;
@@ -156,6 +159,9 @@ namespace Torritix.PrintStand.Mobile.Services
 			});
 			request.OnlyGetCookieValue = true;
 			string sid = PrintStandReponse<string>.ExecuteRest (request, baseUrl, OnRegisterError, OnInvalidRegister, false);
+			if (sid != null) {
+				sid = sid.Replace (@" ", @"+");
+			}
 			AuthorisationToken = sid;
 			GetUserRemote ();
 			return sid;
@@ -183,6 +189,7 @@ namespace Torritix.PrintStand.Mobile.Services
 				} catch (Exception exc) {
 					FactoryFacade.Factory.Loger.LogExceptionAsync ("LOGOUT_ERROR", exc, new Dictionary<string,string> () { { "CurrentUsedId", u.Id } });
 				}
+				AuthorisationToken = null;
 			}
 		}
 
