@@ -123,6 +123,7 @@ namespace Torritix.PrintStand.Mobile.Services
                 {
                     LoginLogItem localTokenItem = GetTokenFromDatabase(credential, provider);
                     AuthorisationToken = localTokenItem.Token;
+                    currentUser = null;
 
                     if (AuthorisationToken != null)
                     {
@@ -162,6 +163,7 @@ namespace Torritix.PrintStand.Mobile.Services
                 string provider = AuthProviders.autologin.ToString();
                 LoginLogItem localTokenItem = GetTokenFromDatabase(credential, provider);
                 AuthorisationToken = localTokenItem.Token;
+                currentUser = null;
 
                 if (AuthorisationToken != null)
                 {
