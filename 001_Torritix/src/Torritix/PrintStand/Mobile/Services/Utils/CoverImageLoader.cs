@@ -25,6 +25,10 @@ namespace Torritix.PrintStand.Mobile.Services.Utils
 		/// is recorded.
 		/// </summary>
 		Dictionary<int,ImageView> downloadingItems;
+		/// <summary>
+		/// The issue id each view was last asked to show.
+		/// </summary>
+		Dictionary<ImageView,int> viewIssues;
 		object dictLocker = new object();
 		Drawable defaultDrawable;
 
@@ -38,6 +42,7 @@ namespace Torritix.PrintStand.Mobile.Services.Utils
 			this.cache = new LRUCache<int, Drawable>(cacheSize);
 			this.defaultDrawable = defaultDrawable;
 			downloadingItems = new Dictionary<int, ImageView> ();
+			viewIssues = new Dictionary<ImageView, int> ();
 		}
 
 
@@ -53,13 +58,15 @@ namespace Torritix.PrintStand.Mobile.Services.Utils
 			if (downloadingItems.ContainsKey (token.Issue.Id)) {
 				cache [token.Issue.Id] = Drawable.CreateFromPath (token.ResultPath);
 				var imageView = downloadingItems [token.Issue.Id];
-				if (imageView.IsShown) {
+				int shownId;
+				if (imageView.IsShown && viewIssues.TryGetValue (imageView, out shownId) && shownId == token.Issue.Id) {
 					LoadImage(imageView,token.Issue);
 				}
 			}
 		}
 
 		public void LoadImage(ImageView v,Issue issue){
+			viewIssues [v] = issue.Id;
 
 
 			var coverPath = factory.Storage.GetIssueItemPath (issue, IssueFileItemTypes.CoverImage,-1);
