@@ -45,8 +45,8 @@ namespace Torritix.PrintStand.Mobile.ViewModels
 		protected override void IssueRepositoryDataChange (object sender, RepositoryChangedEventArgs e)
 		{
 			// Refreshes only when the changed data includes this publication's ItemId, so changes
-			// to other publications are ignored.
-			if (e.Data.ContainsKey (Title.ItemId))
+			// to other publications are ignored; with no title yet, the refresh looks it up again.
+			if (Title == null || e.Data.ContainsKey (Title.ItemId))
 			{
 				RefreshItems ();
 				PropertyChange ("IssueVMS");
@@ -58,6 +58,8 @@ namespace Torritix.PrintStand.Mobile.ViewModels
 			if (Title == null) {
 				Console.WriteLine ("Title was initialy null, trying again now");
 				SetAppTitle();
+				if (Title == null)
+					return;
 			}
 				
 			// Descending DatePublished puts the newest issue first, so the first view model below
