@@ -685,7 +685,7 @@ namespace Torritix.PrintStand.Mobile.ViewModels
 
 		public override int GetHashCode ()
 		{
-			return base.GetHashCode ();
+			return this.Issue.Id.GetHashCode ();
 		}
 
 		public static bool operator == (IssueViewModel a, IssueViewModel b)
