@@ -103,7 +103,7 @@ namespace Torritix.PrintStand.Mobile.ViewModels
 				{
 					displaysParentPaymentModels=value;
 					// Clears the cache and raises the change so bindings re-read the list.
-					DisplayedPaymentModels=null;
+					RefreshPaymentModels();
 				}
 			}
 		}
