@@ -95,6 +95,9 @@ namespace Torritix.PrintStand.Mobile.ViewModels
 			if (Formatter != null)
 				this.rt.Formater = Formatter;
 
+			if (Condition != null)
+				this.rt.Contidion = Condition;
+
 			Holder.AddRule(this.rt);
 		}
 		#endregion

@@ -39,8 +39,7 @@ namespace Torritix.PrintStand.Mobile.ViewModels
 		/// </typeparam>
 		public static RuleBuilder<T> When<T>(this RuleBuilder<T> builder, Func<T, bool> condition)
 		{
-			// The condition is stored on the builder but Build never copies it to the rule, so
-			// rules built this way keep the default condition that always returns true.
+			// Build copies the condition onto the rule, so the rule is checked only when it returns true.
 			builder.Condition = condition;
 			return builder;
 		}
