@@ -163,23 +163,22 @@ namespace Torritix.PrintStand.Mobile.ViewModels
 		#region Methods
 		
 		/// <summary>
-		/// This fills the field directly, so it raises no change notification and leaves each
-		/// item's Issue and Style unset.
+		/// This goes through the TocList setter, which attaches the issue and style to each
+		/// item and raises the change notification.
 		/// </summary>
 		public async Task LoadAsync()
 		{
-			this.tocList =  await Task.Factory.StartNew(()=>{return Factory.TableOfContents.GetTocForIssue(Issue.Id,-1);});
+			this.TocList =  await Task.Factory.StartNew(()=>{return Factory.TableOfContents.GetTocForIssue(Issue.Id,-1);});
 		}
 		
 		/// <summary>
-		/// Returns 0 when no item is selected. A selected id that is not in the list makes Find
-		/// return null.
+		/// Returns 0 when no item is selected, the list is not loaded yet, or the selected id is not in it.
 		/// </summary>
 		public int CurrentPage {
 			get {
 				if (selectedToc != null) {
-					var tocItem = tocList.Find(p => p.Id == selectedToc);
-					return tocItem.PageNumber;
+					var tocItem = tocList == null ? null : tocList.Find(p => p.Id == selectedToc);
+					return tocItem != null ? tocItem.PageNumber : 0;
 				}
 				return 0;
 			}
