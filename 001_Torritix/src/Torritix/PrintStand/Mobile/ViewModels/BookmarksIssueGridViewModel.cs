@@ -55,14 +55,15 @@ namespace Torritix.PrintStand.Mobile.ViewModels
 				publicationDict[pubId] = Factory.Publications.ById((object)pubId);
 			}
 
-			issueVMS.Clear();
+			var vms = new List<IssueViewModel>();
 			foreach(Bookmark bm in bookmarks) {
 				// Throws KeyNotFoundException if WithIds does not return a bookmarked issue, which
 				// faults the refresh task.
 				Issue i = issueDictionary[bm.IssueId];
 				i.Publication = publicationDict[i.PublicationId];
-				issueVMS.Add(new IssueBookmarkViewModel( issueDictionary[bm.IssueId], Factory, bm, IsEditing));
+				vms.Add(new IssueBookmarkViewModel( issueDictionary[bm.IssueId], Factory, bm, IsEditing));
 			}
+			issueVMS = vms;
 		}
 
 		/// <summary>

@@ -68,7 +68,6 @@ namespace Torritix.PrintStand.Mobile.ViewModels
 				.OrderByDescending (p => p.DatePublished).ToList<Issue> ();
 
 			models.ForEach (p => p.Publication = this.Title);
-			this.issueVMS.Clear ();
 			this.selectedVMS.Clear ();
 			this.issueVMS = models.ConvertAll (
 				p => new IssueViewModel (p, this.Title, Factory ,IsEditing));

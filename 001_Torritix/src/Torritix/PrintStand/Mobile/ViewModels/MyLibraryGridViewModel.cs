@@ -58,7 +58,6 @@ namespace Torritix.PrintStand.Mobile.ViewModels
 			}
 
 
-			issueVMS.Clear();
 			issueVMS = ourIssues.ConvertAll (p => {
 				p.Publication = titles [p.PublicationId];
 				IssueViewModel issueVM =  new IssueViewModel(p, Factory, false);

@@ -56,8 +56,6 @@ namespace Torritix.PrintStand.Mobile.ViewModels
 			IssueViewModel raw = new IssueViewModel (issue, Factory, false);
 			this.LastIssue = raw;
 
-			this.issueVMS.Clear ();
-
 			this.issueVMS = new List<IssueViewModel> {
 				LastIssue
 			};

@@ -98,8 +98,8 @@ namespace Torritix.PrintStand.Mobile.ViewModels
                     // Filter, FilterEnabled or Items changes.
                     cachedItems = items.FindAll (p => p.TitleName.ToLower ().Contains (Filter.ToLower ()));
                 } else {
-                    // The backing list itself is returned, not a copy, so a refresh that refills
-                    // it in place also changes what earlier callers hold.
+                    // The backing list itself is returned, not a copy; a refresh swaps in a new
+                    // list, so earlier callers keep the list they were given.
                     cachedItems = items;
                 }
 
@@ -173,11 +173,9 @@ namespace Torritix.PrintStand.Mobile.ViewModels
             var app = Factory.Configuration.GetConfig ();
             var titles = Factory.Publications.ForApp (app.ApplicationIdentifier, false, false);
 
-            // The list is refilled in place, so ClearCache below is what forces a filtered view to
+            // A new list is built and swapped in, so ClearCache below is what forces a filtered view to
             // be rebuilt.
-            items.Clear ();
-
-            items.AddRange (titles.ConvertAll (title => new TitleViewModel (Factory, title)));
+            items = titles.ConvertAll (title => new TitleViewModel (Factory, title));
 
             ClearCache ();
 
