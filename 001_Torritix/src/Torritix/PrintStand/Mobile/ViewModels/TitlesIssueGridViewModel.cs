@@ -66,10 +66,11 @@ namespace Torritix.PrintStand.Mobile.ViewModels
 
 			// When the window runs past the end the list is cleared, so refresh starts over; e.g.
 			// offset 20, limit 10 with 25 items clears all.
-			if (offset + limit > issueVMS.Count) {
-				issueVMS.Clear();
+			var vms = new List<IssueViewModel> (issueVMS);
+			if ((long)offset + limit > vms.Count) {
+				vms.Clear();
 			} else {
-				issueVMS.RemoveRange(offset, limit);
+				vms.RemoveRange(offset, limit);
 			}
 
 
@@ -88,9 +89,10 @@ namespace Torritix.PrintStand.Mobile.ViewModels
 			// through ToString.
 			issues.ForEach(p => p.Publication = Titles[p.PublicationId.ToString()]);
 
-			issueVMS.AddRange (issues.ConvertAll (issue => {
+			vms.InsertRange (Math.Min (offset, vms.Count), issues.ConvertAll (issue => {
 				return new IssueViewModel (issue, Factory, false);
 			}));
+			issueVMS = vms;
 		}
 	}
 }
