@@ -273,7 +273,8 @@ namespace Torritix.PrintStand.Mobile.ViewModels
 				{
 					if (config.Authentication != AuthProviders.autologin)
 					{
-						if (Factory.Users.GetUser().Provider == AuthProviders.autologin.ToString())
+						var currentUser = Factory.Users.GetUser();
+						if (currentUser == null || currentUser.Provider == AuthProviders.autologin.ToString())
 						{
 							vm.AddToSection(string.Empty, itemsValues[i], items[i]);						
 						}
