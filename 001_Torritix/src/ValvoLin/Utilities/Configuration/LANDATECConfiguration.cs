@@ -21,7 +21,7 @@ namespace ValvoLin.Utilities.Configuration
 			Stream fileStream = null;
 			try
 			{
-				fileStream = file.Open (FileMode.Open);
+				fileStream = file.Open (FileMode.Open, FileAccess.Read, FileShare.ReadWrite);
 			}
 			catch (System.Exception ex)
 			{
