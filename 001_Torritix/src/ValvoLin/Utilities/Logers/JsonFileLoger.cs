@@ -92,6 +92,8 @@ namespace ValvoLin.Utilities.Logers
         {
             if (extraInfo == null)
                 extraInfo = new Dictionary<string, string>();
+            else
+                extraInfo = new Dictionary<string, string>(extraInfo, extraInfo.Comparer);
 
             // Keys that the caller already supplied win over the computed values.
             if (!extraInfo.ContainsKey("StackTrace"))
