@@ -51,11 +51,11 @@ namespace ValvoLin.Utilities.Logers
         {
             if (uploadTimer == null)
             {
-                // The timer is created but never started here, so no upload runs until Start or
-                // Enabled is set on it.
+                // The timer is created and started here, so uploads run on every interval.
                 uploadTimer = new Timer(UploadInterval);
                 uploadTimer.AutoReset = true;
                 uploadTimer.Elapsed += DoUploadIfNeccessary;
+                uploadTimer.Start();
             }
         }
 
