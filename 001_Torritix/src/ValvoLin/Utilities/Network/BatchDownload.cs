@@ -54,9 +54,8 @@ namespace ValvoLin.Utilities.Network
 
         void OnItemDownloadCompleted(object sender, AsyncCompletedEventArgs args)
         {
-            // Holds the state lock only for reading, so several completions can run these steps at
-            // once.
-            using (StateSync.LockForRead())
+            // Holds the state lock for writing, so completions run these steps one at a time.
+            using (StateSync.LockForWrite())
             {
                 if (args.Error != null)
                     exceptionSummary.AddException(args.Error);
