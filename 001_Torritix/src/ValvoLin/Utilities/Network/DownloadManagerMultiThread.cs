@@ -94,27 +94,30 @@ namespace ValvoLin.Utilities.Network
 
 		public override void CancelDownload(object token)
 		{
+			IItemDownloader downloader;
 			using (LockActiveDownloadList(false))
 			{
 				// Only the first downloader whose token matches is cancelled; an unknown token
-				// does nothing.
-				var index = activeDownloadList.FindIndex(p => p.Token.Equals(token));
-				if (index >= 0)
-				{
-					activeDownloadList[index].Cancel();
-				}
+				// does nothing. Cancel runs after the lock is released, because a cancel that
+				// completes at once removes the downloader under the write lock.
+				downloader = activeDownloadList.Find(p => p.Token.Equals(token));
+			}
+			if (downloader != null)
+			{
+				downloader.Cancel();
 			}
 		}
 
 		public override void CancelBatchDownload(object batchToken)
 		{
+			BatchDownload batch;
 			using (LockBatchDownloadList(false))
 			{
-				var batch = batchDownloads.Find(p => p.Equals(batchToken));
-                if ( batch != null )
-                {
-                    batch.Cancel();
-                }
+				batch = batchDownloads.Find(p => p.Equals(batchToken));
+			}
+			if ( batch != null )
+			{
+				batch.Cancel();
 			}
 		}
 
@@ -156,8 +159,11 @@ namespace ValvoLin.Utilities.Network
 
 		public override IItemDownloader GetDownloaderForToken(object token)
 		{
-			IItemDownloader downloader = this.activeDownloadList.FirstOrDefault(p => p.Token.Equals(token));
-			return downloader;
+			using (this.LockActiveDownloadList(false))
+			{
+				IItemDownloader downloader = this.activeDownloadList.FirstOrDefault(p => p.Token.Equals(token));
+				return downloader;
+			}
 		}
 
 		public override void StartBatchDownload(object token, IEnumerable<IItemDownloader> items)
@@ -168,7 +174,7 @@ namespace ValvoLin.Utilities.Network
 				{
 					this.EnsureSchedulerIsStarted();
 
-					using (this.LockBatchDownloadList(false))
+					using (this.LockBatchDownloadList(true))
 					{
 						BatchDownload batch = new BatchDownload(token);
 						foreach (var downloader in items)
@@ -195,9 +201,8 @@ namespace ValvoLin.Utilities.Network
 
 		private void EnsureSchedulerIsStarted()
 		{
-			// Starts a new scheduler thread whenever none exists or the last one is not in the
-			// Running state.
-			if ((this.mainThread == null) || (this.mainThread.ThreadState != ThreadState.Running))
+			// Starts a new scheduler thread whenever none exists or the last one has ended.
+			if ((this.mainThread == null) || !this.mainThread.IsAlive)
 			{
 				this.mainThread = new Thread(new ThreadStart(this.DownloadsScheduler));
 				this.mainThread.Start();
@@ -223,7 +228,7 @@ namespace ValvoLin.Utilities.Network
 
 		private void EnqueueBatch(BatchDownload batch)
 		{
-			using (this.LockActiveDownloadList(false))
+			using (this.LockActiveDownloadList(true))
 			{
 				foreach (var item in batch)
 				{
@@ -390,7 +395,7 @@ namespace ValvoLin.Utilities.Network
 
 		private void RemoveDownload(IItemDownloader d)
 		{
-			using (this.LockActiveDownloadList(false))
+			using (this.LockActiveDownloadList(true))
 			{
 				this.activeDownloadList.Remove(d);
 			}
@@ -403,7 +408,7 @@ namespace ValvoLin.Utilities.Network
 				this.RemoveDownload(item);
 			}
 
-			using (this.LockBatchDownloadList(false))
+			using (this.LockBatchDownloadList(true))
 			{
 				this.batchDownloads.Remove(batch);
 			}
@@ -412,7 +417,7 @@ namespace ValvoLin.Utilities.Network
 		public override void Dispose()
 		{
 			// Only empties the list; downloaders are neither cancelled nor disposed here.
-			using (LockActiveDownloadList(false))
+			using (LockActiveDownloadList(true))
 			{
 				this.activeDownloadList.Clear();
 			}
