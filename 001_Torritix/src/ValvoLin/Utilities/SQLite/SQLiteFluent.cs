@@ -34,9 +34,14 @@ namespace ValvoLin.Utilities.SQLite
 				// Wait up to one second on a busy database before failing.
 				conn.BusyTimeout = new TimeSpan (0, 0, 0, 1, 0);
 				conn.BeginTransaction ();
-				T ret = func (conn);
-				conn.Commit ();
-				return ret;
+				try {
+					T ret = func (conn);
+					conn.Commit ();
+					return ret;
+				} catch {
+					conn.Rollback ();
+					throw;
+				}
 			}
 		}
 
@@ -45,8 +50,13 @@ namespace ValvoLin.Utilities.SQLite
 			using (conn.Lock ()) {
 				conn.BusyTimeout = new TimeSpan (0, 0, 0, 1, 0);
 				conn.BeginTransaction ();
-				action (conn);
-				conn.Commit ();
+				try {
+					action (conn);
+					conn.Commit ();
+				} catch {
+					conn.Rollback ();
+					throw;
+				}
 			}
 		}
 
