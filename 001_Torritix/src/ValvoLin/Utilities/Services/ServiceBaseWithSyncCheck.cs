@@ -119,11 +119,13 @@ namespace ValvoLin.Utilities.Services
 
 			DataSyncLog syncLog = null;
 
-			if (!logCache.ContainsKey (syncToken)) {
-				syncLog = sync.GetSyncLog (syncToken);
-				logCache.Add (syncToken, syncLog);
-			} else {
-				syncLog = logCache [syncToken];
+			lock (logCache) {
+				if (!logCache.ContainsKey (syncToken)) {
+					syncLog = sync.GetSyncLog (syncToken);
+					logCache.Add (syncToken, syncLog);
+				} else {
+					syncLog = logCache [syncToken];
+				}
 			}
 
 			return syncLog;
@@ -133,11 +135,17 @@ namespace ValvoLin.Utilities.Services
 		/// Dates are stored as UTC to match the UtcNow comparison in IsRefreshNeeded.
 		/// </summary>
 		protected void SaveSyncLog (string syncToken, DateTime updateDate) {
-			logCache [syncToken] = sync.SaveSyncDate (syncToken, updateDate.ToUniversalTime ());
+			var syncLog = sync.SaveSyncDate (syncToken, updateDate.ToUniversalTime ());
+			lock (logCache) {
+				logCache [syncToken] = syncLog;
+			}
 		}
 
 		protected void SaveSyncLog (string syncToken) {
-			logCache [syncToken] = sync.SaveSyncDate (syncToken, DateTime.Now.ToUniversalTime ());
+			var syncLog = sync.SaveSyncDate (syncToken, DateTime.Now.ToUniversalTime ());
+			lock (logCache) {
+				logCache [syncToken] = syncLog;
+			}
 		}
 	}
 }
