@@ -46,7 +46,7 @@ namespace Torritix.Printstand.Mobile.LannoZa.Activities
 			}).ContinueWith(rez=>{
 				if(rez.IsFaulted)
 				{
-					Toast.MakeText(this, rez.Exception.Message, ToastLength.Long).Show();
+					RunOnUiThread (() => Toast.MakeText(this, rez.Exception.Message, ToastLength.Long).Show());
 				}
 			});
 	
