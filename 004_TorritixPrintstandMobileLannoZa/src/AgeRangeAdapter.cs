@@ -56,7 +56,7 @@ namespace Torritix.Printstand.Mobile.LannoZa
 			var view = default(View);
 			var title = RegistrationViewModel.AgeRangeDict.Keys.ElementAtOrDefault (ageRangeMap  [position]);
 
-			if (convertView == null) {
+			if (convertView == null || (convertView is EmptyGridItem) != string.IsNullOrEmpty (title)) {
 				// A missing title gives an EmptyGridItem spacer instead of a button.
 				if (!string.IsNullOrEmpty (title)) {
 					view = inflater.Inflate (Resource.Layout.GridItemRegisterInline, null);
@@ -74,8 +74,8 @@ namespace Torritix.Printstand.Mobile.LannoZa
 			} else {
 				view = convertView;
 			}
-			// A recycled view may be a button or a spacer, so the title is set again on every
-			// bind. A spacer reused for a titled slot stays blank.
+			// A recycled view is reused only when it is the same kind as the slot, and the title
+			// is set again on every bind.
 			if (!(view is EmptyGridItem)) {
 				var ageRangeButton = view.Tag as Holder<AgeRangeButton>;
 				ageRangeButton.Value.Text = title;
