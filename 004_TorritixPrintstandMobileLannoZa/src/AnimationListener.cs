@@ -6,10 +6,10 @@ using static Android.Views.Animations.Animation;
 namespace Torritix.Printstand.Mobile.LannoZa
 {
 	/// <summary>
-	/// Forwards only animation end to an action. Handle is always zero, so this object is not a
-	/// real Java peer.
+	/// Forwards only animation end to an action. Backed by a Java peer so the native side can
+	/// call it.
 	/// </summary>
-	public class AnimationListener : IAnimationListener, IJavaObject, IDisposable
+	public class AnimationListener : Java.Lang.Object, IAnimationListener, IJavaObject, IDisposable
 	{
 		public Action<Android.Views.Animations.Animation> onEndAction;
 		public Action<Android.Views.Animations.Animation> onStartAction;
@@ -39,14 +39,16 @@ namespace Torritix.Printstand.Mobile.LannoZa
 		public void OnAnimationStart(Android.Views.Animations.Animation animation)
 		{}
 
-		public void Dispose()
-		{}
+		public new void Dispose()
+		{
+			base.Dispose();
+		}
 
-		public IntPtr Handle
+		public new IntPtr Handle
 		{
 			get
 			{
-				return IntPtr.Zero;
+				return base.Handle;
 			}
 		}
 	}
