@@ -168,6 +168,7 @@ namespace Torritix.Printstand.Mobile.LannoZa
             // Pairs with the registration in OnCreate; the receiver lives from create to destroy,
             // not only while resumed.
             this.bManager.UnregisterReceiver(notificationReciever);
+            ServiceErrorListener.Instance.OnServiceError -= this.OnServiceError;
         }
 
         protected override void OnCreate(Bundle bundle)
