@@ -25,12 +25,11 @@ namespace Torritix.Printstand.Mobile.LannoZa
             NetworkInfo activeNetwork = c.ActiveNetworkInfo;
             NetworkInfo mobileNetwork = c.GetNetworkInfo(ConnectivityType.Mobile);
 
-            // These flags are computed but not passed on; the listener is always told the state is
-            // Online.
+            // The listener is told Online or Offline depending on whether the active network is connected.
             bool isConnected = activeNetwork != null && activeNetwork.IsConnected;
             bool isMobileAvailable = mobileNetwork != null && mobileNetwork.IsAvailable;
 
-            ServiceFactory.Instance.NetworkStateListener.NotifyNeworkStateChanged(null, ReachabilityState.Online);
+            ServiceFactory.Instance.NetworkStateListener.NotifyNeworkStateChanged(null, isConnected ? ReachabilityState.Online : ReachabilityState.Offline);
         }
     }
 }
