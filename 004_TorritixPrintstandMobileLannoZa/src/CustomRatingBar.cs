@@ -78,7 +78,7 @@ namespace Torritix.Printstand.Mobile.LannoZa
 			// resizeRatio maps the view height onto a 200-unit frame; a 100-high view gives 2.0,
 			// so the top band is 80 pixels high and the star outline 1.25 pixels wide.
 			var resizeRatio = 1.0f * resizedFrame.Height / actualSize.Height;
-			var barAreaHeight = 40 * resizeRatio;
+			var barAreaHeight = 160 / resizeRatio;
 			var strokeWidth = 5 / resizeRatio;
 			var strokeWidth2 = 2.5f / resizeRatio;
 
