@@ -61,7 +61,7 @@ namespace Torritix.Printstand.Mobile.LannoZa
 			}else
 				message.MessageContent = intent.Extras.GetString(ConstKeys.MESSAGE_VALUE_KEY);
 			
-			message.ReceiveTime =new DateTime();
+			message.ReceiveTime =DateTime.Now;
 			return message;
 		}
 		public static void LoadImageAsync(this string imagePath,ImageView imageView)
@@ -102,6 +102,10 @@ namespace Torritix.Printstand.Mobile.LannoZa
 				return true;
 			}
 			catch (FormatException)
+			{
+				return false;
+			}
+			catch (ArgumentException)
 			{
 				return false;
 			}
