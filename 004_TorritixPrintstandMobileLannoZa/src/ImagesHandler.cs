@@ -49,7 +49,7 @@ namespace Torritix.Printstand.Mobile.LannoZa
 					} 
 					else 
 					{
-						imagesContainer.Add(imageUri, new WeakReference<ImageView>(view));
+						imagesContainer[imageUri] = new WeakReference<ImageView>(view);
 					} 
 				});
 				
