@@ -578,6 +578,8 @@ namespace Torritix.Printstand.Mobile.LannoZa
 					itemsHolder.IssueCover.Invalidate();
 
 					RefreshPaymentModelList();
+					if (e.Cancelled || !model.IsDownloaded)
+						return;
 					AppRouter.GoTo(navItem, false, Activity);
 				});
 			}

@@ -389,17 +389,24 @@ namespace Torritix.Printstand.Mobile.LannoZa
 
 
 		/// <summary>
-		/// Unlike the progress handler, this does not check which issue finished, so any full issue
-		/// download completing moves this screen to the reader for the current model.
+		/// Like the progress handler, this ignores downloads of other issues, and it opens the reader
+		/// only when the download was not cancelled and the issue's document is there.
 		/// </summary>
 		void DownloadIssueFinish (object sender, AsyncCompletedEventArgs e)
 		{			
+			var cdnToken = e.UserState as IssueCDNToken;
+			if (cdnToken == null || cdnToken.Issue != model.Issue) {
+				return;
+			}
 			View.RunOnUiThread (() => {
 				// Forces the bar to 100 since the last progress event may report less than
 				// complete.
 				PBIssueDownload.Progress = 100;
 				model.IsIssueDownloading = false;
 				RefreshPaymentModelList ();
+				if (e.Cancelled || !model.IsDownloaded) {
+					return;
+				}
 				var navItem = ViewModelFactory.CreateViewIssueNavItem (model, true);
 				View.AppRouter.RefreshViewModelsInBackstackAsync ();
 				View.AppRouter.GoTo (navItem, false, View);
@@ -494,7 +501,7 @@ namespace Torritix.Printstand.Mobile.LannoZa
 
 		void RefreshPaymentModelList ()
 		{
-			if (paymentAdapter != null) {
+			if (paymentAdapter != null && llPaymentOption != null) {
 				paymentAdapter.NotifyDataSetChanged ();
 				llPaymentOption.Adapter = paymentAdapter;				
 			}
@@ -518,7 +525,10 @@ namespace Torritix.Printstand.Mobile.LannoZa
 					OnItemPurchased (this, new EventArgs ());
 				}
 
-				isDownloaded.Visibility = (await shouldShow).ToViewState ();
+				var show = await shouldShow;
+				if (isDownloaded != null) {
+					isDownloaded.Visibility = show.ToViewState ();
+				}
 			}
 		}
 
