@@ -263,7 +263,7 @@ namespace Torritix.Printstand.Mobile.LannoZa
         /// </summary>
         private async Task DetachEvents()
         {
-            this.model.PropertyChanged -= this.PropertyChange;
+            if (this.model != null) { this.model.PropertyChanged -= this.PropertyChange; }
             OnSearchTextChange = null;
             OnCloseSearchMenu = null;
             if (pdfViewControl != null)
@@ -521,14 +521,15 @@ namespace Torritix.Printstand.Mobile.LannoZa
         }
 
         /// <summary>
-        /// The document is saved and disposed before the base teardown finishes, and handlers are
+        /// Saving and disposing the document starts before the base teardown, and handlers are
         /// removed so the model does not keep this activity alive.
         /// </summary>
         protected async override void OnDestroy()
         {
-            await DetachEvents();
-            GC.Collect();
+            var detachTask = DetachEvents();
             base.OnDestroy();
+            await detachTask;
+            GC.Collect();
         }
 
         /// <summary>
