@@ -89,7 +89,7 @@ namespace Torritix.Printstand.Mobile.LannoZa
 
 			var issueViewModel = model.IssueVMS[position];
 				
-			// A recycled view is returned as is; a model is set only when a new view is inflated.
+			// A recycled view is reused and given the model for the current position.
 			View view =  convertView;
 			if (view == null) 
 			{
@@ -112,6 +112,14 @@ namespace Torritix.Printstand.Mobile.LannoZa
 
 					view = listItem;
 				}
+			}
+			else if (this.model is BookmarksIssueGridViewModel)
+			{
+				((BookmarksGridViewItem)view).SetModel( issueViewModel as IssueBookmarkViewModel);
+			}
+			else
+			{
+				((IssueGridViewItem)view).SetModel( issueViewModel, true );
 			}
 			return view;
 		}
