@@ -49,8 +49,8 @@ namespace Torritix.Printstand.Mobile.LannoZa
 		}
 
         /// <summary>
-        /// Preferred entry point, since the parameterless constructor leaves Model null and
-        /// HandleClick would fail.
+        /// Preferred entry point; the parameterless constructor leaves Model null until
+        /// HandleClick makes one.
         /// </summary>
         public static LoginDialog Create(Android.Support.V4.App.FragmentActivity context, LoginViewModel model )
 		{
@@ -168,6 +168,10 @@ namespace Torritix.Printstand.Mobile.LannoZa
             UserCredential cred = new UserCredential();
             cred.Email = etUsername.Text;
             cred.Password = etPassword.Text;
+			if (model == null)
+			{
+				model = ViewModelFactory.LoginViewModel();
+			}
 			ValidationResult res = model.Validate(cred);
 			if (res.IsValid)
 			{
