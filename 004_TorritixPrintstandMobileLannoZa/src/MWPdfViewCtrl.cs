@@ -213,7 +213,11 @@ namespace Torritix.Printstand.Mobile.LannoZa
           }
         }
         if (annotsDoc != null)
-          Task.Factory.StartNew(() => { Doc.FDFMerge(annotsDoc); });
+          Task.Factory.StartNew(() => {
+            DocLock(true);
+            try { Doc.FDFMerge(annotsDoc); }
+            finally { DocUnlock(); }
+          });
       }
     }
 
@@ -235,9 +239,13 @@ namespace Torritix.Printstand.Mobile.LannoZa
         // progress.
         if (!IsSavingAnnotations && Doc != null) {
           IsSavingAnnotations = true;
-          FDFDoc fdfDoc = Doc.FDFExtract(PDFDoc.ExtractFlag.Annots);
-          fdfDoc.SaveAsXFDF(fdfAnnotationFile);
-          IsSavingAnnotations = false;
+          try {
+            FDFDoc fdfDoc = Doc.FDFExtract(PDFDoc.ExtractFlag.Annots);
+            fdfDoc.SaveAsXFDF(fdfAnnotationFile);
+          }
+          finally {
+            IsSavingAnnotations = false;
+          }
         }
       }
       catch (Exception) {
