@@ -24,8 +24,10 @@ namespace Torritix.Printstand.Mobile.LannoZa
 
 		public static bool operator == (PushNotificationMessage first, PushNotificationMessage second) 
 		{
-			// Null on either side, even both, compares unequal. Arrival times must differ by
+			// Null compares equal only to null. Arrival times must differ by
 			// strictly under one second: 0.9 s apart matches, 1.0 s apart does not.
+			if (ReferenceEquals (first, null) || ReferenceEquals (second, null))
+				return ReferenceEquals (first, second);
 			return !ReferenceEquals (second, null) && !ReferenceEquals (first, null) && first.MessageType == second.MessageType && first.MessageContent == second.MessageContent &&
 				Math.Abs ((first.ReceiveTime - second.ReceiveTime).TotalSeconds) < 1;
 		}
