@@ -130,12 +130,14 @@ namespace Torritix.Printstand.Mobile.LannoZa
 		}
 
 		/// <summary>
-		/// GetChildAt counts visible children only, so the position maps to the right cell only
-		/// while every cell of the grid is on screen.
+		/// GetChildAt counts visible children only, so the position is offset by the first visible
+		/// position and cells that are off screen are skipped.
 		/// </summary>
 		private void SelectItem (int position, bool isSelected) {
-			var ageRangeItem = gvAgeRange.GetChildAt (position) as AgeRangeButton;
-			ageRangeItem.IsSelected = isSelected;
+			var ageRangeItem = gvAgeRange.GetChildAt (position - gvAgeRange.FirstVisiblePosition) as AgeRangeButton;
+			if (ageRangeItem != null) {
+				ageRangeItem.IsSelected = isSelected;
+			}
 
 			if (isSelected) {
 				// Only selecting writes to the model; clearing a cell leaves the last chosen age

@@ -405,6 +405,11 @@ namespace Android.Widget
 			Adapter = value;
 		}
 
+		/// <summary>Every row is laid out and on screen here, so the first visible one is row 0.</summary>
+		public int FirstVisiblePosition {
+			get { return 0; }
+		}
+
 		public event EventHandler<ItemClickEventArgs> ItemClick;
 
 		void OnDataSetChanged (object sender, EventArgs e)
