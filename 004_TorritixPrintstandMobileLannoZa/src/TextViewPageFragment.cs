@@ -112,7 +112,7 @@ namespace Torritix.Printstand.Mobile.LannoZa
         /// </summary>
         private void SetColorTheme(bool isInitialLoad = false)
         {
-			if (webView != null)
+			if (webView != null && model.ViewSettings.ColorTheme != null)
 			{
 				string script = string.Format("javascript:{0}", model.ViewSettings.ColorTheme.GetStyleJS());
 				webView.LoadUrl(script);
