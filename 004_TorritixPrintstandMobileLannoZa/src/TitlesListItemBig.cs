@@ -68,12 +68,12 @@ namespace Torritix.Printstand.Mobile.LannoZa
 		void OnTitleClick(object sender, EventArgs e){
 			// This takes the publication from the first adapter item, so at least one issue must
 			// be loaded.
+			if (adapter == null || adapter.Count == 0)
+				return;
 			var issueVM = ViewModelFactory.IssueGridViewModelForTitle (adapter[0].Issue.Publication, false) as IssueGridViewModel;
 			issueVM.IsMutltiTitle = true;
 			var issuesIndexItem = new MWNavItem(Screens.Issues, issueVM, false);
 
-			// Detaching here means issue taps are ignored once navigation has started.
-			lvIssuesList.ItemClick -= OnListItemClick;
 			AppRouter.GoTo(issuesIndexItem, false, Context);
 		}
 
@@ -93,9 +93,6 @@ namespace Torritix.Printstand.Mobile.LannoZa
 			} else {
                 (Context as ModelBaseActionBarActivity<TitleListViewModel>).PreviewIssue (issueVM);				
 			}
-
-			// After any tap the row stops reacting to issue taps.
-			lvIssuesList.ItemClick -= OnListItemClick;
 		}
 
 		public override void SetModel (IViewModel model)
