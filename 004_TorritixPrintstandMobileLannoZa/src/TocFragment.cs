@@ -112,6 +112,7 @@ namespace Torritix.Printstand.Mobile.LannoZa
             View view = inflater.Inflate(Resource.Layout.TocFragment, container, false);
             lvTocList = view.FindViewById<ListView>(Resource.Id.tocFragmentListView);
             lvTocList.Adapter = new TocAdapter(this.Activity, this.Model);
+			Factory.CDN.DownloadIssueThumbnailFinished -= OnImageDownloadFinished;
 			Factory.CDN.DownloadIssueThumbnailFinished += OnImageDownloadFinished;
 
             var posts = this.Model.TocList;
