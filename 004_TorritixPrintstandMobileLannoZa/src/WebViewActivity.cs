@@ -57,7 +57,6 @@ namespace Torritix.Printstand.Mobile.LannoZa
 			// link itself.
 			if (Model.OpenEmailWithNativeClient) {
 				Intent intent = new Intent (Intent.ActionSendto, Android.Net.Uri.FromParts ("mailto", e.Url, null)); 
-				StartActivity (Intent.CreateChooser (intent, ""));
 				StartActivity(intent);
 			} else {
 				e.Handled = false;
@@ -74,7 +73,9 @@ namespace Torritix.Printstand.Mobile.LannoZa
 			webView.Destroy ();
 
 			// globeActionView exists only after OnCreateOptionsMenu has run.
-			globeActionView.Click -= HandleClick;
+			if (globeActionView != null) {
+				globeActionView.Click -= HandleClick;
+			}
 			globeActionView = null;
 			base.OnDestroy ();
 		}
