@@ -234,7 +234,10 @@ namespace PrintStand.Tests
 				device.Send (Menu (device.StartedScreen, "Help"));
 				var mail = device.Send ("tap webView mailto:help@lanno.example");
 				Assert.Contains ("outside intent android.intent.action.SENDTO mailto:help@lanno.example", mail);
+				Assert.DoesNotContain ("outside intent android.intent.action.CHOOSER", mail);
 				Assert.Contains ("webView ExtendedWebView url " + server.Url + "/help", mail);
+				// A mail link without an address is not an email address, and the app does not fail on it.
+				Assert.DoesNotContain ("error", device.Send ("tap webView mailto:"));
 				Assert.Contains ("webView ExtendedWebView url http://lanno.example/about", device.Send ("tap webView http://lanno.example/about"));
 			}
 		}

@@ -7,7 +7,9 @@ using System.Net.Sockets;
 using System.Reflection;
 using System.Threading.Tasks;
 using ValvoLin.Utilities;
+using ValvoLin.Utilities.Logers;
 using ValvoLin.Utilities.Services;
+using ValvoLin.Utilities.SQLite;
 using Android.Net;
 using Torritix.PrintStand.Mobile.Domain;
 using Torritix.PrintStand.Mobile.Services;
@@ -67,6 +69,31 @@ namespace PrintStand.Tests
 			Assert.Equal ("Editorial", read.BookmarkName);
 			Assert.Equal ("u1", read.UserId);
 			Assert.Single (factory.Bookmarks.GetBookmarksByIssueAndPage (7, 3));
+		}
+
+		[Fact]
+		public void FailedTransactionLeavesTheConnectionFreeForTheNext ()
+		{
+			var db = new SQLiteFluent (Path.Combine (Path.GetTempPath (), "printstand-core-" + Guid.NewGuid ().ToString ("N") + ".db"));
+			db.CreateTable<DataSyncLog> ();
+			Assert.ThrowsAny<SQLite.SQLiteException> (() => db.Transaction (conn => {
+				conn.Insert (new DataSyncLog { ObjectName = "a" });
+				conn.Insert (new DataSyncLog { ObjectName = "a" });
+			}));
+			db.Transaction (conn => conn.Insert (new DataSyncLog { ObjectName = "b" }));
+			Assert.Equal (new[] { "b" }, db.Query<DataSyncLog> ("select * from DataSyncLog").Select (l => l.ObjectName));
+		}
+
+		[Fact]
+		public void ZoomScriptUsesADotInAnyCulture ()
+		{
+			var culture = System.Globalization.CultureInfo.CurrentCulture;
+			System.Globalization.CultureInfo.CurrentCulture = new System.Globalization.CultureInfo ("de-DE");
+			try {
+				Assert.Contains ("*1.5)", Constants.GetWebViewZoomInScript (1.5m));
+			} finally {
+				System.Globalization.CultureInfo.CurrentCulture = culture;
+			}
 		}
 
 		[Fact]

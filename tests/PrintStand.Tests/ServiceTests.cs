@@ -63,6 +63,19 @@ namespace PrintStand.Tests
 		}
 
 		[Fact]
+		public void OfflineLoginAsAnotherUserGivesThatUser ()
+		{
+			var online = server.Factory ();
+			var first = Register (online);
+			var second = Register (online);
+			var offline = server.Factory (false, online.StorageRootPath);
+			Assert.NotNull (offline.Users.Login (first, "torritix"));
+			Assert.Equal (first.Email, offline.Users.GetUser ().Email);
+			Assert.NotNull (offline.Users.Login (second, "torritix"));
+			Assert.Equal (second.Email, offline.Users.GetUser ().Email);
+		}
+
+		[Fact]
 		public void AutoLoginKeepsOneUserPerDevice ()
 		{
 			var factory = server.Factory ();
@@ -192,6 +205,16 @@ namespace PrintStand.Tests
 		}
 
 		[Fact]
+		public void TableOfContentsFetchFailureFreesItsToken ()
+		{
+			var factory = server.Factory ();
+			var toc = new TableOfContentsServiceWithLocalCache (factory, new TableOfContentsService ("http://127.0.0.1:1/", factory.Users),
+				new TableOfContentsServiceLocal (factory, factory.DatabasePath), factory.Loger);
+			toc.GetTocForIssue (4242);
+			ServerFixture.Eventually (() => !toc.IsActive ("TOC-4242"));
+		}
+
+		[Fact]
 		public void ProductsAndPaymentModels ()
 		{
 			var factory = server.Factory ();
@@ -318,6 +341,24 @@ namespace PrintStand.Tests
 			Assert.All (Enumerable.Range (1, issue.PageCount), page => Assert.True (factory.Storage.IsIssueThumbnailDownloaded (issue, page)));
 			Assert.True (File.Exists (factory.Storage.GetVideoPath (issue, "lz-t2-i3-clip.mp4")));
 			Assert.StartsWith ("%PDF", File.ReadAllText (factory.Storage.GetIssueItemPath (issue, IssueFileItemTypes.Document)));
+		}
+
+		[Fact]
+		public void FullIssueWhoseDocumentFailsStillCompletesWithTheError ()
+		{
+			var factory = server.Factory ();
+			var issue = factory.Issues.ById (3);
+			var doc = factory.CDN.CreateIssueDocumentDownloadItem (issue);
+			doc.Url += ".missing";
+			doc.Destination = Path.Combine (factory.StorageRootPath, "missing-doc.pdf");
+			var done = new System.Threading.ManualResetEventSlim ();
+			System.ComponentModel.AsyncCompletedEventArgs result = null;
+			var downloader = new FullIssueDownloader (new IssueCDNToken (issue, IssueFileItemTypes.FullIssueDirectory), doc,
+				new List<ValvoLin.Utilities.Network.DownloadItem> (), new List<ValvoLin.Utilities.Network.DownloadItem> (), factory.Storage.FSAttributeSetter);
+			downloader.OnDownloadCompleted += (s, e) => { result = e; done.Set (); };
+			downloader.Start ();
+			Assert.True (done.Wait (10000));
+			Assert.NotNull (result.Error);
 		}
 
 		[Fact]

@@ -141,6 +141,20 @@ namespace PrintStand.Tests
 		}
 
 		[Fact]
+		public void OptionsMenuOffersLogInBeforeAnyoneHasLoggedIn()
+		{
+			var factory = FreshOfflineDevice();
+			factory.Publications.Local.Save(new Publication { Id = 1, Title = "First" });
+			System.Threading.SynchronizationContext.SetSynchronizationContext(new System.Threading.SynchronizationContext());
+			ViewModelFactory.Init(factory, factory.Strings);
+
+			var menu = ViewModelFactory.CreateDefaultMenuViewModel(DispatchProxy.Create<IRouter, RecordingRouter>());
+			Torritix.PrintStand.Mobile.Services.TaskExtensions.UISynchronizationContext = null;
+
+			Assert.Contains("MENU_LOGIN", menu.DisplayedMenuItems.Select(i => i.Title));
+		}
+
+		[Fact]
 		public async Task LoginOfflineSucceedsWithTheStoredCredentialAndHandsBackWhyItFailsOtherwise()
 		{
 			var factory = FreshOfflineDevice();
