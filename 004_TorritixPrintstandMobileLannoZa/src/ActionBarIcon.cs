@@ -60,7 +60,7 @@ namespace Torritix.Printstand.Mobile.LannoZa
 
 				// Width and Height are computed only here, so later action bar height changes need
 				// the factor to be set again.
-				this.Width = this.Height = (int)((float)this.GetActionBarHeight () * this.decreaseFactor);
+				this.Width = this.Height = (int)(this.GetActionBarHeight () * this.decreaseFactor);
 			}
 		}
 

@@ -183,7 +183,7 @@ namespace Torritix.Printstand.Mobile.LannoZa
                         // The toast shows for 2000, errors for 3000, in the units ShowStatus and
                         // ShowError take.
                         this.Factory.Messages.ShowStatus("Logged In", 2000);
-						((global::Android.App.Activity)Activity).InvalidateOptionsMenu();
+						Activity.InvalidateOptionsMenu();
 						// Not awaited, so the dialog closes while the screens behind it are still
 						// refreshing.
 						this.AppRouter.RefreshViewModelsInBackstackAsync();
@@ -225,7 +225,7 @@ namespace Torritix.Printstand.Mobile.LannoZa
 		{
 			if(e.LoginSucceed)
 			{
-                ((Android.App.Activity)Activity).InvalidateOptionsMenu();
+                Activity.InvalidateOptionsMenu();
                 this.AppRouter.RefreshViewModelForScreens (Screens.Layers);
                 this.AppRouter.Pop(this, true);
 			}

@@ -98,7 +98,7 @@ namespace Torritix.Printstand.Mobile.LannoZa
         {
             if (webView != null)
             {
-                decimal factor = isInitialLoad ? (decimal)model.ViewSettings.ZoomLevel : model.ViewSettings.ZoomFactor;
+                decimal factor = isInitialLoad ? model.ViewSettings.ZoomLevel : model.ViewSettings.ZoomFactor;
                 string zooJs = Torritix.PrintStand.Mobile.Domain.Constants.GetWebViewZoomInScript(factor);
                 if (!string.IsNullOrEmpty(zooJs))
                 {

@@ -81,9 +81,9 @@ namespace Torritix.Printstand.Mobile.LannoZa
 				// maps to row 0.
 				int offset = position - (OffsetTopAndBottom - 1);
 				if (layoutType == TitleGridCellType.Big) {
-					return (View)CreateBigItems (offset);
+					return CreateBigItems (offset);
 				} else {
-					return (View)CreateSmallItems (offset);
+					return CreateSmallItems (offset);
 				}
 			}
 		}

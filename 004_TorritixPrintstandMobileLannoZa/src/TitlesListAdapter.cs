@@ -75,7 +75,7 @@ namespace Torritix.Printstand.Mobile.LannoZa
 			View returnView = null;
 
 			if(itemsCache.ContainsKey(position)){
-				returnView = (View)itemsCache[position];
+				returnView = itemsCache[position];
 			}
 			else{
 				// At capacity the first key is evicted, which depends on the dictionary's

@@ -7,13 +7,13 @@ namespace Torritix.PrintStand.Mobile.Domain
 		/// </summary>
 		public static long ToKb (this long inNumber)
 		{			
-			return (long)(inNumber / 1024);
+			return inNumber / 1024;
 		}
 		
 		public static long ToMb(this long inNumber)
 		{			
 			// Divides by 1024*1024, so 1,572,864 gives 1.
-			return (long)(inNumber / 1048576);
+			return inNumber / 1048576;
 		}
 	}
 }

@@ -425,7 +425,7 @@ namespace Torritix.PrintStand.Mobile.Services
             lock(percentCompletedLock) {
                 // Snaps to the exact share of finished videos, which discards drift from the
                 // incremental updates. For example, the second of 4 videos gives 50.
-                videosPercentage = 100d * (double)(currentVideoIndex + 1) / videos.Count;
+                videosPercentage = 100d * (currentVideoIndex + 1) / videos.Count;
             }
 
             if (args.Cancelled) {

@@ -52,7 +52,7 @@ namespace Torritix.PrintStand.Mobile.ViewModels
 
 			var pubKeys = publicationDict.Keys.ToList();
 			foreach(int pubId in pubKeys) {
-				publicationDict[pubId] = Factory.Publications.ById((object)pubId);
+				publicationDict[pubId] = Factory.Publications.ById(pubId);
 			}
 
 			var vms = new List<IssueViewModel>();

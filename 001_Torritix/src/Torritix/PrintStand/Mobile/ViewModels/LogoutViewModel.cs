@@ -30,7 +30,7 @@ namespace Torritix.PrintStand.Mobile.ViewModels
                 {
                     // If the task faulted, its aggregate exception's message is passed to the
                     // listener.
-                    var status = (CompletionStatus)(res.IsFaulted ? CompletionStatus.Error : CompletionStatus.Succeed);
+                    var status = res.IsFaulted ? CompletionStatus.Error : CompletionStatus.Succeed;
                     var list = new List<string>();
                     if (res.IsFaulted)
                         list.Add(res.Exception.Message);
