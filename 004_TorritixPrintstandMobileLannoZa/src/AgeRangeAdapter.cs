@@ -35,8 +35,7 @@ namespace Torritix.Printstand.Mobile.LannoZa
 				// AgeRanges.None.
 				var key = RegistrationViewModel.AgeRangeDict.Keys.ElementAtOrDefault (ageRangeMap  [index]);
 				if (key != null) {
-					var ageRange = RegistrationViewModel.AgeRangeDict [key];
-					return ageRange;
+					return RegistrationViewModel.AgeRangeDict [key];
 				}
 				return AgeRanges.None;
 			}

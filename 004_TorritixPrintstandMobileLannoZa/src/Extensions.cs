@@ -70,8 +70,7 @@ namespace Torritix.Printstand.Mobile.LannoZa
         }
 		public static bool IsPhone(this Context context)
 		{
-			var rez = context.Resources.GetBoolean (Resource.Boolean.isPhone);
-			return rez;
+			return context.Resources.GetBoolean (Resource.Boolean.isPhone);
 
 		}
 		public static DeviceType DeviceType(this Context context)

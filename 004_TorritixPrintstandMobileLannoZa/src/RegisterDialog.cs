@@ -50,9 +50,7 @@ namespace Torritix.Printstand.Mobile.LannoZa
 
 		public static new RegisterDialog Create (FragmentActivity context)
 		{
-			var instance = new RegisterDialog (context);
-
-			return instance;
+			return new RegisterDialog (context);
 		}
 
 		public override View OnCreateView (LayoutInflater inflater, ViewGroup container, Bundle savedInstanceState)

@@ -160,8 +160,7 @@ namespace Torritix.Printstand.Mobile.LannoZa
         {
             var displayMetrics = Resources.DisplayMetrics;
             float density = displayMetrics.Density;
-            var pixels = (int)(value * density + 0.5f);
-            return pixels;
+            return (int)(value * density + 0.5f);
         }
 
 

@@ -61,8 +61,7 @@ namespace ValvoLin.Utilities.Logers
 		{
 			try
 			{
-				var log = db.Get<DataSyncLog>(key);
-				return log;
+				return db.Get<DataSyncLog>(key);
 				
 			}catch(InvalidOperationException)
 			{

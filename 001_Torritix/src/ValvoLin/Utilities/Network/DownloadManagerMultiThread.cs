@@ -161,8 +161,7 @@ namespace ValvoLin.Utilities.Network
 		{
 			using (this.LockActiveDownloadList(false))
 			{
-				IItemDownloader downloader = this.activeDownloadList.FirstOrDefault(p => p.Token.Equals(token));
-				return downloader;
+				return this.activeDownloadList.FirstOrDefault(p => p.Token.Equals(token));
 			}
 		}
 
@@ -283,8 +282,7 @@ namespace ValvoLin.Utilities.Network
 			using (LockActiveDownloadList(false))
 			{
 				// All is already true for an empty list, so the Count check adds nothing there.
-				bool sleep = activeDownloadList.All(p => p.IsCompleted == true) || activeDownloadList.Count == 0;
-				return sleep;
+				return activeDownloadList.All(p => p.IsCompleted == true) || activeDownloadList.Count == 0;
 			}
 		}
 

@@ -82,8 +82,7 @@ namespace ValvoLin.Utilities.Services
 
 		public bool IsActive(string token)
 		{
-			var status = activeSyncTokens.ContainsKey (token);
-			return status;
+			return activeSyncTokens.ContainsKey (token);
 		}
 
 		/// <summary>
@@ -102,9 +101,7 @@ namespace ValvoLin.Utilities.Services
 			}
 
 			var lastUpdated = LastRefreshTime (syncToken);
-			var shouldRequest = DateTime.UtcNow.Subtract (lastUpdated).TotalMinutes >= updateInterval;
-
-			return shouldRequest;
+			return DateTime.UtcNow.Subtract (lastUpdated).TotalMinutes >= updateInterval;
 		}
 
 		/// <summary>

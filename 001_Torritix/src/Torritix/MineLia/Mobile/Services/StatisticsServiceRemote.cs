@@ -72,8 +72,7 @@ namespace Torritix.MineLia.Mobile.Services
             return Task.Factory.StartNew<ItemRating>(() =>
             {
                 // The item type is sent by its enum name in the path, not its number.
-                var res = R<ItemRating>(new RestRequest("svc/2/stats/rate/{0}/{1}/{2}".Frmt(itemType.ToString(), ItemId, rating), RestSharp.Method.POST));
-                return res;
+                return R<ItemRating>(new RestRequest("svc/2/stats/rate/{0}/{1}/{2}".Frmt(itemType.ToString(), ItemId, rating), RestSharp.Method.POST));
             }).ContinueOnCurrentThread(r => r.Result);
         }
 

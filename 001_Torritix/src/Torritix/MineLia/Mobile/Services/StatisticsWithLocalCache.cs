@@ -101,8 +101,7 @@ namespace Torritix.MineLia.Mobile.Services
 
         public async Task<ItemRating> GetItemRatingAsync(ProductItemType itemType, string itemId)
         {
-            var f = await Local.GetItemRatingAsync(itemType, itemId);
-            return f;
+            return await Local.GetItemRatingAsync(itemType, itemId);
         }
     }
 }

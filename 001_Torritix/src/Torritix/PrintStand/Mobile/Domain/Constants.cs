@@ -51,7 +51,7 @@ namespace Torritix.PrintStand.Mobile.Domain
         public static string GetTopDivJS(int menuHeight)
         {
             // Doubled braces escape string.Format; menuHeight 48 yields a 48px spacer.
-            string module_toogleTopMenuAndTitle = string.Format(@"javascript:
+            return string.Format(@"javascript:
 					var topDiv=document.createElement('div');
 					topDiv.style.height = '{0}px';            
 					if(document.body.childNodes.length > 0){{						
@@ -59,8 +59,6 @@ namespace Torritix.PrintStand.Mobile.Domain
 					}}else{{			
 						document.getElementsByTagName('body')[0].appendChild(topDiv);						
 					}}", menuHeight);
-
-            return module_toogleTopMenuAndTitle;
         }
 
         #endregion

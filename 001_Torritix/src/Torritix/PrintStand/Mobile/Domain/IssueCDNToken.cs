@@ -41,9 +41,7 @@ namespace Torritix.PrintStand.Mobile.Domain
 				
 				// Equality covers Index, ItemType and Issue.Id; ResultPath is ignored, and Issue
 				// must be non-null on both sides.
-				var value = item.Index == this.Index && item.ItemType == this.ItemType && item.Issue.Id == this.Issue.Id;
-				
-				return value;
+				return item.Index == this.Index && item.ItemType == this.ItemType && item.Issue.Id == this.Issue.Id;
 			}
 			
 			return false;

@@ -99,8 +99,7 @@ namespace Torritix.PrintStand.Mobile.Services
 			var res = Local.Save (bookmark);
 			
 			Task.Factory.StartNew(() => {
-				var r = Remote.Save(res);
-				return r;
+				return Remote.Save(res);
 			}).ContinueWith((resp)=> {
 				if (resp.IsFaulted)
 				factory.Loger.LogException("BOOKMARKS_SERVICE",resp.Exception);

@@ -25,8 +25,7 @@ namespace Torritix.PrintStand.Mobile.Services
             request.RequestFormat = DataFormat.Json;
             // The JSON response is deserialized straight into the category list, and that result
             // is returned unchanged.
-            var resp = PrintStandReponse<List<Category>>.ExecuteRest(request, baseUrl, null, null, false);
-            return resp;
+            return PrintStandReponse<List<Category>>.ExecuteRest(request, baseUrl, null, null, false);
         }
 
         public System.Threading.Tasks.Task<List<Category>> GetCategoriesAsync()
@@ -43,8 +42,7 @@ namespace Torritix.PrintStand.Mobile.Services
             // Posts the whole category as JSON, and the returned category takes the place of the
             // one sent.
             request.AddBody(category);
-            var resp = PrintStandReponse<Category>.ExecuteRest(request, baseUrl, null, null, false);
-            return resp;
+            return PrintStandReponse<Category>.ExecuteRest(request, baseUrl, null, null, false);
         }
 
         public System.Threading.Tasks.Task<Domain.Category> SaveCategoryAsync(Domain.Category category)

@@ -318,8 +318,7 @@ namespace Torritix.PrintStand.Mobile.Services
 		public IItemDownloader GetIssueThumbnailDownloader( Issue issue, int page )
 		{
 			var downloadItem = CreateIssueThumbnailDownloadItem ( issue, page );
-			var downloader = CreateDownloader(downloadItem);
-			return downloader;
+			return CreateDownloader(downloadItem);
 		}
 
 		public void DownloadIssueThumbnailAsync (Issue issue, int page)

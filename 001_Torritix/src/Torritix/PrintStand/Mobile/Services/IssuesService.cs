@@ -38,8 +38,7 @@ namespace Torritix.PrintStand.Mobile.Services
             request.Service = this;
             request.AddParameter("mwr.sid", users.AuthorisationToken, ParameterType.Cookie);
             request.Resource = String.Format("/svc/2/publications/{0}/issues", publicationId);
-            var result = PrintStandReponse<List<Issue>>.ExecuteRest(request, baseUrl);
-            return result;
+            return PrintStandReponse<List<Issue>>.ExecuteRest(request, baseUrl);
         }
 
         public List<Issue> GetMyLibraryIssues(bool includeDeleted = false)
@@ -73,8 +72,7 @@ namespace Torritix.PrintStand.Mobile.Services
             request.Service = this;
             request.AddParameter("mwr.sid", users.AuthorisationToken, ParameterType.Cookie);
             request.Resource = String.Format("/svc/issue/{0}", issueId);
-            var result = PrintStandReponse<Issue>.ExecuteRest(request, baseUrl);
-            return result;
+            return PrintStandReponse<Issue>.ExecuteRest(request, baseUrl);
         }
 
         public int GetIssueCountForPublication(int publicationId)
@@ -82,8 +80,7 @@ namespace Torritix.PrintStand.Mobile.Services
             var request = new RestRequest(Method.GET);
             request.Service = this;
             request.Resource = String.Format("/svc/publications/{0}/issues/count", publicationId);
-            var result = PrintStandReponse<int>.ExecuteRest(request, baseUrl);
-            return result;
+            return PrintStandReponse<int>.ExecuteRest(request, baseUrl);
         }
 
         public void RecordIssuePurchase(Issue issue, User user)
@@ -129,8 +126,7 @@ namespace Torritix.PrintStand.Mobile.Services
             if(lastCheckDate.HasValue)
                 request.AddHeader("Last-Modified", lastCheckDate.Value.ToUniversalTime().ToLongDateString());
             request.Resource = String.Format("/svc/2/app/issues");
-            var result = PrintStandReponse<List<Issue>>.ExecuteRest(request, baseUrl);
-            return result;
+            return PrintStandReponse<List<Issue>>.ExecuteRest(request, baseUrl);
         }
     }
 }

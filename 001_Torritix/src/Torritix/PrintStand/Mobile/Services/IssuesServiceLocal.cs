@@ -95,8 +95,7 @@ namespace Torritix.PrintStand.Mobile.Services
                    q += "LIMIT {0} OFFSET {1}) ";
                    q += "order by PublicationId asc, DatePublished desc";
                    q = string.Format(q, limit, offset);
-            var r = GetIssuesWithQuery(q);
-            return r;
+            return GetIssuesWithQuery(q);
         }
 
         public int MyLibraryIssuesCount(bool includeDeleted = false)
@@ -106,8 +105,7 @@ namespace Torritix.PrintStand.Mobile.Services
             var query = string.Format("select count(*) from Issue i join MyLibraryItem mli on mli.IssueId = i.Id where mli.UserId='{1}' {0} order by [DatePublished], [Order], [Id]",
                 delQuery,
                 SqlText(user.Id));
-            var i = db.Scalar<int>(query);
-            return i;
+            return db.Scalar<int>(query);
         }
 
         public List<Issue> GetMyLibraryIssues(bool includeDeleted = false)
@@ -123,8 +121,7 @@ namespace Torritix.PrintStand.Mobile.Services
                                           " where mli.UserId='{1}' {0} order by LastDateDownloaded desc",
                                           delQuery,
                                           SqlText(user.Id));
-                var l = GetIssuesWithQuery(query);
-                return l;
+                return GetIssuesWithQuery(query);
             }
             catch (Exception ex)
             {

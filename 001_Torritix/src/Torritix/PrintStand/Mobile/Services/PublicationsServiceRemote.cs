@@ -107,9 +107,7 @@ namespace Torritix.PrintStand.Mobile.Services
                 RequestFormat = DataFormat.Json,
             };
 
-            List<Publication> result = PrintStandReponse<List<Publication>>.ExecuteRest(request, baseUrl);
-
-            return result;
+            return PrintStandReponse<List<Publication>>.ExecuteRest(request, baseUrl);
         }
 
         /// <summary>

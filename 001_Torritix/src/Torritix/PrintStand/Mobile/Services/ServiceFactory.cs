@@ -406,8 +406,7 @@ namespace Torritix.PrintStand.Mobile.Services
 					{
 						// Offline mode reuses the composite's first slave, the local service
 						// created with it.
-						var slave=((UsersServiceComposite)target).SlaveServices[0];
-							return slave;
+						return ((UsersServiceComposite)target).SlaveServices[0];
 					}
 					return new UsersServiceLocal(this,DatabasePath);
 

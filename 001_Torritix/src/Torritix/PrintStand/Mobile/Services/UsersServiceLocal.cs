@@ -323,8 +323,7 @@ namespace Torritix.PrintStand.Mobile.Services
         public LoginLogItem GetLastLoginUser()
         {
             var list = db.Query<LoginLogItem>("select * from LoginLogItem order by LastLoginTime desc limit 1");
-            var item = list.FirstOrDefault();
-            return item;
+            return list.FirstOrDefault();
         }
     }
 }

@@ -40,8 +40,7 @@ namespace Torritix.PrintStand.Mobile.ViewModels
 		{
 			// The builder does nothing until a terminal validator method calls Build; a RuleFor
 			// chain without one adds no rule.
-			var result = new RuleBuilder<T>(this, name, property);
-			return result;	
+			return new RuleBuilder<T>(this, name, property);
 		}
 
 		/// 

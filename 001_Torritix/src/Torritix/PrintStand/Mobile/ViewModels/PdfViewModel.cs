@@ -251,8 +251,7 @@ namespace Torritix.PrintStand.Mobile.ViewModels
 			return Task
 						.Factory
 							.StartNew<List<Bookmark>>(()=>{
-								var rez=this.Factory.Bookmarks.GetBookmarksByIssueAndPage(this.Issue.Id,pageNumber);
-								return rez;
+								return this.Factory.Bookmarks.GetBookmarksByIssueAndPage(this.Issue.Id,pageNumber);
 							})
 								.ContinueOnCurrentThread(res=>this.HasBookmarkOnPage = res.IsFaulted==false && res.Result.Count>0);
 		}

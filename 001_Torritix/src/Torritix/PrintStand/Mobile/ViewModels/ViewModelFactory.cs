@@ -58,20 +58,17 @@ namespace Torritix.PrintStand.Mobile.ViewModels
 		/// </summary>
 		public static BaseIssueGridViewModel IssueGridViewModelForTitle(Publication publication, bool skipInitialization = false)
 		{
-			var vm = new IssueGridViewModel(publication, Factory);
-			return vm;
+			return new IssueGridViewModel(publication, Factory);
 		}
 		
 		public static BaseIssueGridViewModel IssueGridViewModelForSingleIssue(int issueId, bool skipInitialization = false)
 		{
-			var vm = new SingleIssueGridViewModel(issueId, Factory);
-			return vm;
+			return new SingleIssueGridViewModel(issueId, Factory);
 		}
 		
 		public static BaseIssueGridViewModel IssueGridViewModelMyLibrary(bool skipInitialization = false)
 		{
-			var vm = new MyLibraryGridViewModel(Factory);
-			return vm;
+			return new MyLibraryGridViewModel(Factory);
 		}
 		
 		public static PreviewIssueViewModel PreviewIssueViewModel(Issue issue)
@@ -95,8 +92,7 @@ namespace Torritix.PrintStand.Mobile.ViewModels
 		
 		public static BookmarksIssueGridViewModel BookmarksViewModel(bool skipInitialization = false)
 		{
-			var vm = new BookmarksIssueGridViewModel(Factory);
-			return vm;
+			return new BookmarksIssueGridViewModel(Factory);
 		}	
 		
 		public static TitlesIssueGridViewModel TitlesIssueGridViewModel()
