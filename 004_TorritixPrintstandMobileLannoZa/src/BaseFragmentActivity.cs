@@ -202,7 +202,7 @@ namespace Torritix.Printstand.Mobile.LannoZa
 
             this.bManager = LocalBroadcastManager.GetInstance(this);
             this.intentFilter = new IntentFilter();
-            this.intentFilter.AddAction("Notification");
+            this.intentFilter.AddAction(ConstKeys.GCM_ACTIVITY_MESSAGE_FILTER);
             // Only intents with the "Notification" action reach PushNotificationRecieved.
             this.bManager.RegisterReceiver(this.notificationReciever, this.intentFilter);
 
@@ -231,11 +231,11 @@ namespace Torritix.Printstand.Mobile.LannoZa
         /// </summary>
         protected virtual void PushNotificationRecieved(Context context, Intent intent)
         {
-            if (intent.Action == "Notification")
+            if (intent.Action == ConstKeys.GCM_ACTIVITY_MESSAGE_FILTER)
             {
-                string typeAction = intent.Extras.GetString("MessageType");
-                string value = intent.Extras.GetString("Value");
-                string text = intent.Extras.GetString("MessageText");
+                string typeAction = intent.Extras.GetString(ConstKeys.MESSAGE_TYPE_KEY);
+                string value = intent.Extras.GetString(ConstKeys.MESSAGE_VALUE_KEY);
+                string text = intent.Extras.GetString(ConstKeys.MESSAGE_TEXT_KEY);
 
                 this.ShowDialog(typeAction, value, text);
             }

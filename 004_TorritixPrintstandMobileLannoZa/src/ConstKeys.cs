@@ -10,7 +10,7 @@ namespace Torritix.Printstand.Mobile.LannoZa
 	{
 		/// <summary>
 		/// The push extras keep these names on the local broadcast, where BaseFragmentActivity
-		/// reads them by the same literals.
+		/// reads them through these constants too.
 		/// </summary>
 		public const string MESSAGE_TYPE_KEY = "MessageType";
 		public const string MESSAGE_TEXT_KEY = "MessageText";

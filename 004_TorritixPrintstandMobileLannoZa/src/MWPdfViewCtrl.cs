@@ -32,7 +32,7 @@ namespace Torritix.Printstand.Mobile.LannoZa
     /// Tool mode value treated as plain panning; a tap in this mode with no link under it counts as
     /// a page tap.
     /// </summary>
-    const int PanToolMode = 1;
+    const int PanToolMode = EPan;
 
     ToolManager toolManager;
     string currentDocumentPath;
