@@ -8,7 +8,7 @@ using AndroidHost;
 
 namespace PrintStand.Tests
 {
-	/// <summary>The account and app screens (issue 10) on the device stand-in against the server stand-in: log in, register,
+	/// <summary>The account and app screens on the device stand-in against the server stand-in: log in, register,
 	/// log out, language, settings, web pages and the nav bar.</summary>
 	[Collection ("Server")]
 	public class AccountScreensTests : IDisposable

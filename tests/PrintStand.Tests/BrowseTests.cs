@@ -6,7 +6,7 @@ using AndroidHost;
 
 namespace PrintStand.Tests
 {
-	/// <summary>Issue 7, browsing on the device stand-in against the server stand-in's seed: the titles list, a title's issue
+	/// <summary>Browsing on the device stand-in against the server stand-in's seed: the titles list, a title's issue
 	/// grid with the latest issue in its header, search, the issue detail screen, preview pages, the table of contents and
 	/// rating.</summary>
 	[Collection ("Server")]

@@ -7,7 +7,7 @@ using AndroidHost;
 
 namespace PrintStand.Tests
 {
-	/// <summary>Issue 8, getting an issue on the device stand-in against the server stand-in: the free issue (Lanno Weekly 1)
+	/// <summary>Getting an issue on the device stand-in against the server stand-in: the free issue (Lanno Weekly 1)
 	/// downloads with progress, can be cancelled, and opens in the reader; the paid one (Lanno Weekly 2, lannoza.issue.2) is
 	/// bought through the billing stand-in, which answers unpaid unless the test sets the item owned (StartupHook);
 	/// restore, My Library and the offline message.</summary>

@@ -4,7 +4,7 @@ using AndroidHost;
 
 namespace PrintStand.Tests
 {
-	/// <summary>Issue 11, push notices on the device stand-in against the server stand-in: the registration at the server's
+	/// <summary>Push notices on the device stand-in against the server stand-in: the registration at the server's
 	/// MCM endpoint, a message in front (the notice dialog) and in the background (a notification that opens the app).</summary>
 	[Collection ("Server")]
 	public class PushTests

@@ -5,7 +5,7 @@ using AndroidHost;
 
 namespace PrintStand.Tests
 {
-	/// <summary>Issue 9, reading: the free issue 1 (3 pages; mail and page links on page 1, a web link on page 2, a video on
+	/// <summary>Reading: the free issue 1 (3 pages; mail and page links on page 1, a web link on page 2, a video on
 	/// page 3; article text of pages 2 and 3), downloaded
 	/// through its issue screen on a new device, read in the PDF viewer on the device stand-in against the server stand-in.</summary>
 	[Collection ("Server")]

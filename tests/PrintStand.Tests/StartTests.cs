@@ -6,7 +6,7 @@ using AndroidHost;
 
 namespace PrintStand.Tests
 {
-	/// <summary>Issue 6, the start: the splash on the device stand-in bootstraps against the server stand-in and opens the
+	/// <summary>The start: the splash on the device stand-in bootstraps against the server stand-in and opens the
 	/// titles list; a title opens its issue grid; a start that cannot go on shows its message and closes.</summary>
 	[Collection ("Server")]
 	public class StartTests
