@@ -1,7 +1,7 @@
 using System;
 using Android.Runtime;
 
-namespace ixratra
+namespace pdftron.PDF
 {
 	// Metadata.xml XPath class reference: path="/api/package[@name='pdftron.PDF']/class[@name='Action']"
 	[Register ("pdftron/PDF/Action", DoNotGenerateAcw = true)]
@@ -58,7 +58,7 @@ namespace ixratra
 		{
 			// Java's reference to the receiver is only borrowed for this callback, so the wrapper
 			// must not take ownership or delete it. The same holds for every n_ callback here.
-			global::ixratra.Action __this = global::Java.Lang.Object.GetObject<global::ixratra.Action> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
+			global::pdftron.PDF.Action __this = global::Java.Lang.Object.GetObject<global::pdftron.PDF.Action> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
 			return __this.IsValid;
 		}
 		#pragma warning restore 0169
@@ -94,7 +94,7 @@ namespace ixratra
 
 		static int n_GetType (IntPtr jnienv, IntPtr native__this)
 		{
-			global::ixratra.Action __this = global::Java.Lang.Object.GetObject<global::ixratra.Action> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
+			global::pdftron.PDF.Action __this = global::Java.Lang.Object.GetObject<global::pdftron.PDF.Action> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
 			return __this.Type;
 		}
 		#pragma warning restore 0169
@@ -130,7 +130,7 @@ namespace ixratra
 
 		static void n_Execute (IntPtr jnienv, IntPtr native__this)
 		{
-			global::ixratra.Action __this = global::Java.Lang.Object.GetObject<global::ixratra.Action> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
+			global::pdftron.PDF.Action __this = global::Java.Lang.Object.GetObject<global::pdftron.PDF.Action> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
 			__this.Execute ();
 		}
 		#pragma warning restore 0169
@@ -155,13 +155,13 @@ namespace ixratra
 		/// resulting local reference.
 		/// </summary>
 		[Register ("__Create", "(JLjava/lang/Object;)Lpdftron/PDF/Action;", "")]
-		public static unsafe global::ixratra.Action __Create (long p0, global::Java.Lang.Object p1)
+		public static unsafe global::pdftron.PDF.Action __Create (long p0, global::Java.Lang.Object p1)
 		{
 			if (id___Create_JLjava_lang_Object_ == IntPtr.Zero)
 				id___Create_JLjava_lang_Object_ = JNIEnv.GetStaticMethodID (class_ref, "__Create", "(JLjava/lang/Object;)Lpdftron/PDF/Action;");
 			// TransferLocalRef hands the local reference from the static call to the returned
 			// wrapper, which releases it. Deleting it here as well would release it twice.
-			return global::Java.Lang.Object.GetObject<global::ixratra.Action> (JNIEnv.CallStaticObjectMethod  (class_ref, id___Create_JLjava_lang_Object_, new JValue (p0), new JValue (p1)), JniHandleOwnership.TransferLocalRef);
+			return global::Java.Lang.Object.GetObject<global::pdftron.PDF.Action> (JNIEnv.CallStaticObjectMethod  (class_ref, id___Create_JLjava_lang_Object_, new JValue (p0), new JValue (p1)), JniHandleOwnership.TransferLocalRef);
 		}
 
 		static Delegate cb___GetHandle;
@@ -175,7 +175,7 @@ namespace ixratra
 
 		static long n___GetHandle (IntPtr jnienv, IntPtr native__this)
 		{
-			global::ixratra.Action __this = global::Java.Lang.Object.GetObject<global::ixratra.Action> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
+			global::pdftron.PDF.Action __this = global::Java.Lang.Object.GetObject<global::pdftron.PDF.Action> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
 			return __this.__GetHandle ();
 		}
 		#pragma warning restore 0169
@@ -204,7 +204,7 @@ namespace ixratra
 
 		static IntPtr n___GetRefHandle (IntPtr jnienv, IntPtr native__this)
 		{
-			global::ixratra.Action __this = global::Java.Lang.Object.GetObject<global::ixratra.Action> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
+			global::pdftron.PDF.Action __this = global::Java.Lang.Object.GetObject<global::pdftron.PDF.Action> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
 			// The managed object keeps owning its own reference, so Java gets a fresh local handle
 			// it can release independently of the wrapper.
 			return JNIEnv.ToLocalJniHandle (__this.__GetRefHandle ());
@@ -227,14 +227,14 @@ namespace ixratra
 
 		static IntPtr id_createHideField_Lpdftron_PDF_PDFDoc_arrayLjava_lang_String_;
 		[Register ("createHideField", "(Lpdftron/PDF/PDFDoc;[Ljava/lang/String;)Lpdftron/PDF/Action;", "")]
-		public static unsafe global::ixratra.Action CreateHideField (global::ixratra.PDFDoc p0, string[] p1)
+		public static unsafe global::pdftron.PDF.Action CreateHideField (global::pdftron.PDF.PDFDoc p0, string[] p1)
 		{
 			if (id_createHideField_Lpdftron_PDF_PDFDoc_arrayLjava_lang_String_ == IntPtr.Zero)
 				id_createHideField_Lpdftron_PDF_PDFDoc_arrayLjava_lang_String_ = JNIEnv.GetStaticMethodID (class_ref, "createHideField", "(Lpdftron/PDF/PDFDoc;[Ljava/lang/String;)Lpdftron/PDF/Action;");
 			// The Java array is a copy, so once the call returns, its elements are copied back
 			// into p1. Any element Java changed is then visible to the caller.
 			IntPtr native_p1 = JNIEnv.NewArray (p1);
-			global::ixratra.Action __ret = global::Java.Lang.Object.GetObject<global::ixratra.Action> (JNIEnv.CallStaticObjectMethod  (class_ref, id_createHideField_Lpdftron_PDF_PDFDoc_arrayLjava_lang_String_, new JValue (p0), new JValue (native_p1)), JniHandleOwnership.TransferLocalRef);
+			global::pdftron.PDF.Action __ret = global::Java.Lang.Object.GetObject<global::pdftron.PDF.Action> (JNIEnv.CallStaticObjectMethod  (class_ref, id_createHideField_Lpdftron_PDF_PDFDoc_arrayLjava_lang_String_, new JValue (p0), new JValue (native_p1)), JniHandleOwnership.TransferLocalRef);
 			// When p1 is null, the copy-back and the local-reference release are both skipped.
 			if (p1 != null) {
 				JNIEnv.CopyArray (native_p1, p1);
@@ -245,14 +245,14 @@ namespace ixratra
 
 		static IntPtr id_createImportData_Lpdftron_PDF_PDFDoc_Ljava_lang_String_;
 		[Register ("createImportData", "(Lpdftron/PDF/PDFDoc;Ljava/lang/String;)Lpdftron/PDF/Action;", "")]
-		public static unsafe global::ixratra.Action CreateImportData (global::ixratra.PDFDoc p0, string p1)
+		public static unsafe global::pdftron.PDF.Action CreateImportData (global::pdftron.PDF.PDFDoc p0, string p1)
 		{
 			if (id_createImportData_Lpdftron_PDF_PDFDoc_Ljava_lang_String_ == IntPtr.Zero)
 				id_createImportData_Lpdftron_PDF_PDFDoc_Ljava_lang_String_ = JNIEnv.GetStaticMethodID (class_ref, "createImportData", "(Lpdftron/PDF/PDFDoc;Ljava/lang/String;)Lpdftron/PDF/Action;");
 			// The managed string is copied into a new Java string. That copy's local reference is
 			// released after the call.
 			IntPtr native_p1 = JNIEnv.NewString (p1);
-			global::ixratra.Action __ret = global::Java.Lang.Object.GetObject<global::ixratra.Action> (JNIEnv.CallStaticObjectMethod  (class_ref, id_createImportData_Lpdftron_PDF_PDFDoc_Ljava_lang_String_, new JValue (p0), new JValue (native_p1)), JniHandleOwnership.TransferLocalRef);
+			global::pdftron.PDF.Action __ret = global::Java.Lang.Object.GetObject<global::pdftron.PDF.Action> (JNIEnv.CallStaticObjectMethod  (class_ref, id_createImportData_Lpdftron_PDF_PDFDoc_Ljava_lang_String_, new JValue (p0), new JValue (native_p1)), JniHandleOwnership.TransferLocalRef);
 			// The string's local reference is needed only for the call. Local references pile up
 			// until control returns to Java, so repeated calls in a loop would otherwise exhaust
 			// the local reference table.
@@ -262,52 +262,52 @@ namespace ixratra
 
 		static IntPtr id_createJavaScript_Lpdftron_PDF_PDFDoc_Ljava_lang_String_;
 		[Register ("createJavaScript", "(Lpdftron/PDF/PDFDoc;Ljava/lang/String;)Lpdftron/PDF/Action;", "")]
-		public static unsafe global::ixratra.Action CreateJavaScript (global::ixratra.PDFDoc p0, string p1)
+		public static unsafe global::pdftron.PDF.Action CreateJavaScript (global::pdftron.PDF.PDFDoc p0, string p1)
 		{
 			if (id_createJavaScript_Lpdftron_PDF_PDFDoc_Ljava_lang_String_ == IntPtr.Zero)
 				id_createJavaScript_Lpdftron_PDF_PDFDoc_Ljava_lang_String_ = JNIEnv.GetStaticMethodID (class_ref, "createJavaScript", "(Lpdftron/PDF/PDFDoc;Ljava/lang/String;)Lpdftron/PDF/Action;");
 			// Same pattern as CreateImportData: one temporary Java string, released once the call
 			// returns.
 			IntPtr native_p1 = JNIEnv.NewString (p1);
-			global::ixratra.Action __ret = global::Java.Lang.Object.GetObject<global::ixratra.Action> (JNIEnv.CallStaticObjectMethod  (class_ref, id_createJavaScript_Lpdftron_PDF_PDFDoc_Ljava_lang_String_, new JValue (p0), new JValue (native_p1)), JniHandleOwnership.TransferLocalRef);
+			global::pdftron.PDF.Action __ret = global::Java.Lang.Object.GetObject<global::pdftron.PDF.Action> (JNIEnv.CallStaticObjectMethod  (class_ref, id_createJavaScript_Lpdftron_PDF_PDFDoc_Ljava_lang_String_, new JValue (p0), new JValue (native_p1)), JniHandleOwnership.TransferLocalRef);
 			JNIEnv.DeleteLocalRef (native_p1);
 			return __ret;
 		}
 
 		static IntPtr id_createLaunch_Lpdftron_PDF_PDFDoc_Ljava_lang_String_;
 		[Register ("createLaunch", "(Lpdftron/PDF/PDFDoc;Ljava/lang/String;)Lpdftron/PDF/Action;", "")]
-		public static unsafe global::ixratra.Action CreateLaunch (global::ixratra.PDFDoc p0, string p1)
+		public static unsafe global::pdftron.PDF.Action CreateLaunch (global::pdftron.PDF.PDFDoc p0, string p1)
 		{
 			if (id_createLaunch_Lpdftron_PDF_PDFDoc_Ljava_lang_String_ == IntPtr.Zero)
 				id_createLaunch_Lpdftron_PDF_PDFDoc_Ljava_lang_String_ = JNIEnv.GetStaticMethodID (class_ref, "createLaunch", "(Lpdftron/PDF/PDFDoc;Ljava/lang/String;)Lpdftron/PDF/Action;");
 			// Same temporary-string pattern. The string is passed to Java unchanged.
 			IntPtr native_p1 = JNIEnv.NewString (p1);
-			global::ixratra.Action __ret = global::Java.Lang.Object.GetObject<global::ixratra.Action> (JNIEnv.CallStaticObjectMethod  (class_ref, id_createLaunch_Lpdftron_PDF_PDFDoc_Ljava_lang_String_, new JValue (p0), new JValue (native_p1)), JniHandleOwnership.TransferLocalRef);
+			global::pdftron.PDF.Action __ret = global::Java.Lang.Object.GetObject<global::pdftron.PDF.Action> (JNIEnv.CallStaticObjectMethod  (class_ref, id_createLaunch_Lpdftron_PDF_PDFDoc_Ljava_lang_String_, new JValue (p0), new JValue (native_p1)), JniHandleOwnership.TransferLocalRef);
 			JNIEnv.DeleteLocalRef (native_p1);
 			return __ret;
 		}
 
 		static IntPtr id_createResetForm_Lpdftron_PDF_PDFDoc_;
 		[Register ("createResetForm", "(Lpdftron/PDF/PDFDoc;)Lpdftron/PDF/Action;", "")]
-		public static unsafe global::ixratra.Action CreateResetForm (global::ixratra.PDFDoc p0)
+		public static unsafe global::pdftron.PDF.Action CreateResetForm (global::pdftron.PDF.PDFDoc p0)
 		{
 			if (id_createResetForm_Lpdftron_PDF_PDFDoc_ == IntPtr.Zero)
 				id_createResetForm_Lpdftron_PDF_PDFDoc_ = JNIEnv.GetStaticMethodID (class_ref, "createResetForm", "(Lpdftron/PDF/PDFDoc;)Lpdftron/PDF/Action;");
 			// With no string argument, there is no local reference to release after the call.
-			global::ixratra.Action __ret = global::Java.Lang.Object.GetObject<global::ixratra.Action> (JNIEnv.CallStaticObjectMethod  (class_ref, id_createResetForm_Lpdftron_PDF_PDFDoc_, new JValue (p0)), JniHandleOwnership.TransferLocalRef);
+			global::pdftron.PDF.Action __ret = global::Java.Lang.Object.GetObject<global::pdftron.PDF.Action> (JNIEnv.CallStaticObjectMethod  (class_ref, id_createResetForm_Lpdftron_PDF_PDFDoc_, new JValue (p0)), JniHandleOwnership.TransferLocalRef);
 			return __ret;
 		}
 
 		static IntPtr id_createURI_Lpdftron_PDF_PDFDoc_Ljava_lang_String_;
 		[Register ("createURI", "(Lpdftron/PDF/PDFDoc;Ljava/lang/String;)Lpdftron/PDF/Action;", "")]
-		public static unsafe global::ixratra.Action CreateURI (global::ixratra.PDFDoc p0, string p1)
+		public static unsafe global::pdftron.PDF.Action CreateURI (global::pdftron.PDF.PDFDoc p0, string p1)
 		{
 			if (id_createURI_Lpdftron_PDF_PDFDoc_Ljava_lang_String_ == IntPtr.Zero)
 				id_createURI_Lpdftron_PDF_PDFDoc_Ljava_lang_String_ = JNIEnv.GetStaticMethodID (class_ref, "createURI", "(Lpdftron/PDF/PDFDoc;Ljava/lang/String;)Lpdftron/PDF/Action;");
 			// Same temporary-string pattern. p1 is handed over as given, with no managed-side
 			// checks.
 			IntPtr native_p1 = JNIEnv.NewString (p1);
-			global::ixratra.Action __ret = global::Java.Lang.Object.GetObject<global::ixratra.Action> (JNIEnv.CallStaticObjectMethod  (class_ref, id_createURI_Lpdftron_PDF_PDFDoc_Ljava_lang_String_, new JValue (p0), new JValue (native_p1)), JniHandleOwnership.TransferLocalRef);
+			global::pdftron.PDF.Action __ret = global::Java.Lang.Object.GetObject<global::pdftron.PDF.Action> (JNIEnv.CallStaticObjectMethod  (class_ref, id_createURI_Lpdftron_PDF_PDFDoc_Ljava_lang_String_, new JValue (p0), new JValue (native_p1)), JniHandleOwnership.TransferLocalRef);
 			JNIEnv.DeleteLocalRef (native_p1);
 			return __ret;
 		}
@@ -323,7 +323,7 @@ namespace ixratra
 
 		static int n_GetFormActionFlag_I (IntPtr jnienv, IntPtr native__this, int p0)
 		{
-			global::ixratra.Action __this = global::Java.Lang.Object.GetObject<global::ixratra.Action> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
+			global::pdftron.PDF.Action __this = global::Java.Lang.Object.GetObject<global::pdftron.PDF.Action> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
 			return __this.GetFormActionFlag (p0);
 		}
 		#pragma warning restore 0169
@@ -355,7 +355,7 @@ namespace ixratra
 
 		static void n_SetFormActionFlag_IZ (IntPtr jnienv, IntPtr native__this, int p0, bool p1)
 		{
-			global::ixratra.Action __this = global::Java.Lang.Object.GetObject<global::ixratra.Action> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
+			global::pdftron.PDF.Action __this = global::Java.Lang.Object.GetObject<global::pdftron.PDF.Action> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
 			__this.SetFormActionFlag (p0, p1);
 		}
 		#pragma warning restore 0169

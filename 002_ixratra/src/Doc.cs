@@ -1,7 +1,7 @@
 using System;
 using Android.Runtime;
 
-namespace ixratra
+namespace pdftron.SDF
 {
 	/// <summary>
 	/// Binds pdftron/SDF/Doc, the document type that SDFDoc and PDFDoc both are and that Annot.Create takes.

@@ -1,7 +1,7 @@
 using System;
 using Android.Runtime;
 
-namespace ixratra
+namespace pdftron.FDF
 {
 	/// <summary>
 	/// Binds pdftron/FDF/FDFDoc: a set of form fields and annotations, read from and written to XFDF files.
@@ -31,13 +31,13 @@ namespace ixratra
 		/// Reads the XFDF file at the path. A file that can't be read throws the Java exception.
 		/// </summary>
 		[Register ("createFromXFDF", "(Ljava/lang/String;)Lpdftron/FDF/FDFDoc;", "")]
-		public static unsafe global::ixratra.FDFDoc CreateFromXFDF (string p0)
+		public static unsafe global::pdftron.FDF.FDFDoc CreateFromXFDF (string p0)
 		{
 			if (id_createFromXFDF_Ljava_lang_String_ == IntPtr.Zero)
 				id_createFromXFDF_Ljava_lang_String_ = JNIEnv.GetStaticMethodID (class_ref, "createFromXFDF", "(Ljava/lang/String;)Lpdftron/FDF/FDFDoc;");
 			IntPtr native_p0 = JNIEnv.NewString (p0);
 			try {
-				return global::Java.Lang.Object.GetObject<global::ixratra.FDFDoc> (JNIEnv.CallStaticObjectMethod (class_ref, id_createFromXFDF_Ljava_lang_String_, new JValue (native_p0)), JniHandleOwnership.TransferLocalRef);
+				return global::Java.Lang.Object.GetObject<global::pdftron.FDF.FDFDoc> (JNIEnv.CallStaticObjectMethod (class_ref, id_createFromXFDF_Ljava_lang_String_, new JValue (native_p0)), JniHandleOwnership.TransferLocalRef);
 			} finally {
 				JNIEnv.DeleteLocalRef (native_p0);
 			}

@@ -1,14 +1,14 @@
 using System;
 using Android.Runtime;
 
-namespace ixratra
+namespace pdftron.PDF
 {
 	/// <summary>
 	/// Binds pdftron/PDF/PDFDoc: a PDF document opened from a file, its page count, and its annotations moved in
 	/// and out through FDF.
 	/// </summary>
 	[Register ("pdftron/PDF/PDFDoc", DoNotGenerateAcw=true)]
-	public class PDFDoc : ixratra.Doc
+	public class PDFDoc : pdftron.SDF.Doc
 	{
 		/// <summary>
 		/// What fdfExtract takes out of the document: form fields, annotations, or both.
@@ -87,7 +87,7 @@ namespace ixratra
 		/// Adds the FDF document's annotations to this document.
 		/// </summary>
 		[Register ("fdfMerge", "(Lpdftron/FDF/FDFDoc;)V", "GetFDFMerge_Lpdftron_FDF_FDFDoc_Handler")]
-		public virtual unsafe void FDFMerge (global::ixratra.FDFDoc p0)
+		public virtual unsafe void FDFMerge (global::pdftron.FDF.FDFDoc p0)
 		{
 			if (id_fdfMerge_Lpdftron_FDF_FDFDoc_ == IntPtr.Zero)
 				id_fdfMerge_Lpdftron_FDF_FDFDoc_ = JNIEnv.GetMethodID (class_ref, "fdfMerge", "(Lpdftron/FDF/FDFDoc;)V");
@@ -102,14 +102,14 @@ namespace ixratra
 		/// A new FDF document holding what the flag names; the enum goes to Java as its int.
 		/// </summary>
 		[Register ("fdfExtract", "(I)Lpdftron/FDF/FDFDoc;", "GetFDFExtract_IHandler")]
-		public virtual unsafe global::ixratra.FDFDoc FDFExtract (ExtractFlag p0)
+		public virtual unsafe global::pdftron.FDF.FDFDoc FDFExtract (ExtractFlag p0)
 		{
 			if (id_fdfExtract_I == IntPtr.Zero)
 				id_fdfExtract_I = JNIEnv.GetMethodID (class_ref, "fdfExtract", "(I)Lpdftron/FDF/FDFDoc;");
 			if (GetType () == ThresholdType)
-				return global::Java.Lang.Object.GetObject<global::ixratra.FDFDoc> (JNIEnv.CallObjectMethod (Handle, id_fdfExtract_I, new JValue ((int) p0)), JniHandleOwnership.TransferLocalRef);
+				return global::Java.Lang.Object.GetObject<global::pdftron.FDF.FDFDoc> (JNIEnv.CallObjectMethod (Handle, id_fdfExtract_I, new JValue ((int) p0)), JniHandleOwnership.TransferLocalRef);
 			else
-				return global::Java.Lang.Object.GetObject<global::ixratra.FDFDoc> (JNIEnv.CallNonvirtualObjectMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "fdfExtract", "(I)Lpdftron/FDF/FDFDoc;"), new JValue ((int) p0)), JniHandleOwnership.TransferLocalRef);
+				return global::Java.Lang.Object.GetObject<global::pdftron.FDF.FDFDoc> (JNIEnv.CallNonvirtualObjectMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "fdfExtract", "(I)Lpdftron/FDF/FDFDoc;"), new JValue ((int) p0)), JniHandleOwnership.TransferLocalRef);
 		}
 	}
 }

@@ -1,7 +1,7 @@
 using System;
 using Android.Runtime;
 
-namespace ixratra
+namespace pdftron.PDF
 {
 	/// <summary>
 	/// Binds pdftron/PDF/PDFNet, the library's static set-up: initialization with the licence key and the caches.

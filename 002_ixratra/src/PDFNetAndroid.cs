@@ -3,7 +3,7 @@ using Android.Runtime;
 
 #pragma warning disable 1591
 
-namespace ixratra
+namespace pdftron.PDF
 {
 	// Metadata.xml XPath class reference: path="/api/package[@name='pdftron.PDF']/class[@name='Annot']"
 	[global::Android.Runtime.Register ("pdftron/PDF/Annot", DoNotGenerateAcw=true)]
@@ -327,7 +327,7 @@ namespace ixratra
 		{
 			// native__this belongs to the Java caller's frame, so it is not taken over. GetObject
 			// finds the .NET peer for that Java object.
-			global::ixratra.Annot __this = global::Java.Lang.Object.GetObject<global::ixratra.Annot> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
+			global::pdftron.PDF.Annot __this = global::Java.Lang.Object.GetObject<global::pdftron.PDF.Annot> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
 			// The .NET string is returned as a new local reference, which JNI hands back to the
 			// Java caller.
 			return JNIEnv.NewString (__this.ActiveAppearanceState);
@@ -348,7 +348,7 @@ namespace ixratra
 
 		static void n_SetActiveAppearanceState_Ljava_lang_String_ (IntPtr jnienv, IntPtr native__this, IntPtr native_p0)
 		{
-			global::ixratra.Annot __this = global::Java.Lang.Object.GetObject<global::ixratra.Annot> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
+			global::pdftron.PDF.Annot __this = global::Java.Lang.Object.GetObject<global::pdftron.PDF.Annot> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
 			// The Java caller still owns the string reference. It is only read into a .NET string
 			// here.
 			string p0 = JNIEnv.GetString (native_p0, JniHandleOwnership.DoNotTransfer);
@@ -408,7 +408,7 @@ namespace ixratra
 
 		static int n_GetColorCompNum (IntPtr jnienv, IntPtr native__this)
 		{
-			global::ixratra.Annot __this = global::Java.Lang.Object.GetObject<global::ixratra.Annot> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
+			global::pdftron.PDF.Annot __this = global::Java.Lang.Object.GetObject<global::pdftron.PDF.Annot> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
 			return __this.ColorCompNum;
 		}
 
@@ -443,7 +443,7 @@ namespace ixratra
 
 		static IntPtr n_GetContents (IntPtr jnienv, IntPtr native__this)
 		{
-			global::ixratra.Annot __this = global::Java.Lang.Object.GetObject<global::ixratra.Annot> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
+			global::pdftron.PDF.Annot __this = global::Java.Lang.Object.GetObject<global::pdftron.PDF.Annot> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
 			return JNIEnv.NewString (__this.Contents);
 		}
 
@@ -462,7 +462,7 @@ namespace ixratra
 
 		static void n_SetContents_Ljava_lang_String_ (IntPtr jnienv, IntPtr native__this, IntPtr native_p0)
 		{
-			global::ixratra.Annot __this = global::Java.Lang.Object.GetObject<global::ixratra.Annot> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
+			global::pdftron.PDF.Annot __this = global::Java.Lang.Object.GetObject<global::pdftron.PDF.Annot> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
 			string p0 = JNIEnv.GetString (native_p0, JniHandleOwnership.DoNotTransfer);
 			__this.Contents = p0;
 		}
@@ -510,7 +510,7 @@ namespace ixratra
 
 		static bool n_IsMarkup (IntPtr jnienv, IntPtr native__this)
 		{
-			global::ixratra.Annot __this = global::Java.Lang.Object.GetObject<global::ixratra.Annot> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
+			global::pdftron.PDF.Annot __this = global::Java.Lang.Object.GetObject<global::pdftron.PDF.Annot> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
 			return __this.IsMarkup;
 		}
 
@@ -545,7 +545,7 @@ namespace ixratra
 
 		static bool n_IsValid (IntPtr jnienv, IntPtr native__this)
 		{
-			global::ixratra.Annot __this = global::Java.Lang.Object.GetObject<global::ixratra.Annot> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
+			global::pdftron.PDF.Annot __this = global::Java.Lang.Object.GetObject<global::pdftron.PDF.Annot> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
 			return __this.IsValid;
 		}
 
@@ -581,7 +581,7 @@ namespace ixratra
 
 		static IntPtr n_GetRect (IntPtr jnienv, IntPtr native__this)
 		{
-			global::ixratra.Annot __this = global::Java.Lang.Object.GetObject<global::ixratra.Annot> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
+			global::pdftron.PDF.Annot __this = global::Java.Lang.Object.GetObject<global::pdftron.PDF.Annot> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
 			// ToLocalJniHandle returns a local reference for the Rect, which is passed back to the
 			// Java caller.
 			return JNIEnv.ToLocalJniHandle (__this.Rect);
@@ -601,15 +601,15 @@ namespace ixratra
 
 		static void n_SetRect_Lpdftron_PDF_Rect_ (IntPtr jnienv, IntPtr native__this, IntPtr native_p0)
 		{
-			global::ixratra.Annot __this = global::Java.Lang.Object.GetObject<global::ixratra.Annot> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
+			global::pdftron.PDF.Annot __this = global::Java.Lang.Object.GetObject<global::pdftron.PDF.Annot> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
 			// The Rect argument stays owned by Java. GetObject reuses its .NET peer when one
 			// exists.
-			global::ixratra.Rect p0 = global::Java.Lang.Object.GetObject<global::ixratra.Rect> (native_p0, JniHandleOwnership.DoNotTransfer);
+			global::pdftron.PDF.Rect p0 = global::Java.Lang.Object.GetObject<global::pdftron.PDF.Rect> (native_p0, JniHandleOwnership.DoNotTransfer);
 			__this.Rect = p0;
 		}
 
 		static IntPtr id_setRect_Lpdftron_PDF_Rect_;
-		public virtual unsafe global::ixratra.Rect Rect {
+		public virtual unsafe global::pdftron.PDF.Rect Rect {
 			// Metadata.xml XPath method reference: path="/api/package[@name='pdftron.PDF']/class[@name='Annot']/method[@name='getRect' and count(parameter)=0]"
 			[Register ("getRect", "()Lpdftron/PDF/Rect;", "GetGetRectHandler")]
 			get {
@@ -619,9 +619,9 @@ namespace ixratra
 				// The returned Java Rect is wrapped, and the wrapper takes over the local
 				// reference. The same Java object gives the same peer on later calls.
 				if (GetType () == ThresholdType)
-					return global::Java.Lang.Object.GetObject<global::ixratra.Rect> (JNIEnv.CallObjectMethod  (Handle, id_getRect), JniHandleOwnership.TransferLocalRef);
+					return global::Java.Lang.Object.GetObject<global::pdftron.PDF.Rect> (JNIEnv.CallObjectMethod  (Handle, id_getRect), JniHandleOwnership.TransferLocalRef);
 				else
-					return global::Java.Lang.Object.GetObject<global::ixratra.Rect> (JNIEnv.CallNonvirtualObjectMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "getRect", "()Lpdftron/PDF/Rect;")), JniHandleOwnership.TransferLocalRef);
+					return global::Java.Lang.Object.GetObject<global::pdftron.PDF.Rect> (JNIEnv.CallNonvirtualObjectMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "getRect", "()Lpdftron/PDF/Rect;")), JniHandleOwnership.TransferLocalRef);
 			}
 
 			// Metadata.xml XPath method reference: path="/api/package[@name='pdftron.PDF']/class[@name='Annot']/method[@name='setRect' and count(parameter)=1 and parameter[1][@type='pdftron.PDF.Rect']]"
@@ -652,7 +652,7 @@ namespace ixratra
 
 		static int n_GetStructParent (IntPtr jnienv, IntPtr native__this)
 		{
-			global::ixratra.Annot __this = global::Java.Lang.Object.GetObject<global::ixratra.Annot> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
+			global::pdftron.PDF.Annot __this = global::Java.Lang.Object.GetObject<global::pdftron.PDF.Annot> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
 			return __this.StructParent;
 		}
 
@@ -670,7 +670,7 @@ namespace ixratra
 
 		static void n_SetStructParent_I (IntPtr jnienv, IntPtr native__this, int p0)
 		{
-			global::ixratra.Annot __this = global::Java.Lang.Object.GetObject<global::ixratra.Annot> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
+			global::pdftron.PDF.Annot __this = global::Java.Lang.Object.GetObject<global::pdftron.PDF.Annot> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
 			__this.StructParent = p0;
 		}
 
@@ -721,7 +721,7 @@ namespace ixratra
 
 		static int n_GetType (IntPtr jnienv, IntPtr native__this)
 		{
-			global::ixratra.Annot __this = global::Java.Lang.Object.GetObject<global::ixratra.Annot> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
+			global::pdftron.PDF.Annot __this = global::Java.Lang.Object.GetObject<global::pdftron.PDF.Annot> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
 			return __this.Type;
 		}
 
@@ -749,7 +749,7 @@ namespace ixratra
 		static IntPtr id___Create_JLjava_lang_Object_;
 		// Metadata.xml XPath method reference: path="/api/package[@name='pdftron.PDF']/class[@name='Annot']/method[@name='__Create' and count(parameter)=2 and parameter[1][@type='long'] and parameter[2][@type='java.lang.Object']]"
 		[Register ("__Create", "(JLjava/lang/Object;)Lpdftron/PDF/Annot;", "")]
-		public static unsafe global::ixratra.Annot __Create (long p0, global::Java.Lang.Object p1)
+		public static unsafe global::pdftron.PDF.Annot __Create (long p0, global::Java.Lang.Object p1)
 		{
 			// Static Java method: there is no instance to dispatch on, so the threshold check does
 			// not apply.
@@ -757,7 +757,7 @@ namespace ixratra
 				id___Create_JLjava_lang_Object_ = JNIEnv.GetStaticMethodID (class_ref, "__Create", "(JLjava/lang/Object;)Lpdftron/PDF/Annot;");
 			try {
 				// The result's local reference is taken over by the returned wrapper.
-				global::ixratra.Annot __ret =  global::Java.Lang.Object.GetObject<global::ixratra.Annot>(JNIEnv.CallStaticObjectMethod  (class_ref, id___Create_JLjava_lang_Object_, new JValue (p0), new JValue (p1)), JniHandleOwnership.TransferLocalRef);
+				global::pdftron.PDF.Annot __ret =  global::Java.Lang.Object.GetObject<global::pdftron.PDF.Annot>(JNIEnv.CallStaticObjectMethod  (class_ref, id___Create_JLjava_lang_Object_, new JValue (p0), new JValue (p1)), JniHandleOwnership.TransferLocalRef);
 				return __ret;
 			} finally {
 			}
@@ -776,7 +776,7 @@ namespace ixratra
 
 		static long n___GetHandle (IntPtr jnienv, IntPtr native__this)
 		{
-			global::ixratra.Annot __this = global::Java.Lang.Object.GetObject<global::ixratra.Annot> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
+			global::pdftron.PDF.Annot __this = global::Java.Lang.Object.GetObject<global::pdftron.PDF.Annot> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
 			return __this.__GetHandle ();
 		}
 
@@ -812,7 +812,7 @@ namespace ixratra
 
 		static IntPtr n___GetRefHandle (IntPtr jnienv, IntPtr native__this)
 		{
-			global::ixratra.Annot __this = global::Java.Lang.Object.GetObject<global::ixratra.Annot> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
+			global::pdftron.PDF.Annot __this = global::Java.Lang.Object.GetObject<global::pdftron.PDF.Annot> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
 			// The .NET result goes back to Java as a new local reference.
 			return JNIEnv.ToLocalJniHandle (__this.__GetRefHandle ());
 		}
@@ -839,7 +839,7 @@ namespace ixratra
 		static IntPtr id_create_Lpdftron_SDF_Doc_ILpdftron_PDF_Rect_;
 		// Metadata.xml XPath method reference: path="/api/package[@name='pdftron.PDF']/class[@name='Annot']/method[@name='create' and count(parameter)=3 and parameter[1][@type='pdftron.SDF.Doc'] and parameter[2][@type='int'] and parameter[3][@type='pdftron.PDF.Rect']]"
 		[Register ("create", "(Lpdftron/SDF/Doc;ILpdftron/PDF/Rect;)Lpdftron/PDF/Annot;", "")]
-		public static unsafe global::ixratra.Annot Create (global::ixratra.Doc p0, int p1, global::ixratra.Rect p2)
+		public static unsafe global::pdftron.PDF.Annot Create (global::pdftron.SDF.Doc p0, int p1, global::pdftron.PDF.Rect p2)
 		{
 			// Static factory: it calls Java's create with the document, the int and the Rect in
 			// that order. Nothing is checked here.
@@ -848,7 +848,7 @@ namespace ixratra
 			try {
 				// The new annotation comes back as a local reference, which the returned wrapper
 				// takes over.
-				global::ixratra.Annot __ret =  global::Java.Lang.Object.GetObject<global::ixratra.Annot>(JNIEnv.CallStaticObjectMethod  (class_ref, id_create_Lpdftron_SDF_Doc_ILpdftron_PDF_Rect_, new JValue (p0), new JValue (p1), new JValue (p2)), JniHandleOwnership.TransferLocalRef);
+				global::pdftron.PDF.Annot __ret =  global::Java.Lang.Object.GetObject<global::pdftron.PDF.Annot>(JNIEnv.CallStaticObjectMethod  (class_ref, id_create_Lpdftron_SDF_Doc_ILpdftron_PDF_Rect_, new JValue (p0), new JValue (p1), new JValue (p2)), JniHandleOwnership.TransferLocalRef);
 				return __ret;
 			} finally {
 			}
@@ -867,14 +867,14 @@ namespace ixratra
 
 		static IntPtr n_GetBorderStyle (IntPtr jnienv, IntPtr native__this)
 		{
-			global::ixratra.Annot __this = global::Java.Lang.Object.GetObject<global::ixratra.Annot> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
+			global::pdftron.PDF.Annot __this = global::Java.Lang.Object.GetObject<global::pdftron.PDF.Annot> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
 			return JNIEnv.ToLocalJniHandle (__this.GetBorderStyle ());
 		}
 
 		static IntPtr id_getBorderStyle;
 		// Metadata.xml XPath method reference: path="/api/package[@name='pdftron.PDF']/class[@name='Annot']/method[@name='getBorderStyle' and count(parameter)=0]"
 		[Register ("getBorderStyle", "()Lpdftron/PDF/Annot$BorderStyle;", "GetGetBorderStyleHandler")]
-		public virtual unsafe global::ixratra.Annot.BorderStyle GetBorderStyle ()
+		public virtual unsafe global::pdftron.PDF.Annot.BorderStyle GetBorderStyle ()
 		{
 			if (id_getBorderStyle == IntPtr.Zero)
 				id_getBorderStyle = JNIEnv.GetMethodID (class_ref, "getBorderStyle", "()Lpdftron/PDF/Annot$BorderStyle;");
@@ -883,9 +883,9 @@ namespace ixratra
 				// Returns a Java BorderStyle wrapped as Annot.BorderStyle. The wrapper takes over
 				// the local reference.
 				if (GetType () == ThresholdType)
-					return global::Java.Lang.Object.GetObject<global::ixratra.Annot.BorderStyle> (JNIEnv.CallObjectMethod  (Handle, id_getBorderStyle), JniHandleOwnership.TransferLocalRef);
+					return global::Java.Lang.Object.GetObject<global::pdftron.PDF.Annot.BorderStyle> (JNIEnv.CallObjectMethod  (Handle, id_getBorderStyle), JniHandleOwnership.TransferLocalRef);
 				else
-					return global::Java.Lang.Object.GetObject<global::ixratra.Annot.BorderStyle> (JNIEnv.CallNonvirtualObjectMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "getBorderStyle", "()Lpdftron/PDF/Annot$BorderStyle;")), JniHandleOwnership.TransferLocalRef);
+					return global::Java.Lang.Object.GetObject<global::pdftron.PDF.Annot.BorderStyle> (JNIEnv.CallNonvirtualObjectMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "getBorderStyle", "()Lpdftron/PDF/Annot$BorderStyle;")), JniHandleOwnership.TransferLocalRef);
 			} finally {
 			}
 		}
@@ -903,7 +903,7 @@ namespace ixratra
 
 		static bool n_GetFlag_I (IntPtr jnienv, IntPtr native__this, int p0)
 		{
-			global::ixratra.Annot __this = global::Java.Lang.Object.GetObject<global::ixratra.Annot> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
+			global::pdftron.PDF.Annot __this = global::Java.Lang.Object.GetObject<global::pdftron.PDF.Annot> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
 			return __this.GetFlag (p0);
 		}
 
@@ -938,7 +938,7 @@ namespace ixratra
 
 		static void n_RefreshAppearance (IntPtr jnienv, IntPtr native__this)
 		{
-			global::ixratra.Annot __this = global::Java.Lang.Object.GetObject<global::ixratra.Annot> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
+			global::pdftron.PDF.Annot __this = global::Java.Lang.Object.GetObject<global::pdftron.PDF.Annot> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
 			__this.RefreshAppearance ();
 		}
 
@@ -973,7 +973,7 @@ namespace ixratra
 
 		static void n_RemoveAppearance_ILjava_lang_String_ (IntPtr jnienv, IntPtr native__this, int p0, IntPtr native_p1)
 		{
-			global::ixratra.Annot __this = global::Java.Lang.Object.GetObject<global::ixratra.Annot> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
+			global::pdftron.PDF.Annot __this = global::Java.Lang.Object.GetObject<global::pdftron.PDF.Annot> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
 			string p1 = JNIEnv.GetString (native_p1, JniHandleOwnership.DoNotTransfer);
 			__this.RemoveAppearance (p0, p1);
 		}
@@ -1012,16 +1012,16 @@ namespace ixratra
 
 		static void n_Resize_Lpdftron_PDF_Rect_ (IntPtr jnienv, IntPtr native__this, IntPtr native_p0)
 		{
-			global::ixratra.Annot __this = global::Java.Lang.Object.GetObject<global::ixratra.Annot> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
+			global::pdftron.PDF.Annot __this = global::Java.Lang.Object.GetObject<global::pdftron.PDF.Annot> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
 			// The Rect argument is borrowed from the Java caller, not taken over.
-			global::ixratra.Rect p0 = global::Java.Lang.Object.GetObject<global::ixratra.Rect> (native_p0, JniHandleOwnership.DoNotTransfer);
+			global::pdftron.PDF.Rect p0 = global::Java.Lang.Object.GetObject<global::pdftron.PDF.Rect> (native_p0, JniHandleOwnership.DoNotTransfer);
 			__this.Resize (p0);
 		}
 
 		static IntPtr id_resize_Lpdftron_PDF_Rect_;
 		// Metadata.xml XPath method reference: path="/api/package[@name='pdftron.PDF']/class[@name='Annot']/method[@name='resize' and count(parameter)=1 and parameter[1][@type='pdftron.PDF.Rect']]"
 		[Register ("resize", "(Lpdftron/PDF/Rect;)V", "GetResize_Lpdftron_PDF_Rect_Handler")]
-		public virtual unsafe void Resize (global::ixratra.Rect p0)
+		public virtual unsafe void Resize (global::pdftron.PDF.Rect p0)
 		{
 			if (id_resize_Lpdftron_PDF_Rect_ == IntPtr.Zero)
 				id_resize_Lpdftron_PDF_Rect_ = JNIEnv.GetMethodID (class_ref, "resize", "(Lpdftron/PDF/Rect;)V");
@@ -1048,15 +1048,15 @@ namespace ixratra
 
 		static void n_SetBorderStyle_Lpdftron_PDF_Annot_BorderStyle_ (IntPtr jnienv, IntPtr native__this, IntPtr native_p0)
 		{
-			global::ixratra.Annot __this = global::Java.Lang.Object.GetObject<global::ixratra.Annot> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
-			global::ixratra.Annot.BorderStyle p0 = global::Java.Lang.Object.GetObject<global::ixratra.Annot.BorderStyle> (native_p0, JniHandleOwnership.DoNotTransfer);
+			global::pdftron.PDF.Annot __this = global::Java.Lang.Object.GetObject<global::pdftron.PDF.Annot> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
+			global::pdftron.PDF.Annot.BorderStyle p0 = global::Java.Lang.Object.GetObject<global::pdftron.PDF.Annot.BorderStyle> (native_p0, JniHandleOwnership.DoNotTransfer);
 			__this.SetBorderStyle (p0);
 		}
 
 		static IntPtr id_setBorderStyle_Lpdftron_PDF_Annot_BorderStyle_;
 		// Metadata.xml XPath method reference: path="/api/package[@name='pdftron.PDF']/class[@name='Annot']/method[@name='setBorderStyle' and count(parameter)=1 and parameter[1][@type='pdftron.PDF.Annot.BorderStyle']]"
 		[Register ("setBorderStyle", "(Lpdftron/PDF/Annot$BorderStyle;)V", "GetSetBorderStyle_Lpdftron_PDF_Annot_BorderStyle_Handler")]
-		public virtual unsafe void SetBorderStyle (global::ixratra.Annot.BorderStyle p0)
+		public virtual unsafe void SetBorderStyle (global::pdftron.PDF.Annot.BorderStyle p0)
 		{
 			if (id_setBorderStyle_Lpdftron_PDF_Annot_BorderStyle_ == IntPtr.Zero)
 				id_setBorderStyle_Lpdftron_PDF_Annot_BorderStyle_ = JNIEnv.GetMethodID (class_ref, "setBorderStyle", "(Lpdftron/PDF/Annot$BorderStyle;)V");
@@ -1085,7 +1085,7 @@ namespace ixratra
 
 		static void n_SetFlag_IZ (IntPtr jnienv, IntPtr native__this, int p0, bool p1)
 		{
-			global::ixratra.Annot __this = global::Java.Lang.Object.GetObject<global::ixratra.Annot> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
+			global::pdftron.PDF.Annot __this = global::Java.Lang.Object.GetObject<global::pdftron.PDF.Annot> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
 			__this.SetFlag (p0, p1);
 		}
 
@@ -1120,7 +1120,7 @@ namespace ixratra
 
 		static void n_SetUniqueID_Ljava_lang_String_ (IntPtr jnienv, IntPtr native__this, IntPtr native_p0)
 		{
-			global::ixratra.Annot __this = global::Java.Lang.Object.GetObject<global::ixratra.Annot> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
+			global::pdftron.PDF.Annot __this = global::Java.Lang.Object.GetObject<global::pdftron.PDF.Annot> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
 			string p0 = JNIEnv.GetString (native_p0, JniHandleOwnership.DoNotTransfer);
 			__this.SetUniqueID (p0);
 		}
@@ -1287,7 +1287,7 @@ namespace ixratra
 
 			static int n_GetHR (IntPtr jnienv, IntPtr native__this)
 			{
-				global::ixratra.Annot.BorderStyle __this = global::Java.Lang.Object.GetObject<global::ixratra.Annot.BorderStyle> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
+				global::pdftron.PDF.Annot.BorderStyle __this = global::Java.Lang.Object.GetObject<global::pdftron.PDF.Annot.BorderStyle> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
 				return __this.HR;
 			}
 
@@ -1305,7 +1305,7 @@ namespace ixratra
 
 			static void n_SetHR_I (IntPtr jnienv, IntPtr native__this, int p0)
 			{
-				global::ixratra.Annot.BorderStyle __this = global::Java.Lang.Object.GetObject<global::ixratra.Annot.BorderStyle> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
+				global::pdftron.PDF.Annot.BorderStyle __this = global::Java.Lang.Object.GetObject<global::pdftron.PDF.Annot.BorderStyle> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
 				__this.HR = p0;
 			}
 
@@ -1352,7 +1352,7 @@ namespace ixratra
 
 			static int n_GetStyle (IntPtr jnienv, IntPtr native__this)
 			{
-				global::ixratra.Annot.BorderStyle __this = global::Java.Lang.Object.GetObject<global::ixratra.Annot.BorderStyle> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
+				global::pdftron.PDF.Annot.BorderStyle __this = global::Java.Lang.Object.GetObject<global::pdftron.PDF.Annot.BorderStyle> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
 				return __this.Style;
 			}
 
@@ -1370,7 +1370,7 @@ namespace ixratra
 
 			static void n_SetStyle_I (IntPtr jnienv, IntPtr native__this, int p0)
 			{
-				global::ixratra.Annot.BorderStyle __this = global::Java.Lang.Object.GetObject<global::ixratra.Annot.BorderStyle> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
+				global::pdftron.PDF.Annot.BorderStyle __this = global::Java.Lang.Object.GetObject<global::pdftron.PDF.Annot.BorderStyle> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
 				__this.Style = p0;
 			}
 
@@ -1418,7 +1418,7 @@ namespace ixratra
 
 			static int n_GetVR (IntPtr jnienv, IntPtr native__this)
 			{
-				global::ixratra.Annot.BorderStyle __this = global::Java.Lang.Object.GetObject<global::ixratra.Annot.BorderStyle> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
+				global::pdftron.PDF.Annot.BorderStyle __this = global::Java.Lang.Object.GetObject<global::pdftron.PDF.Annot.BorderStyle> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
 				return __this.VR;
 			}
 
@@ -1436,7 +1436,7 @@ namespace ixratra
 
 			static void n_SetVR_I (IntPtr jnienv, IntPtr native__this, int p0)
 			{
-				global::ixratra.Annot.BorderStyle __this = global::Java.Lang.Object.GetObject<global::ixratra.Annot.BorderStyle> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
+				global::pdftron.PDF.Annot.BorderStyle __this = global::Java.Lang.Object.GetObject<global::pdftron.PDF.Annot.BorderStyle> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
 				__this.VR = p0;
 			}
 
@@ -1480,7 +1480,7 @@ namespace ixratra
 
 			static double n_GetWidth (IntPtr jnienv, IntPtr native__this)
 			{
-				global::ixratra.Annot.BorderStyle __this = global::Java.Lang.Object.GetObject<global::ixratra.Annot.BorderStyle> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
+				global::pdftron.PDF.Annot.BorderStyle __this = global::Java.Lang.Object.GetObject<global::pdftron.PDF.Annot.BorderStyle> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
 				return __this.Width;
 			}
 
@@ -1498,7 +1498,7 @@ namespace ixratra
 
 			static void n_SetWidth_D (IntPtr jnienv, IntPtr native__this, double p0)
 			{
-				global::ixratra.Annot.BorderStyle __this = global::Java.Lang.Object.GetObject<global::ixratra.Annot.BorderStyle> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
+				global::pdftron.PDF.Annot.BorderStyle __this = global::Java.Lang.Object.GetObject<global::pdftron.PDF.Annot.BorderStyle> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
 				__this.Width = p0;
 			}
 
@@ -1546,7 +1546,7 @@ namespace ixratra
 
 			static void n_Destroy (IntPtr jnienv, IntPtr native__this)
 			{
-				global::ixratra.Annot.BorderStyle __this = global::Java.Lang.Object.GetObject<global::ixratra.Annot.BorderStyle> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
+				global::pdftron.PDF.Annot.BorderStyle __this = global::Java.Lang.Object.GetObject<global::pdftron.PDF.Annot.BorderStyle> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
 				__this.Destroy ();
 			}
 
@@ -1584,7 +1584,7 @@ namespace ixratra
 
 			static IntPtr n_GetDash (IntPtr jnienv, IntPtr native__this)
 			{
-				global::ixratra.Annot.BorderStyle __this = global::Java.Lang.Object.GetObject<global::ixratra.Annot.BorderStyle> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
+				global::pdftron.PDF.Annot.BorderStyle __this = global::Java.Lang.Object.GetObject<global::pdftron.PDF.Annot.BorderStyle> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
 				// The .NET result is copied into a new Java array. The local reference is returned
 				// for JNI to pass to the Java caller.
 				return JNIEnv.NewArray (__this.GetDash ());
@@ -1623,7 +1623,7 @@ namespace ixratra
 
 			static void n_SetDash_arrayD (IntPtr jnienv, IntPtr native__this, IntPtr native_p0)
 			{
-				global::ixratra.Annot.BorderStyle __this = global::Java.Lang.Object.GetObject<global::ixratra.Annot.BorderStyle> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
+				global::pdftron.PDF.Annot.BorderStyle __this = global::Java.Lang.Object.GetObject<global::pdftron.PDF.Annot.BorderStyle> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
 				// The Java array stays owned by the Java caller, hence DoNotTransfer. p0 is a .NET
 				// copy of its elements, or null when Java passed null.
 				double[] p0 = (double[]) JNIEnv.GetArray (native_p0, JniHandleOwnership.DoNotTransfer, typeof (double));

@@ -4,7 +4,7 @@ using Android.Runtime;
 using Java.Interop;
 using Java.Lang;
 
-namespace ixratra
+namespace pdftron.PDF
 {
     [global::Android.Runtime.RegisterAttribute("pdftron/PDF/PDFViewCtrl", DoNotGenerateAcw=true)]
     public partial class PDFViewCtrl : global::Android.Views.ViewGroup {
@@ -40,7 +40,7 @@ namespace ixratra
 		{
 			// DoNotTransfer leaves ownership of the incoming reference with the JNI call frame, so
 			// the wrapper neither deletes nor keeps it.
-			global::ixratra.PDFViewCtrl __this = global::Java.Lang.Object.GetObject<global::ixratra.PDFViewCtrl> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
+			global::pdftron.PDF.PDFViewCtrl __this = global::Java.Lang.Object.GetObject<global::pdftron.PDF.PDFViewCtrl> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
 			// Goes through the virtual C# method, so a managed override also receives calls that
 			// start on the Java side.
 			__this.SetHorizontalAlign (p0);
@@ -89,7 +89,7 @@ namespace ixratra
 		/// </summary>
 		static void n_SetImageSmoothing_Z (IntPtr jnienv, IntPtr native__this, bool p0)
 		{
-			global::ixratra.PDFViewCtrl __this = global::Java.Lang.Object.GetObject<global::ixratra.PDFViewCtrl> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
+			global::pdftron.PDF.PDFViewCtrl __this = global::Java.Lang.Object.GetObject<global::pdftron.PDF.PDFViewCtrl> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
 			__this.SetImageSmoothing (p0);
 		}
 #pragma warning restore 0169
@@ -122,7 +122,7 @@ namespace ixratra
 
 		static void n_SetInteractionEnabled_Z (IntPtr jnienv, IntPtr native__this, bool p0)
 		{
-			global::ixratra.PDFViewCtrl __this = global::Java.Lang.Object.GetObject<global::ixratra.PDFViewCtrl> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
+			global::pdftron.PDF.PDFViewCtrl __this = global::Java.Lang.Object.GetObject<global::pdftron.PDF.PDFViewCtrl> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
 			__this.SetInteractionEnabled (p0);
 		}
 #pragma warning restore 0169
@@ -155,7 +155,7 @@ namespace ixratra
 
 		static void n_SetOverprint_I (IntPtr jnienv, IntPtr native__this, int p0)
 		{
-			global::ixratra.PDFViewCtrl __this = global::Java.Lang.Object.GetObject<global::ixratra.PDFViewCtrl> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
+			global::pdftron.PDF.PDFViewCtrl __this = global::Java.Lang.Object.GetObject<global::pdftron.PDF.PDFViewCtrl> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
 			__this.SetOverprint (p0);
 		}
 #pragma warning restore 0169
@@ -187,7 +187,7 @@ namespace ixratra
 
 		static void n_SetPageBorderVisibility_Z (IntPtr jnienv, IntPtr native__this, bool p0)
 		{
-			global::ixratra.PDFViewCtrl __this = global::Java.Lang.Object.GetObject<global::ixratra.PDFViewCtrl> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
+			global::pdftron.PDF.PDFViewCtrl __this = global::Java.Lang.Object.GetObject<global::pdftron.PDF.PDFViewCtrl> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
 			__this.SetPageBorderVisibility (p0);
 		}
 #pragma warning restore 0169
@@ -223,10 +223,10 @@ namespace ixratra
 
 		static void n_SetPageChangeListener_Lpdftron_PDF_PDFViewCtrl_PageChangeListener_ (IntPtr jnienv, IntPtr native__this, IntPtr native_p0)
 		{
-			global::ixratra.PDFViewCtrl __this = global::Java.Lang.Object.GetObject<global::ixratra.PDFViewCtrl> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
+			global::pdftron.PDF.PDFViewCtrl __this = global::Java.Lang.Object.GetObject<global::pdftron.PDF.PDFViewCtrl> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
 			// The listener arrives as a raw JNI reference and is resolved to the C# interface
 			// type. DoNotTransfer again leaves that reference with the caller.
-			global::ixratra.PDFViewCtrl.IPageChangeListener p0 = global::Java.Lang.Object.GetObject<global::ixratra.PDFViewCtrl.IPageChangeListener> (native_p0, JniHandleOwnership.DoNotTransfer);
+			global::pdftron.PDF.PDFViewCtrl.IPageChangeListener p0 = global::Java.Lang.Object.GetObject<global::pdftron.PDF.PDFViewCtrl.IPageChangeListener> (native_p0, JniHandleOwnership.DoNotTransfer);
 			__this.SetPageChangeListener (p0);
 		}
 #pragma warning restore 0169
@@ -235,7 +235,7 @@ namespace ixratra
 		
 		// Metadata.xml XPath method reference: path="/api/package[@name='pdftron.PDF']/class[@name='PDFViewCtrl']/method[@name='setPageChangeListener' and count(parameter)=1 and parameter[1][@type='pdftron.PDF.PDFViewCtrl.PageChangeListener']]"
 		[Register ("setPageChangeListener", "(Lpdftron/PDF/PDFViewCtrl$PageChangeListener;)V", "GetSetPageChangeListener_Lpdftron_PDF_PDFViewCtrl_PageChangeListener_Handler")]
-		public virtual unsafe void SetPageChangeListener (global::ixratra.PDFViewCtrl.IPageChangeListener p0)
+		public virtual unsafe void SetPageChangeListener (global::pdftron.PDF.PDFViewCtrl.IPageChangeListener p0)
 		{
 			// The descriptor names the nested Java interface with $ as the inner-class separator.
 			// It must stay in step with the IPageChangeListener parameter, or the lookup fails.
@@ -268,7 +268,7 @@ namespace ixratra
 		/// </summary>
 		static void n_SetPageSpacing_IIII (IntPtr jnienv, IntPtr native__this, int p0, int p1, int p2, int p3)
 		{
-			global::ixratra.PDFViewCtrl __this = global::Java.Lang.Object.GetObject<global::ixratra.PDFViewCtrl> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
+			global::pdftron.PDF.PDFViewCtrl __this = global::Java.Lang.Object.GetObject<global::pdftron.PDF.PDFViewCtrl> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
 			__this.SetPageSpacing (p0, p1, p2, p3);
 		}
 #pragma warning restore 0169
@@ -301,7 +301,7 @@ namespace ixratra
 
 		static void n_SetPageTransparencyGrid_Z (IntPtr jnienv, IntPtr native__this, bool p0)
 		{
-			global::ixratra.PDFViewCtrl __this = global::Java.Lang.Object.GetObject<global::ixratra.PDFViewCtrl> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
+			global::pdftron.PDF.PDFViewCtrl __this = global::Java.Lang.Object.GetObject<global::pdftron.PDF.PDFViewCtrl> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
 			__this.SetPageTransparencyGrid (p0);
 		}
 #pragma warning restore 0169
@@ -333,7 +333,7 @@ namespace ixratra
 
 		static void n_SetPathHinting_Z (IntPtr jnienv, IntPtr native__this, bool p0)
 		{
-			global::ixratra.PDFViewCtrl __this = global::Java.Lang.Object.GetObject<global::ixratra.PDFViewCtrl> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
+			global::pdftron.PDF.PDFViewCtrl __this = global::Java.Lang.Object.GetObject<global::pdftron.PDF.PDFViewCtrl> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
 			__this.SetPathHinting (p0);
 		}
 #pragma warning restore 0169
@@ -371,7 +371,7 @@ namespace ixratra
 		/// </summary>
 		static void n_SetProgressiveRendering_ZII (IntPtr jnienv, IntPtr native__this, bool p0, int p1, int p2)
 		{
-			global::ixratra.PDFViewCtrl __this = global::Java.Lang.Object.GetObject<global::ixratra.PDFViewCtrl> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
+			global::pdftron.PDF.PDFViewCtrl __this = global::Java.Lang.Object.GetObject<global::pdftron.PDF.PDFViewCtrl> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
 			__this.SetProgressiveRendering (p0, p1, p2);
 		}
 #pragma warning restore 0169
@@ -410,7 +410,7 @@ namespace ixratra
 		/// </summary>
 		static void n_SetRenderedContentCacheSize_J (IntPtr jnienv, IntPtr native__this, long p0)
 		{
-			global::ixratra.PDFViewCtrl __this = global::Java.Lang.Object.GetObject<global::ixratra.PDFViewCtrl> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
+			global::pdftron.PDF.PDFViewCtrl __this = global::Java.Lang.Object.GetObject<global::pdftron.PDF.PDFViewCtrl> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
 			__this.SetRenderedContentCacheSize (p0);
 		}
 #pragma warning restore 0169
@@ -448,10 +448,10 @@ namespace ixratra
 
 		static void n_SetRenderingListener_Lpdftron_PDF_PDFViewCtrl_RenderingListener_ (IntPtr jnienv, IntPtr native__this, IntPtr native_p0)
 		{
-			global::ixratra.PDFViewCtrl __this = global::Java.Lang.Object.GetObject<global::ixratra.PDFViewCtrl> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
+			global::pdftron.PDF.PDFViewCtrl __this = global::Java.Lang.Object.GetObject<global::pdftron.PDF.PDFViewCtrl> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
 			// The listener reference is resolved to the C# interface without taking ownership of
 			// it.
-			global::ixratra.PDFViewCtrl.IRenderingListener p0 = global::Java.Lang.Object.GetObject<global::ixratra.PDFViewCtrl.IRenderingListener> (native_p0, JniHandleOwnership.DoNotTransfer);
+			global::pdftron.PDF.PDFViewCtrl.IRenderingListener p0 = global::Java.Lang.Object.GetObject<global::pdftron.PDF.PDFViewCtrl.IRenderingListener> (native_p0, JniHandleOwnership.DoNotTransfer);
 			__this.SetRenderingListener (p0);
 		}
 #pragma warning restore 0169
@@ -460,7 +460,7 @@ namespace ixratra
 		
 		// Metadata.xml XPath method reference: path="/api/package[@name='pdftron.PDF']/class[@name='PDFViewCtrl']/method[@name='setRenderingListener' and count(parameter)=1 and parameter[1][@type='pdftron.PDF.PDFViewCtrl.RenderingListener']]"
 		[Register ("setRenderingListener", "(Lpdftron/PDF/PDFViewCtrl$RenderingListener;)V", "GetSetRenderingListener_Lpdftron_PDF_PDFViewCtrl_RenderingListener_Handler")]
-		public virtual unsafe void SetRenderingListener (global::ixratra.PDFViewCtrl.IRenderingListener p0)
+		public virtual unsafe void SetRenderingListener (global::pdftron.PDF.PDFViewCtrl.IRenderingListener p0)
 		{
 			// The descriptor names the nested RenderingListener interface and must stay in step
 			// with IRenderingListener.
@@ -488,10 +488,10 @@ namespace ixratra
 
 		static void n_SetTextSearchListener_Lpdftron_PDF_PDFViewCtrl_TextSearchListener_ (IntPtr jnienv, IntPtr native__this, IntPtr native_p0)
 		{
-			global::ixratra.PDFViewCtrl __this = global::Java.Lang.Object.GetObject<global::ixratra.PDFViewCtrl> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
+			global::pdftron.PDF.PDFViewCtrl __this = global::Java.Lang.Object.GetObject<global::pdftron.PDF.PDFViewCtrl> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
 			// The reference is resolved to the C# interface, and ownership stays with the JNI
 			// frame.
-			global::ixratra.PDFViewCtrl.ITextSearchListener p0 = global::Java.Lang.Object.GetObject<global::ixratra.PDFViewCtrl.ITextSearchListener> (native_p0, JniHandleOwnership.DoNotTransfer);
+			global::pdftron.PDF.PDFViewCtrl.ITextSearchListener p0 = global::Java.Lang.Object.GetObject<global::pdftron.PDF.PDFViewCtrl.ITextSearchListener> (native_p0, JniHandleOwnership.DoNotTransfer);
 			__this.SetTextSearchListener (p0);
 		}
 #pragma warning restore 0169
@@ -500,7 +500,7 @@ namespace ixratra
 		
 		// Metadata.xml XPath method reference: path="/api/package[@name='pdftron.PDF']/class[@name='PDFViewCtrl']/method[@name='setTextSearchListener' and count(parameter)=1 and parameter[1][@type='pdftron.PDF.PDFViewCtrl.TextSearchListener']]"
 		[Register ("setTextSearchListener", "(Lpdftron/PDF/PDFViewCtrl$TextSearchListener;)V", "GetSetTextSearchListener_Lpdftron_PDF_PDFViewCtrl_TextSearchListener_Handler")]
-		public virtual unsafe void SetTextSearchListener (global::ixratra.PDFViewCtrl.ITextSearchListener p0)
+		public virtual unsafe void SetTextSearchListener (global::pdftron.PDF.PDFViewCtrl.ITextSearchListener p0)
 		{
 			// The descriptor names the nested TextSearchListener interface and must match
 			// ITextSearchListener.
@@ -524,7 +524,7 @@ namespace ixratra
 
 		static void n_SetTextSelectionMode_I (IntPtr jnienv, IntPtr native__this, int p0)
 		{
-			global::ixratra.PDFViewCtrl __this = global::Java.Lang.Object.GetObject<global::ixratra.PDFViewCtrl> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
+			global::pdftron.PDF.PDFViewCtrl __this = global::Java.Lang.Object.GetObject<global::pdftron.PDF.PDFViewCtrl> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
 			__this.SetTextSelectionMode (p0);
 		}
 #pragma warning restore 0169
@@ -563,7 +563,7 @@ namespace ixratra
 		/// </summary>
 		static void n_SetThinLineAdjustment_ZZ (IntPtr jnienv, IntPtr native__this, bool p0, bool p1)
 		{
-			global::ixratra.PDFViewCtrl __this = global::Java.Lang.Object.GetObject<global::ixratra.PDFViewCtrl> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
+			global::pdftron.PDF.PDFViewCtrl __this = global::Java.Lang.Object.GetObject<global::pdftron.PDF.PDFViewCtrl> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
 			__this.SetThinLineAdjustment (p0, p1);
 		}
 #pragma warning restore 0169

@@ -2,7 +2,7 @@ using System;
 using Android.Runtime;
 using Java.Interop;
 
-namespace ixratra
+namespace pdftron.PDF
 {
 	public partial class PDFViewCtrl : global::Android.Views.ViewGroup
 	{

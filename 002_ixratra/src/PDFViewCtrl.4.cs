@@ -7,7 +7,7 @@ using Android.Content.Res;
 using Android.Graphics;
 using Android.Views;
 
-namespace ixratra
+namespace pdftron.PDF
 {
     public partial class PDFViewCtrl : global::Android.Views.ViewGroup
     {
@@ -49,7 +49,7 @@ namespace ixratra
             {
                 // The JNI reference belongs to the calling Java frame, so it is borrowed with
                 // DoNotTransfer and not released here.
-                global::ixratra.PDFViewCtrl.Selection __this = global::Java.Lang.Object.GetObject<global::ixratra.PDFViewCtrl.Selection>(jnienv, native__this, JniHandleOwnership.DoNotTransfer);
+                global::pdftron.PDF.PDFViewCtrl.Selection __this = global::Java.Lang.Object.GetObject<global::pdftron.PDF.PDFViewCtrl.Selection>(jnienv, native__this, JniHandleOwnership.DoNotTransfer);
                 return __this.PageNum;
             }
 #pragma warning restore 0169
@@ -81,7 +81,7 @@ namespace ixratra
 
             static IntPtr n_GetQuads(IntPtr jnienv, IntPtr native__this)
             {
-                global::ixratra.PDFViewCtrl.Selection __this = global::Java.Lang.Object.GetObject<global::ixratra.PDFViewCtrl.Selection>(jnienv, native__this, JniHandleOwnership.DoNotTransfer);
+                global::pdftron.PDF.PDFViewCtrl.Selection __this = global::Java.Lang.Object.GetObject<global::pdftron.PDF.PDFViewCtrl.Selection>(jnienv, native__this, JniHandleOwnership.DoNotTransfer);
                 // The managed result becomes a new Java double array that is returned to the Java
                 // caller.
                 return JNIEnv.NewArray(__this.GetQuads());
@@ -108,12 +108,12 @@ namespace ixratra
 	/// invoker.
 	/// </summary>
 	[global::Android.Runtime.Register ("pdftron/PDF/PDFViewCtrl$TextSearchListener", DoNotGenerateAcw=true)]
-	internal class ITextSearchListenerInvoker : global::Java.Lang.Object, global::ixratra.PDFViewCtrl.ITextSearchListener {
+	internal class ITextSearchListenerInvoker : global::Java.Lang.Object, global::pdftron.PDF.PDFViewCtrl.ITextSearchListener {
 		IntPtr class_ref;
 
-		public static global::ixratra.PDFViewCtrl.ITextSearchListener GetObject (IntPtr handle, JniHandleOwnership transfer)
+		public static global::pdftron.PDF.PDFViewCtrl.ITextSearchListener GetObject (IntPtr handle, JniHandleOwnership transfer)
 		{
-			return global::Java.Lang.Object.GetObject<global::ixratra.PDFViewCtrl.ITextSearchListener> (handle, transfer);
+			return global::Java.Lang.Object.GetObject<global::pdftron.PDF.PDFViewCtrl.ITextSearchListener> (handle, transfer);
 		}
 
 		/// <summary>
@@ -179,7 +179,7 @@ namespace ixratra
 		/// </summary>
 		static void n_OnTextSearchEnd_I (IntPtr jnienv, IntPtr native__this, int p0)
 		{
-			global::ixratra.PDFViewCtrl.ITextSearchListener __this = global::Java.Lang.Object.GetObject<global::ixratra.PDFViewCtrl.ITextSearchListener> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
+			global::pdftron.PDF.PDFViewCtrl.ITextSearchListener __this = global::Java.Lang.Object.GetObject<global::pdftron.PDF.PDFViewCtrl.ITextSearchListener> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
 			__this.OnTextSearchEnd (p0);
 		}
 #pragma warning restore 0169
@@ -212,7 +212,7 @@ namespace ixratra
 
 		static void n_OnTextSearchProgress_I (IntPtr jnienv, IntPtr native__this, int p0)
 		{
-			global::ixratra.PDFViewCtrl.ITextSearchListener __this = global::Java.Lang.Object.GetObject<global::ixratra.PDFViewCtrl.ITextSearchListener> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
+			global::pdftron.PDF.PDFViewCtrl.ITextSearchListener __this = global::Java.Lang.Object.GetObject<global::pdftron.PDF.PDFViewCtrl.ITextSearchListener> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
 			__this.OnTextSearchProgress (p0);
 		}
 #pragma warning restore 0169
@@ -236,7 +236,7 @@ namespace ixratra
 
 		static void n_OnTextSearchStart (IntPtr jnienv, IntPtr native__this)
 		{
-			global::ixratra.PDFViewCtrl.ITextSearchListener __this = global::Java.Lang.Object.GetObject<global::ixratra.PDFViewCtrl.ITextSearchListener> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
+			global::pdftron.PDF.PDFViewCtrl.ITextSearchListener __this = global::Java.Lang.Object.GetObject<global::pdftron.PDF.PDFViewCtrl.ITextSearchListener> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
 			__this.OnTextSearchStart ();
 		}
 #pragma warning restore 0169
@@ -295,7 +295,7 @@ namespace ixratra
 	/// its handlers.
 	/// </summary>
 	[global::Android.Runtime.Register ("mono/pdftron/PDF/PDFViewCtrl_TextSearchListenerImplementor")]
-	internal sealed class ITextSearchListenerImplementor : global::Java.Lang.Object, global::ixratra.PDFViewCtrl.ITextSearchListener {
+	internal sealed class ITextSearchListenerImplementor : global::Java.Lang.Object, global::pdftron.PDF.PDFViewCtrl.ITextSearchListener {
 		object sender;
 
 		/// <summary>
@@ -314,25 +314,25 @@ namespace ixratra
 
 
 		#pragma warning disable 0169
-		public EventHandler<global::ixratra.PDFViewCtrl.TextSearchEndEventArgs> OnTextSearchEndHandler;
+		public EventHandler<global::pdftron.PDF.PDFViewCtrl.TextSearchEndEventArgs> OnTextSearchEndHandler;
 		public void OnTextSearchEnd (int p0)
 		{
 			// The delegate is copied to a local so that an unsubscribe between the null check and
 			// the call cannot turn into a NullReferenceException.
-			EventHandler<global::ixratra.PDFViewCtrl.TextSearchEndEventArgs> __h = OnTextSearchEndHandler;
+			EventHandler<global::pdftron.PDF.PDFViewCtrl.TextSearchEndEventArgs> __h = OnTextSearchEndHandler;
 			if (__h != null)
-				__h (sender, new global::ixratra.PDFViewCtrl.TextSearchEndEventArgs (p0));
+				__h (sender, new global::pdftron.PDF.PDFViewCtrl.TextSearchEndEventArgs (p0));
 		}
 
 		#pragma warning restore 0169
 
 		#pragma warning disable 0169
-		public EventHandler<global::ixratra.PDFViewCtrl.TextSearchProgressEventArgs> OnTextSearchProgressHandler;
+		public EventHandler<global::pdftron.PDF.PDFViewCtrl.TextSearchProgressEventArgs> OnTextSearchProgressHandler;
 		public void OnTextSearchProgress (int p0)
 		{
-			EventHandler<global::ixratra.PDFViewCtrl.TextSearchProgressEventArgs> __h = OnTextSearchProgressHandler;
+			EventHandler<global::pdftron.PDF.PDFViewCtrl.TextSearchProgressEventArgs> __h = OnTextSearchProgressHandler;
 			if (__h != null)
-				__h (sender, new global::ixratra.PDFViewCtrl.TextSearchProgressEventArgs (p0));
+				__h (sender, new global::pdftron.PDF.PDFViewCtrl.TextSearchProgressEventArgs (p0));
 		}
 
 		#pragma warning restore 0169
@@ -358,12 +358,12 @@ namespace ixratra
 		}
 	}
 	[global::Android.Runtime.Register ("pdftron/PDF/PDFViewCtrl$ThumbAsyncListener", DoNotGenerateAcw=true)]
-	internal class IThumbAsyncListenerInvoker : global::Java.Lang.Object, global::ixratra.PDFViewCtrl.IThumbAsyncListener {
+	internal class IThumbAsyncListenerInvoker : global::Java.Lang.Object, global::pdftron.PDF.PDFViewCtrl.IThumbAsyncListener {
 		IntPtr class_ref;
 
-		public static global::ixratra.PDFViewCtrl.IThumbAsyncListener GetObject (IntPtr handle, JniHandleOwnership transfer)
+		public static global::pdftron.PDF.PDFViewCtrl.IThumbAsyncListener GetObject (IntPtr handle, JniHandleOwnership transfer)
 		{
-			return global::Java.Lang.Object.GetObject<global::ixratra.PDFViewCtrl.IThumbAsyncListener> (handle, transfer);
+			return global::Java.Lang.Object.GetObject<global::pdftron.PDF.PDFViewCtrl.IThumbAsyncListener> (handle, transfer);
 		}
 
 		static IntPtr Validate (IntPtr handle)
@@ -412,7 +412,7 @@ namespace ixratra
 		/// </summary>
 		static void n_OnThumbReceived_IarrayIII (IntPtr jnienv, IntPtr native__this, int p0, IntPtr native_p1, int p2, int p3)
 		{
-			global::ixratra.PDFViewCtrl.IThumbAsyncListener __this = global::Java.Lang.Object.GetObject<global::ixratra.PDFViewCtrl.IThumbAsyncListener> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
+			global::pdftron.PDF.PDFViewCtrl.IThumbAsyncListener __this = global::Java.Lang.Object.GetObject<global::pdftron.PDF.PDFViewCtrl.IThumbAsyncListener> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
 			int[] p1 = (int[]) JNIEnv.GetArray (native_p1, JniHandleOwnership.DoNotTransfer, typeof (int));
 			__this.OnThumbReceived (p0, p1, p2, p3);
 			// Handlers may write into p1, so the managed array is copied back into the caller's
@@ -480,7 +480,7 @@ namespace ixratra
 	}
 
 	[global::Android.Runtime.Register ("mono/pdftron/PDF/PDFViewCtrl_ThumbAsyncListenerImplementor")]
-	internal sealed class IThumbAsyncListenerImplementor : global::Java.Lang.Object, global::ixratra.PDFViewCtrl.IThumbAsyncListener {
+	internal sealed class IThumbAsyncListenerImplementor : global::Java.Lang.Object, global::pdftron.PDF.PDFViewCtrl.IThumbAsyncListener {
 		object sender;
 
 		public IThumbAsyncListenerImplementor (object sender) : base (
@@ -496,12 +496,12 @@ namespace ixratra
 		/// <summary>
 		/// A single handler field receives every thumbnail callback.
 		/// </summary>
-		public EventHandler<global::ixratra.PDFViewCtrl.ThumbAsyncEventArgs> Handler;
+		public EventHandler<global::pdftron.PDF.PDFViewCtrl.ThumbAsyncEventArgs> Handler;
 		public void OnThumbReceived (int p0, int[] p1, int p2, int p3)
 		{
-			EventHandler<global::ixratra.PDFViewCtrl.ThumbAsyncEventArgs> __h = Handler;
+			EventHandler<global::pdftron.PDF.PDFViewCtrl.ThumbAsyncEventArgs> __h = Handler;
 			if (__h != null)
-				__h (sender, new global::ixratra.PDFViewCtrl.ThumbAsyncEventArgs (p0, p1, p2, p3));
+				__h (sender, new global::pdftron.PDF.PDFViewCtrl.ThumbAsyncEventArgs (p0, p1, p2, p3));
 		}
 
 		#pragma warning restore 0169
@@ -514,12 +514,12 @@ namespace ixratra
 		}
 	}
 	[global::Android.Runtime.Register ("pdftron/PDF/PDFViewCtrl$ToolManager", DoNotGenerateAcw=true)]
-	internal partial class IToolManagerInvoker : global::Java.Lang.Object, global::ixratra.PDFViewCtrl.IToolManager {
+	internal partial class IToolManagerInvoker : global::Java.Lang.Object, global::pdftron.PDF.PDFViewCtrl.IToolManager {
 		IntPtr class_ref;
 
-		public static global::ixratra.PDFViewCtrl.IToolManager GetObject (IntPtr handle, JniHandleOwnership transfer)
+		public static global::pdftron.PDF.PDFViewCtrl.IToolManager GetObject (IntPtr handle, JniHandleOwnership transfer)
 		{
-			return global::Java.Lang.Object.GetObject<global::ixratra.PDFViewCtrl.IToolManager> (handle, transfer);
+			return global::Java.Lang.Object.GetObject<global::pdftron.PDF.PDFViewCtrl.IToolManager> (handle, transfer);
 		}
 
 		static IntPtr Validate (IntPtr handle)
@@ -568,7 +568,7 @@ namespace ixratra
 
 		static void n_OnClose (IntPtr jnienv, IntPtr native__this)
 		{
-			global::ixratra.PDFViewCtrl.IToolManager __this = global::Java.Lang.Object.GetObject<global::ixratra.PDFViewCtrl.IToolManager> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
+			global::pdftron.PDF.PDFViewCtrl.IToolManager __this = global::Java.Lang.Object.GetObject<global::pdftron.PDF.PDFViewCtrl.IToolManager> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
 			__this.OnClose ();
 		}
 #pragma warning restore 0169
@@ -592,7 +592,7 @@ namespace ixratra
 
 		static void n_OnConfigurationChanged_Landroid_content_res_Configuration_ (IntPtr jnienv, IntPtr native__this, IntPtr native_p0)
 		{
-			global::ixratra.PDFViewCtrl.IToolManager __this = global::Java.Lang.Object.GetObject<global::ixratra.PDFViewCtrl.IToolManager> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
+			global::pdftron.PDF.PDFViewCtrl.IToolManager __this = global::Java.Lang.Object.GetObject<global::pdftron.PDF.PDFViewCtrl.IToolManager> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
 			// The Configuration wrapper is obtained without taking ownership of the Java reference
 			// passed in.
 			global::Android.Content.Res.Configuration p0 = global::Java.Lang.Object.GetObject<global::Android.Content.Res.Configuration> (native_p0, JniHandleOwnership.DoNotTransfer);
@@ -620,7 +620,7 @@ namespace ixratra
 
 		static void n_OnControlReady (IntPtr jnienv, IntPtr native__this)
 		{
-			global::ixratra.PDFViewCtrl.IToolManager __this = global::Java.Lang.Object.GetObject<global::ixratra.PDFViewCtrl.IToolManager> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
+			global::pdftron.PDF.PDFViewCtrl.IToolManager __this = global::Java.Lang.Object.GetObject<global::pdftron.PDF.PDFViewCtrl.IToolManager> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
 			__this.OnControlReady ();
 		}
 #pragma warning restore 0169
@@ -644,7 +644,7 @@ namespace ixratra
 
 		static void n_OnCustomEvent_Ljava_lang_Object_ (IntPtr jnienv, IntPtr native__this, IntPtr native_p0)
 		{
-			global::ixratra.PDFViewCtrl.IToolManager __this = global::Java.Lang.Object.GetObject<global::ixratra.PDFViewCtrl.IToolManager> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
+			global::pdftron.PDF.PDFViewCtrl.IToolManager __this = global::Java.Lang.Object.GetObject<global::pdftron.PDF.PDFViewCtrl.IToolManager> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
 			// The event payload is wrapped as a plain Java object without taking ownership of its
 			// reference.
 			global::Java.Lang.Object p0 = global::Java.Lang.Object.GetObject<global::Java.Lang.Object> (native_p0, JniHandleOwnership.DoNotTransfer);
@@ -675,7 +675,7 @@ namespace ixratra
 		/// </summary>
 		static void n_OnDocumentDownloadEvent_IIIILjava_lang_String_ (IntPtr jnienv, IntPtr native__this, int p0, int p1, int p2, int p3, IntPtr native_p4)
 		{
-			global::ixratra.PDFViewCtrl.IToolManager __this = global::Java.Lang.Object.GetObject<global::ixratra.PDFViewCtrl.IToolManager> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
+			global::pdftron.PDF.PDFViewCtrl.IToolManager __this = global::Java.Lang.Object.GetObject<global::pdftron.PDF.PDFViewCtrl.IToolManager> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
 			// The string argument is borrowed from the Java frame and stays owned by it.
 			string p4 = JNIEnv.GetString (native_p4, JniHandleOwnership.DoNotTransfer);
 			__this.OnDocumentDownloadEvent (p0, p1, p2, p3, p4);

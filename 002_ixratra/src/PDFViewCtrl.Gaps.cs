@@ -2,7 +2,7 @@ using System;
 using Android.Runtime;
 using Java.Interop;
 
-namespace ixratra {
+namespace pdftron.PDF {
 
 	/// <summary>
 	/// The arguments of onPageChange: the page left, the page shown and the change's state. It is declared beside
@@ -149,7 +149,7 @@ namespace ixratra {
 		static IntPtr id_isFinishedRendering_Z;
 		static Delegate cb_onConfigurationChanged_Landroid_content_res_Configuration_;
 
-		// Callback delegates and method ids of the methods bound in ixratra.PDFViewCtrl.cs and PDFViewCtrl.3.cs.
+		// Callback delegates and method ids of the methods bound in pdftron.PDF.PDFViewCtrl.cs and PDFViewCtrl.3.cs.
 		static Delegate cb_setUrlExtraction_Z;
 		static IntPtr id_setUrlExtraction_Z;
 		static Delegate cb_setVerticalAlign_I;
@@ -212,15 +212,15 @@ namespace ixratra {
 
 		static void n_SetDocumentDownloadListener_Lpdftron_PDF_PDFViewCtrl_DocumentDownloadListener_ (IntPtr jnienv, IntPtr native__this, IntPtr native_p0)
 		{
-			global::ixratra.PDFViewCtrl __this = global::Java.Lang.Object.GetObject<global::ixratra.PDFViewCtrl> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
-			global::ixratra.PDFViewCtrl.IDocumentDownloadListener p0 = global::Java.Lang.Object.GetObject<global::ixratra.PDFViewCtrl.IDocumentDownloadListener> (native_p0, JniHandleOwnership.DoNotTransfer);
+			global::pdftron.PDF.PDFViewCtrl __this = global::Java.Lang.Object.GetObject<global::pdftron.PDF.PDFViewCtrl> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
+			global::pdftron.PDF.PDFViewCtrl.IDocumentDownloadListener p0 = global::Java.Lang.Object.GetObject<global::pdftron.PDF.PDFViewCtrl.IDocumentDownloadListener> (native_p0, JniHandleOwnership.DoNotTransfer);
 			__this.SetDocumentDownloadListener (p0);
 		}
 #pragma warning restore 0169
 
 		static IntPtr id_setDocumentDownloadListener_Lpdftron_PDF_PDFViewCtrl_DocumentDownloadListener_;
 		[Register ("setDocumentDownloadListener", "(Lpdftron/PDF/PDFViewCtrl$DocumentDownloadListener;)V", "GetSetDocumentDownloadListener_Lpdftron_PDF_PDFViewCtrl_DocumentDownloadListener_Handler")]
-		public virtual unsafe void SetDocumentDownloadListener (global::ixratra.PDFViewCtrl.IDocumentDownloadListener p0)
+		public virtual unsafe void SetDocumentDownloadListener (global::pdftron.PDF.PDFViewCtrl.IDocumentDownloadListener p0)
 		{
 			if (id_setDocumentDownloadListener_Lpdftron_PDF_PDFViewCtrl_DocumentDownloadListener_ == IntPtr.Zero)
 				id_setDocumentDownloadListener_Lpdftron_PDF_PDFViewCtrl_DocumentDownloadListener_ = JNIEnv.GetMethodID (class_ref, "setDocumentDownloadListener", "(Lpdftron/PDF/PDFViewCtrl$DocumentDownloadListener;)V");
@@ -241,15 +241,15 @@ namespace ixratra {
 
 		static void n_SetDocumentLoadListener_Lpdftron_PDF_PDFViewCtrl_DocumentLoadListener_ (IntPtr jnienv, IntPtr native__this, IntPtr native_p0)
 		{
-			global::ixratra.PDFViewCtrl __this = global::Java.Lang.Object.GetObject<global::ixratra.PDFViewCtrl> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
-			global::ixratra.PDFViewCtrl.IDocumentLoadListener p0 = global::Java.Lang.Object.GetObject<global::ixratra.PDFViewCtrl.IDocumentLoadListener> (native_p0, JniHandleOwnership.DoNotTransfer);
+			global::pdftron.PDF.PDFViewCtrl __this = global::Java.Lang.Object.GetObject<global::pdftron.PDF.PDFViewCtrl> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
+			global::pdftron.PDF.PDFViewCtrl.IDocumentLoadListener p0 = global::Java.Lang.Object.GetObject<global::pdftron.PDF.PDFViewCtrl.IDocumentLoadListener> (native_p0, JniHandleOwnership.DoNotTransfer);
 			__this.SetDocumentLoadListener (p0);
 		}
 #pragma warning restore 0169
 
 		static IntPtr id_setDocumentLoadListener_Lpdftron_PDF_PDFViewCtrl_DocumentLoadListener_;
 		[Register ("setDocumentLoadListener", "(Lpdftron/PDF/PDFViewCtrl$DocumentLoadListener;)V", "GetSetDocumentLoadListener_Lpdftron_PDF_PDFViewCtrl_DocumentLoadListener_Handler")]
-		public virtual unsafe void SetDocumentLoadListener (global::ixratra.PDFViewCtrl.IDocumentLoadListener p0)
+		public virtual unsafe void SetDocumentLoadListener (global::pdftron.PDF.PDFViewCtrl.IDocumentLoadListener p0)
 		{
 			if (id_setDocumentLoadListener_Lpdftron_PDF_PDFViewCtrl_DocumentLoadListener_ == IntPtr.Zero)
 				id_setDocumentLoadListener_Lpdftron_PDF_PDFViewCtrl_DocumentLoadListener_ = JNIEnv.GetMethodID (class_ref, "setDocumentLoadListener", "(Lpdftron/PDF/PDFViewCtrl$DocumentLoadListener;)V");
@@ -270,15 +270,15 @@ namespace ixratra {
 
 		static void n_SetErrorReportListener_Lpdftron_PDF_PDFViewCtrl_ErrorReportListener_ (IntPtr jnienv, IntPtr native__this, IntPtr native_p0)
 		{
-			global::ixratra.PDFViewCtrl __this = global::Java.Lang.Object.GetObject<global::ixratra.PDFViewCtrl> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
-			global::ixratra.PDFViewCtrl.IErrorReportListener p0 = global::Java.Lang.Object.GetObject<global::ixratra.PDFViewCtrl.IErrorReportListener> (native_p0, JniHandleOwnership.DoNotTransfer);
+			global::pdftron.PDF.PDFViewCtrl __this = global::Java.Lang.Object.GetObject<global::pdftron.PDF.PDFViewCtrl> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
+			global::pdftron.PDF.PDFViewCtrl.IErrorReportListener p0 = global::Java.Lang.Object.GetObject<global::pdftron.PDF.PDFViewCtrl.IErrorReportListener> (native_p0, JniHandleOwnership.DoNotTransfer);
 			__this.SetErrorReportListener (p0);
 		}
 #pragma warning restore 0169
 
 		static IntPtr id_setErrorReportListener_Lpdftron_PDF_PDFViewCtrl_ErrorReportListener_;
 		[Register ("setErrorReportListener", "(Lpdftron/PDF/PDFViewCtrl$ErrorReportListener;)V", "GetSetErrorReportListener_Lpdftron_PDF_PDFViewCtrl_ErrorReportListener_Handler")]
-		public virtual unsafe void SetErrorReportListener (global::ixratra.PDFViewCtrl.IErrorReportListener p0)
+		public virtual unsafe void SetErrorReportListener (global::pdftron.PDF.PDFViewCtrl.IErrorReportListener p0)
 		{
 			if (id_setErrorReportListener_Lpdftron_PDF_PDFViewCtrl_ErrorReportListener_ == IntPtr.Zero)
 				id_setErrorReportListener_Lpdftron_PDF_PDFViewCtrl_ErrorReportListener_ = JNIEnv.GetMethodID (class_ref, "setErrorReportListener", "(Lpdftron/PDF/PDFViewCtrl$ErrorReportListener;)V");
@@ -690,7 +690,7 @@ namespace ixratra {
 
 			static IntPtr n_GetAsUnicode (IntPtr jnienv, IntPtr native__this)
 			{
-				global::ixratra.PDFViewCtrl.Selection __this = global::Java.Lang.Object.GetObject<global::ixratra.PDFViewCtrl.Selection> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
+				global::pdftron.PDF.PDFViewCtrl.Selection __this = global::Java.Lang.Object.GetObject<global::pdftron.PDF.PDFViewCtrl.Selection> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
 				return JNIEnv.NewString (__this.AsUnicode);
 			}
 #pragma warning restore 0169

@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using Android.Runtime;
 
-namespace ixratra {
+namespace pdftron.PDF {
 
 	public partial class PDFViewCtrl : global::Android.Views.ViewGroup {
 
@@ -188,15 +188,15 @@ namespace ixratra {
 
 		static IntPtr id_getDoc;
 		static IntPtr id_setDoc_Lpdftron_PDF_PDFDoc_;
-		public virtual unsafe global::ixratra.PDFDoc Doc {
+		public virtual unsafe global::pdftron.PDF.PDFDoc Doc {
 			[Register ("getDoc", "()Lpdftron/PDF/PDFDoc;", "")]
 			get {
 				if (id_getDoc == IntPtr.Zero)
 					id_getDoc = JNIEnv.GetMethodID (class_ref, "getDoc", "()Lpdftron/PDF/PDFDoc;");
 				if (GetType () == ThresholdType)
-					return global::Java.Lang.Object.GetObject<global::ixratra.PDFDoc> (JNIEnv.CallObjectMethod (Handle, id_getDoc), JniHandleOwnership.TransferLocalRef);
+					return global::Java.Lang.Object.GetObject<global::pdftron.PDF.PDFDoc> (JNIEnv.CallObjectMethod (Handle, id_getDoc), JniHandleOwnership.TransferLocalRef);
 				else
-					return global::Java.Lang.Object.GetObject<global::ixratra.PDFDoc> (JNIEnv.CallNonvirtualObjectMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "getDoc", "()Lpdftron/PDF/PDFDoc;")), JniHandleOwnership.TransferLocalRef);
+					return global::Java.Lang.Object.GetObject<global::pdftron.PDF.PDFDoc> (JNIEnv.CallNonvirtualObjectMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "getDoc", "()Lpdftron/PDF/PDFDoc;")), JniHandleOwnership.TransferLocalRef);
 			}
 			[Register ("setDoc", "(Lpdftron/PDF/PDFDoc;)V", "")]
 			set {
@@ -211,15 +211,15 @@ namespace ixratra {
 
 		static IntPtr id_getToolManager;
 		static IntPtr id_setToolManager_Lpdftron_PDF_PDFViewCtrl_ToolManager_;
-		public virtual unsafe global::ixratra.PDFViewCtrl.IToolManager ToolManager {
+		public virtual unsafe global::pdftron.PDF.PDFViewCtrl.IToolManager ToolManager {
 			[Register ("getToolManager", "()Lpdftron/PDF/PDFViewCtrl$ToolManager;", "")]
 			get {
 				if (id_getToolManager == IntPtr.Zero)
 					id_getToolManager = JNIEnv.GetMethodID (class_ref, "getToolManager", "()Lpdftron/PDF/PDFViewCtrl$ToolManager;");
 				if (GetType () == ThresholdType)
-					return global::Java.Lang.Object.GetObject<global::ixratra.PDFViewCtrl.IToolManager> (JNIEnv.CallObjectMethod (Handle, id_getToolManager), JniHandleOwnership.TransferLocalRef);
+					return global::Java.Lang.Object.GetObject<global::pdftron.PDF.PDFViewCtrl.IToolManager> (JNIEnv.CallObjectMethod (Handle, id_getToolManager), JniHandleOwnership.TransferLocalRef);
 				else
-					return global::Java.Lang.Object.GetObject<global::ixratra.PDFViewCtrl.IToolManager> (JNIEnv.CallNonvirtualObjectMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "getToolManager", "()Lpdftron/PDF/PDFViewCtrl$ToolManager;")), JniHandleOwnership.TransferLocalRef);
+					return global::Java.Lang.Object.GetObject<global::pdftron.PDF.PDFViewCtrl.IToolManager> (JNIEnv.CallNonvirtualObjectMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "getToolManager", "()Lpdftron/PDF/PDFViewCtrl$ToolManager;")), JniHandleOwnership.TransferLocalRef);
 			}
 			[Register ("setToolManager", "(Lpdftron/PDF/PDFViewCtrl$ToolManager;)V", "")]
 			set {
@@ -390,7 +390,7 @@ namespace ixratra {
 	}
 }
 
-namespace ixratra.T {
+namespace pdftron.PDF.Tools {
 
 	/// <summary>
 	/// ToolManager.Tool read in the call form its callers use.

@@ -2,7 +2,7 @@ using System;
 using Android.Runtime;
 using Java.Interop;
 
-namespace ixratra {
+namespace pdftron.PDF {
 	public partial class PDFViewCtrl : global::Android.Views.ViewGroup {
 
 		/// <summary>
@@ -14,7 +14,7 @@ namespace ixratra {
 			// DoNotTransfer leaves the JNI local ref to the Java object with the caller. Taking
 			// ownership here would delete a ref that Java still holds for the duration of the
 			// call.
-			global::ixratra.PDFViewCtrl __this = global::Java.Lang.Object.GetObject<global::ixratra.PDFViewCtrl> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
+			global::pdftron.PDF.PDFViewCtrl __this = global::Java.Lang.Object.GetObject<global::pdftron.PDF.PDFViewCtrl> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
 			// This copies the Java string into a managed string. The local ref still belongs to
 			// the JNI frame, so it is not deleted here.
 			string p0 = JNIEnv.GetString (native_p0, JniHandleOwnership.DoNotTransfer);
@@ -65,7 +65,7 @@ namespace ixratra {
 
 		static IntPtr n_GetAnnotationAt_II (IntPtr jnienv, IntPtr native__this, int p0, int p1)
 		{
-			global::ixratra.PDFViewCtrl __this = global::Java.Lang.Object.GetObject<global::ixratra.PDFViewCtrl> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
+			global::pdftron.PDF.PDFViewCtrl __this = global::Java.Lang.Object.GetObject<global::pdftron.PDF.PDFViewCtrl> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
 			// ToLocalJniHandle gives Java a new local ref for the returned wrapper, which the JNI
 			// frame then owns.
 			return JNIEnv.ToLocalJniHandle (__this.GetAnnotationAt (p0, p1));
@@ -77,7 +77,7 @@ namespace ixratra {
 		/// reference.
 		/// </summary>
 		[Register ("getAnnotationAt", "(II)Lpdftron/PDF/Annot;", "GetGetAnnotationAt_IIHandler")]
-		public virtual unsafe global::ixratra.Annot GetAnnotationAt (int p0, int p1)
+		public virtual unsafe global::pdftron.PDF.Annot GetAnnotationAt (int p0, int p1)
 		{
 			if (id_getAnnotationAt_II == IntPtr.Zero)
 				id_getAnnotationAt_II = JNIEnv.GetMethodID (class_ref, "getAnnotationAt", "(II)Lpdftron/PDF/Annot;");
@@ -85,9 +85,9 @@ namespace ixratra {
 			// call and release it. The Java object stays alive only through the wrapper's own
 			// reference.
 			if (GetType () == ThresholdType)
-				return global::Java.Lang.Object.GetObject<global::ixratra.Annot> (JNIEnv.CallObjectMethod  (Handle, id_getAnnotationAt_II, new JValue (p0), new JValue (p1)), JniHandleOwnership.TransferLocalRef);
+				return global::Java.Lang.Object.GetObject<global::pdftron.PDF.Annot> (JNIEnv.CallObjectMethod  (Handle, id_getAnnotationAt_II, new JValue (p0), new JValue (p1)), JniHandleOwnership.TransferLocalRef);
 			else
-				return global::Java.Lang.Object.GetObject<global::ixratra.Annot> (JNIEnv.CallNonvirtualObjectMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "getAnnotationAt", "(II)Lpdftron/PDF/Annot;"), new JValue (p0), new JValue (p1)), JniHandleOwnership.TransferLocalRef);
+				return global::Java.Lang.Object.GetObject<global::pdftron.PDF.Annot> (JNIEnv.CallNonvirtualObjectMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "getAnnotationAt", "(II)Lpdftron/PDF/Annot;"), new JValue (p0), new JValue (p1)), JniHandleOwnership.TransferLocalRef);
 		}
 
 #pragma warning disable 0169
@@ -100,7 +100,7 @@ namespace ixratra {
 
 		static IntPtr n_GetLinkAt_II (IntPtr jnienv, IntPtr native__this, int p0, int p1)
 		{
-			global::ixratra.PDFViewCtrl __this = global::Java.Lang.Object.GetObject<global::ixratra.PDFViewCtrl> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
+			global::pdftron.PDF.PDFViewCtrl __this = global::Java.Lang.Object.GetObject<global::pdftron.PDF.PDFViewCtrl> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
 			return JNIEnv.ToLocalJniHandle (__this.GetLinkAt (p0, p1));
 		}
 #pragma warning restore 0169
@@ -109,14 +109,14 @@ namespace ixratra {
 		/// The "$" in the return type marks LinkInfo as a nested Java class of PDFViewCtrl.
 		/// </summary>
 		[Register ("getLinkAt", "(II)Lpdftron/PDF/PDFViewCtrl$LinkInfo;", "GetGetLinkAt_IIHandler")]
-		public virtual unsafe global::ixratra.PDFViewCtrl.LinkInfo GetLinkAt (int p0, int p1)
+		public virtual unsafe global::pdftron.PDF.PDFViewCtrl.LinkInfo GetLinkAt (int p0, int p1)
 		{
 			if (id_getLinkAt_II == IntPtr.Zero)
 				id_getLinkAt_II = JNIEnv.GetMethodID (class_ref, "getLinkAt", "(II)Lpdftron/PDF/PDFViewCtrl$LinkInfo;");
 			if (GetType () == ThresholdType)
-				return global::Java.Lang.Object.GetObject<global::ixratra.PDFViewCtrl.LinkInfo> (JNIEnv.CallObjectMethod  (Handle, id_getLinkAt_II, new JValue (p0), new JValue (p1)), JniHandleOwnership.TransferLocalRef);
+				return global::Java.Lang.Object.GetObject<global::pdftron.PDF.PDFViewCtrl.LinkInfo> (JNIEnv.CallObjectMethod  (Handle, id_getLinkAt_II, new JValue (p0), new JValue (p1)), JniHandleOwnership.TransferLocalRef);
 			else
-				return global::Java.Lang.Object.GetObject<global::ixratra.PDFViewCtrl.LinkInfo> (JNIEnv.CallNonvirtualObjectMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "getLinkAt", "(II)Lpdftron/PDF/PDFViewCtrl$LinkInfo;"), new JValue (p0), new JValue (p1)), JniHandleOwnership.TransferLocalRef);
+				return global::Java.Lang.Object.GetObject<global::pdftron.PDF.PDFViewCtrl.LinkInfo> (JNIEnv.CallNonvirtualObjectMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "getLinkAt", "(II)Lpdftron/PDF/PDFViewCtrl$LinkInfo;"), new JValue (p0), new JValue (p1)), JniHandleOwnership.TransferLocalRef);
 		}
 
 #pragma warning disable 0169
@@ -133,7 +133,7 @@ namespace ixratra {
 		/// </summary>
 		static int n_GetPageNumberFromScreenPt_DD (IntPtr jnienv, IntPtr native__this, double p0, double p1)
 		{
-			global::ixratra.PDFViewCtrl __this = global::Java.Lang.Object.GetObject<global::ixratra.PDFViewCtrl> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
+			global::pdftron.PDF.PDFViewCtrl __this = global::Java.Lang.Object.GetObject<global::pdftron.PDF.PDFViewCtrl> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
 			return __this.GetPageNumberFromScreenPt (p0, p1);
 		}
 #pragma warning restore 0169
@@ -159,20 +159,20 @@ namespace ixratra {
 
 		static IntPtr n_GetSelection_I (IntPtr jnienv, IntPtr native__this, int p0)
 		{
-			global::ixratra.PDFViewCtrl __this = global::Java.Lang.Object.GetObject<global::ixratra.PDFViewCtrl> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
+			global::pdftron.PDF.PDFViewCtrl __this = global::Java.Lang.Object.GetObject<global::pdftron.PDF.PDFViewCtrl> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
 			return JNIEnv.ToLocalJniHandle (__this.GetSelection (p0));
 		}
 #pragma warning restore 0169
 
 		[Register ("getSelection", "(I)Lpdftron/PDF/PDFViewCtrl$Selection;", "GetGetSelection_IHandler")]
-		public virtual unsafe global::ixratra.PDFViewCtrl.Selection GetSelection (int p0)
+		public virtual unsafe global::pdftron.PDF.PDFViewCtrl.Selection GetSelection (int p0)
 		{
 			if (id_getSelection_I == IntPtr.Zero)
 				id_getSelection_I = JNIEnv.GetMethodID (class_ref, "getSelection", "(I)Lpdftron/PDF/PDFViewCtrl$Selection;");
 			if (GetType () == ThresholdType)
-				return global::Java.Lang.Object.GetObject<global::ixratra.PDFViewCtrl.Selection> (JNIEnv.CallObjectMethod  (Handle, id_getSelection_I, new JValue (p0)), JniHandleOwnership.TransferLocalRef);
+				return global::Java.Lang.Object.GetObject<global::pdftron.PDF.PDFViewCtrl.Selection> (JNIEnv.CallObjectMethod  (Handle, id_getSelection_I, new JValue (p0)), JniHandleOwnership.TransferLocalRef);
 			else
-				return global::Java.Lang.Object.GetObject<global::ixratra.PDFViewCtrl.Selection> (JNIEnv.CallNonvirtualObjectMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "getSelection", "(I)Lpdftron/PDF/PDFViewCtrl$Selection;"), new JValue (p0)), JniHandleOwnership.TransferLocalRef);
+				return global::Java.Lang.Object.GetObject<global::pdftron.PDF.PDFViewCtrl.Selection> (JNIEnv.CallNonvirtualObjectMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "getSelection", "(I)Lpdftron/PDF/PDFViewCtrl$Selection;"), new JValue (p0)), JniHandleOwnership.TransferLocalRef);
 		}
 
 #pragma warning disable 0169
@@ -188,7 +188,7 @@ namespace ixratra {
 
 		static void n_GetThumbAsync_I (IntPtr jnienv, IntPtr native__this, int p0)
 		{
-			global::ixratra.PDFViewCtrl __this = global::Java.Lang.Object.GetObject<global::ixratra.PDFViewCtrl> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
+			global::pdftron.PDF.PDFViewCtrl __this = global::Java.Lang.Object.GetObject<global::pdftron.PDF.PDFViewCtrl> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
 			__this.GetThumbAsync (p0);
 		}
 #pragma warning restore 0169
@@ -218,7 +218,7 @@ namespace ixratra {
 
 		static IntPtr n_GetVisiblePages (IntPtr jnienv, IntPtr native__this)
 		{
-			global::ixratra.PDFViewCtrl __this = global::Java.Lang.Object.GetObject<global::ixratra.PDFViewCtrl> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
+			global::pdftron.PDF.PDFViewCtrl __this = global::Java.Lang.Object.GetObject<global::pdftron.PDF.PDFViewCtrl> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
 			// NewArray copies the managed int[] into a new Java int[]. Changes Java makes
 			// afterwards are not seen by the managed array.
 			return JNIEnv.NewArray (__this.GetVisiblePages ());
@@ -252,7 +252,7 @@ namespace ixratra {
 
 		static bool n_GotoFirstPage (IntPtr jnienv, IntPtr native__this)
 		{
-			global::ixratra.PDFViewCtrl __this = global::Java.Lang.Object.GetObject<global::ixratra.PDFViewCtrl> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
+			global::pdftron.PDF.PDFViewCtrl __this = global::Java.Lang.Object.GetObject<global::pdftron.PDF.PDFViewCtrl> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
 			return __this.GotoFirstPage ();
 		}
 #pragma warning restore 0169
@@ -282,7 +282,7 @@ namespace ixratra {
 
 		static bool n_GotoLastPage (IntPtr jnienv, IntPtr native__this)
 		{
-			global::ixratra.PDFViewCtrl __this = global::Java.Lang.Object.GetObject<global::ixratra.PDFViewCtrl> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
+			global::pdftron.PDF.PDFViewCtrl __this = global::Java.Lang.Object.GetObject<global::pdftron.PDF.PDFViewCtrl> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
 			return __this.GotoLastPage ();
 		}
 #pragma warning restore 0169
@@ -308,7 +308,7 @@ namespace ixratra {
 
 		static bool n_GotoNextPage (IntPtr jnienv, IntPtr native__this)
 		{
-			global::ixratra.PDFViewCtrl __this = global::Java.Lang.Object.GetObject<global::ixratra.PDFViewCtrl> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
+			global::pdftron.PDF.PDFViewCtrl __this = global::Java.Lang.Object.GetObject<global::pdftron.PDF.PDFViewCtrl> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
 			return __this.GotoNextPage ();
 		}
 #pragma warning restore 0169
@@ -334,7 +334,7 @@ namespace ixratra {
 
 		static bool n_GotoPreviousPage (IntPtr jnienv, IntPtr native__this)
 		{
-			global::ixratra.PDFViewCtrl __this = global::Java.Lang.Object.GetObject<global::ixratra.PDFViewCtrl> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
+			global::pdftron.PDF.PDFViewCtrl __this = global::Java.Lang.Object.GetObject<global::pdftron.PDF.PDFViewCtrl> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
 			return __this.GotoPreviousPage ();
 		}
 #pragma warning restore 0169
@@ -360,7 +360,7 @@ namespace ixratra {
 
 		static bool n_HasSelectionOnPage_I (IntPtr jnienv, IntPtr native__this, int p0)
 		{
-			global::ixratra.PDFViewCtrl __this = global::Java.Lang.Object.GetObject<global::ixratra.PDFViewCtrl> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
+			global::pdftron.PDF.PDFViewCtrl __this = global::Java.Lang.Object.GetObject<global::pdftron.PDF.PDFViewCtrl> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
 			return __this.HasSelectionOnPage (p0);
 		}
 #pragma warning restore 0169
@@ -386,7 +386,7 @@ namespace ixratra {
 
 		static void n_InitScrollbars_Landroid_content_res_TypedArray_ (IntPtr jnienv, IntPtr native__this, IntPtr native_p0)
 		{
-			global::ixratra.PDFViewCtrl __this = global::Java.Lang.Object.GetObject<global::ixratra.PDFViewCtrl> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
+			global::pdftron.PDF.PDFViewCtrl __this = global::Java.Lang.Object.GetObject<global::pdftron.PDF.PDFViewCtrl> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
 			// The TypedArray is wrapped without taking ownership, so the Java caller keeps the
 			// duty to recycle or release it.
 			global::Android.Content.Res.TypedArray p0 = global::Java.Lang.Object.GetObject<global::Android.Content.Res.TypedArray> (native_p0, JniHandleOwnership.DoNotTransfer);
@@ -419,7 +419,7 @@ namespace ixratra {
 
 		static bool n_IsContinuousPagePresentationMode_I (IntPtr jnienv, IntPtr native__this, int p0)
 		{
-			global::ixratra.PDFViewCtrl __this = global::Java.Lang.Object.GetObject<global::ixratra.PDFViewCtrl> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
+			global::pdftron.PDF.PDFViewCtrl __this = global::Java.Lang.Object.GetObject<global::pdftron.PDF.PDFViewCtrl> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
 			return __this.IsContinuousPagePresentationMode (p0);
 		}
 #pragma warning restore 0169
@@ -445,7 +445,7 @@ namespace ixratra {
 
 		static bool n_IsFacingPagePresentationMode_I (IntPtr jnienv, IntPtr native__this, int p0)
 		{
-			global::ixratra.PDFViewCtrl __this = global::Java.Lang.Object.GetObject<global::ixratra.PDFViewCtrl> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
+			global::pdftron.PDF.PDFViewCtrl __this = global::Java.Lang.Object.GetObject<global::pdftron.PDF.PDFViewCtrl> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
 			return __this.IsFacingPagePresentationMode (p0);
 		}
 #pragma warning restore 0169
@@ -475,7 +475,7 @@ namespace ixratra {
 
 		static bool n_InvokeIsFinishedRendering_Z (IntPtr jnienv, IntPtr native__this, bool p0)
 		{
-			global::ixratra.PDFViewCtrl __this = global::Java.Lang.Object.GetObject<global::ixratra.PDFViewCtrl> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
+			global::pdftron.PDF.PDFViewCtrl __this = global::Java.Lang.Object.GetObject<global::pdftron.PDF.PDFViewCtrl> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
 			return __this.InvokeIsFinishedRendering (p0);
 		}
 #pragma warning restore 0169
@@ -509,7 +509,7 @@ namespace ixratra {
 		/// </summary>
 		static void n_OnConfigurationChanged_Landroid_content_res_Configuration_ (IntPtr jnienv, IntPtr native__this, IntPtr native_p0)
 		{
-			global::ixratra.PDFViewCtrl __this = global::Java.Lang.Object.GetObject<global::ixratra.PDFViewCtrl> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
+			global::pdftron.PDF.PDFViewCtrl __this = global::Java.Lang.Object.GetObject<global::pdftron.PDF.PDFViewCtrl> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
 			global::Android.Content.Res.Configuration p0 = global::Java.Lang.Object.GetObject<global::Android.Content.Res.Configuration> (native_p0, JniHandleOwnership.DoNotTransfer);
 			__this.OnConfigurationChanged (p0);
 		}

@@ -1,7 +1,7 @@
 using Android.Runtime;
 using System;
 
-namespace ixratra
+namespace pdftron.PDF
 {
 	/// <summary>
 	/// Binds this managed type to the Java class named here. DoNotGenerateAcw stops a Java wrapper
@@ -400,13 +400,13 @@ namespace ixratra
 		/// </summary>
 		static IntPtr id___Create_J;
 		[Register ("__Create", "(J)Lpdftron/PDF/Rect;", "")]
-		public static unsafe ixratra.Rect __Create (long p0)
+		public static unsafe pdftron.PDF.Rect __Create (long p0)
 		{
 			if (id___Create_J == IntPtr.Zero)
 				id___Create_J = JNIEnv.GetStaticMethodID (class_ref, "__Create", "(J)Lpdftron/PDF/Rect;");
 			// TransferLocalRef lets the wrapper take over the local reference returned by Java. A
 			// null result from Java yields null here.
-			return global::Java.Lang.Object.GetObject<ixratra.Rect> (JNIEnv.CallStaticObjectMethod  (class_ref, id___Create_J, new JValue (p0)), JniHandleOwnership.TransferLocalRef);
+			return global::Java.Lang.Object.GetObject<pdftron.PDF.Rect> (JNIEnv.CallStaticObjectMethod  (class_ref, id___Create_J, new JValue (p0)), JniHandleOwnership.TransferLocalRef);
 		}
 
 		static Delegate cb___GetHandle;
@@ -548,8 +548,8 @@ namespace ixratra
 			Rect __this = global::Java.Lang.Object.GetObject<Rect> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
 			// The argument rects are looked up without taking over their references. A null
 			// reference gives a null argument.
-			ixratra.Rect p0 = global::Java.Lang.Object.GetObject<ixratra.Rect> (native_p0, JniHandleOwnership.DoNotTransfer);
-			ixratra.Rect p1 = global::Java.Lang.Object.GetObject<ixratra.Rect> (native_p1, JniHandleOwnership.DoNotTransfer);
+			pdftron.PDF.Rect p0 = global::Java.Lang.Object.GetObject<pdftron.PDF.Rect> (native_p0, JniHandleOwnership.DoNotTransfer);
+			pdftron.PDF.Rect p1 = global::Java.Lang.Object.GetObject<pdftron.PDF.Rect> (native_p1, JniHandleOwnership.DoNotTransfer);
 			bool __ret = __this.IntersectRect (p0, p1);
 			return __ret;
 		}
@@ -561,7 +561,7 @@ namespace ixratra
 		/// back as a Java boolean.
 		/// </summary>
 		[Register ("intersectRect", "(Lpdftron/PDF/Rect;Lpdftron/PDF/Rect;)Z", "GetIntersectRect_Lpdftron_PDF_Rect_Lpdftron_PDF_Rect_Handler")]
-		public virtual unsafe bool IntersectRect (ixratra.Rect p0, ixratra.Rect p1)
+		public virtual unsafe bool IntersectRect (pdftron.PDF.Rect p0, pdftron.PDF.Rect p1)
 		{
 			if (id_intersectRect_Lpdftron_PDF_Rect_Lpdftron_PDF_Rect_ == IntPtr.Zero)
 				id_intersectRect_Lpdftron_PDF_Rect_Lpdftron_PDF_Rect_ = JNIEnv.GetMethodID (class_ref, "intersectRect", "(Lpdftron/PDF/Rect;Lpdftron/PDF/Rect;)Z");

@@ -1,7 +1,7 @@
 using System;
 using Android.Runtime;
 
-namespace ixratra {
+namespace pdftron.PDF {
 	partial class PDFViewCtrl {
 		// Metadata.xml XPath interface reference: path="/api/package[@name='pdftron.PDF']/class[@name='PDFViewCtrl']/interface[@name='PDFViewCtrl.ToolManager']"
 		internal partial class IToolManagerInvoker : Java.Lang.Object, IToolManager {
@@ -11,7 +11,7 @@ namespace ixratra {
 				// Entry point that Java invokes for onDoubleTap. Both incoming handles are
 				// references owned by the Java caller. DoNotTransfer keeps the wrapper from taking
 				// ownership of them or releasing them.
-				global::ixratra.PDFViewCtrl.IToolManager __this = global::Java.Lang.Object.GetObject<global::ixratra.PDFViewCtrl.IToolManager> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
+				global::pdftron.PDF.PDFViewCtrl.IToolManager __this = global::Java.Lang.Object.GetObject<global::pdftron.PDF.PDFViewCtrl.IToolManager> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
 				global::Android.Views.MotionEvent p0 = global::Java.Lang.Object.GetObject<global::Android.Views.MotionEvent> (native_p0, JniHandleOwnership.DoNotTransfer);
 				// Whatever the managed implementation returns goes back to Java unchanged as the
 				// method's boolean result.
@@ -63,7 +63,7 @@ namespace ixratra {
 			/// </summary>
 			static void n_OnDoubleTapEnd_Landroid_view_MotionEvent_ (IntPtr jnienv, IntPtr native__this, IntPtr native_p0)
 			{
-				global::ixratra.PDFViewCtrl.IToolManager __this = global::Java.Lang.Object.GetObject<global::ixratra.PDFViewCtrl.IToolManager> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
+				global::pdftron.PDF.PDFViewCtrl.IToolManager __this = global::Java.Lang.Object.GetObject<global::pdftron.PDF.PDFViewCtrl.IToolManager> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
 				global::Android.Views.MotionEvent p0 = global::Java.Lang.Object.GetObject<global::Android.Views.MotionEvent> (native_p0, JniHandleOwnership.DoNotTransfer);
 				__this.OnDoubleTapEnd (p0);
 			}
@@ -98,7 +98,7 @@ namespace ixratra {
 
 			static bool n_OnDown_Landroid_view_MotionEvent_ (IntPtr jnienv, IntPtr native__this, IntPtr native_p0)
 			{
-				global::ixratra.PDFViewCtrl.IToolManager __this = global::Java.Lang.Object.GetObject<global::ixratra.PDFViewCtrl.IToolManager> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
+				global::pdftron.PDF.PDFViewCtrl.IToolManager __this = global::Java.Lang.Object.GetObject<global::pdftron.PDF.PDFViewCtrl.IToolManager> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
 				global::Android.Views.MotionEvent p0 = global::Java.Lang.Object.GetObject<global::Android.Views.MotionEvent> (native_p0, JniHandleOwnership.DoNotTransfer);
 				bool __ret = __this.OnDown (p0);
 				return __ret;
@@ -129,7 +129,7 @@ namespace ixratra {
 			/// </summary>
 			static void n_OnDraw_Landroid_graphics_Canvas_Landroid_graphics_Matrix_ (IntPtr jnienv, IntPtr native__this, IntPtr native_p0, IntPtr native_p1)
 			{
-				global::ixratra.PDFViewCtrl.IToolManager __this = global::Java.Lang.Object.GetObject<global::ixratra.PDFViewCtrl.IToolManager> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
+				global::pdftron.PDF.PDFViewCtrl.IToolManager __this = global::Java.Lang.Object.GetObject<global::pdftron.PDF.PDFViewCtrl.IToolManager> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
 				global::Android.Graphics.Canvas p0 = global::Java.Lang.Object.GetObject<global::Android.Graphics.Canvas> (native_p0, JniHandleOwnership.DoNotTransfer);
 				global::Android.Graphics.Matrix p1 = global::Java.Lang.Object.GetObject<global::Android.Graphics.Matrix> (native_p1, JniHandleOwnership.DoNotTransfer);
 				__this.OnDraw (p0, p1);
@@ -161,7 +161,7 @@ namespace ixratra {
 			/// </summary>
 			static bool n_OnFlingStop (IntPtr jnienv, IntPtr native__this)
 			{
-				global::ixratra.PDFViewCtrl.IToolManager __this = global::Java.Lang.Object.GetObject<global::ixratra.PDFViewCtrl.IToolManager> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
+				global::pdftron.PDF.PDFViewCtrl.IToolManager __this = global::Java.Lang.Object.GetObject<global::pdftron.PDF.PDFViewCtrl.IToolManager> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
 				return __this.OnFlingStop ();
 			}
 #pragma warning restore 0169
@@ -191,7 +191,7 @@ namespace ixratra {
 			/// </summary>
 			static void n_OnLayout_ZIIII (IntPtr jnienv, IntPtr native__this, bool p0, int p1, int p2, int p3, int p4)
 			{
-				global::ixratra.PDFViewCtrl.IToolManager __this = global::Java.Lang.Object.GetObject<global::ixratra.PDFViewCtrl.IToolManager> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
+				global::pdftron.PDF.PDFViewCtrl.IToolManager __this = global::Java.Lang.Object.GetObject<global::pdftron.PDF.PDFViewCtrl.IToolManager> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
 				__this.OnLayout (p0, p1, p2, p3, p4);
 			}
 #pragma warning restore 0169
@@ -217,7 +217,7 @@ namespace ixratra {
 
 			static bool n_OnLongPress_Landroid_view_MotionEvent_ (IntPtr jnienv, IntPtr native__this, IntPtr native_p0)
 			{
-				global::ixratra.PDFViewCtrl.IToolManager __this = global::Java.Lang.Object.GetObject<global::ixratra.PDFViewCtrl.IToolManager> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
+				global::pdftron.PDF.PDFViewCtrl.IToolManager __this = global::Java.Lang.Object.GetObject<global::pdftron.PDF.PDFViewCtrl.IToolManager> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
 				global::Android.Views.MotionEvent p0 = global::Java.Lang.Object.GetObject<global::Android.Views.MotionEvent> (native_p0, JniHandleOwnership.DoNotTransfer);
 				bool __ret = __this.OnLongPress (p0);
 				return __ret;
@@ -249,7 +249,7 @@ namespace ixratra {
 			/// </summary>
 			static bool n_OnMove_Landroid_view_MotionEvent_Landroid_view_MotionEvent_FF (IntPtr jnienv, IntPtr native__this, IntPtr native_p0, IntPtr native_p1, float p2, float p3)
 			{
-				global::ixratra.PDFViewCtrl.IToolManager __this = global::Java.Lang.Object.GetObject<global::ixratra.PDFViewCtrl.IToolManager> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
+				global::pdftron.PDF.PDFViewCtrl.IToolManager __this = global::Java.Lang.Object.GetObject<global::pdftron.PDF.PDFViewCtrl.IToolManager> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
 				global::Android.Views.MotionEvent p0 = global::Java.Lang.Object.GetObject<global::Android.Views.MotionEvent> (native_p0, JniHandleOwnership.DoNotTransfer);
 				global::Android.Views.MotionEvent p1 = global::Java.Lang.Object.GetObject<global::Android.Views.MotionEvent> (native_p1, JniHandleOwnership.DoNotTransfer);
 				bool __ret = __this.OnMove (p0, p1, p2, p3);
@@ -282,7 +282,7 @@ namespace ixratra {
 			/// </summary>
 			static void n_OnPageTurning_II (IntPtr jnienv, IntPtr native__this, int p0, int p1)
 			{
-				global::ixratra.PDFViewCtrl.IToolManager __this = global::Java.Lang.Object.GetObject<global::ixratra.PDFViewCtrl.IToolManager> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
+				global::pdftron.PDF.PDFViewCtrl.IToolManager __this = global::Java.Lang.Object.GetObject<global::pdftron.PDF.PDFViewCtrl.IToolManager> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
 				__this.OnPageTurning (p0, p1);
 			}
 #pragma warning restore 0169
@@ -310,7 +310,7 @@ namespace ixratra {
 			/// </summary>
 			static void n_OnPostSingleTapConfirmed (IntPtr jnienv, IntPtr native__this)
 			{
-				global::ixratra.PDFViewCtrl.IToolManager __this = global::Java.Lang.Object.GetObject<global::ixratra.PDFViewCtrl.IToolManager> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
+				global::pdftron.PDF.PDFViewCtrl.IToolManager __this = global::Java.Lang.Object.GetObject<global::pdftron.PDF.PDFViewCtrl.IToolManager> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
 				__this.OnPostSingleTapConfirmed ();
 			}
 #pragma warning restore 0169
@@ -339,7 +339,7 @@ namespace ixratra {
 			/// </summary>
 			static bool n_OnScale_FF (IntPtr jnienv, IntPtr native__this, float p0, float p1)
 			{
-				global::ixratra.PDFViewCtrl.IToolManager __this = global::Java.Lang.Object.GetObject<global::ixratra.PDFViewCtrl.IToolManager> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
+				global::pdftron.PDF.PDFViewCtrl.IToolManager __this = global::Java.Lang.Object.GetObject<global::pdftron.PDF.PDFViewCtrl.IToolManager> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
 				return __this.OnScale (p0, p1);
 			}
 #pragma warning restore 0169
@@ -363,7 +363,7 @@ namespace ixratra {
 
 			static bool n_OnScaleBegin_FF (IntPtr jnienv, IntPtr native__this, float p0, float p1)
 			{
-				global::ixratra.PDFViewCtrl.IToolManager __this = global::Java.Lang.Object.GetObject<global::ixratra.PDFViewCtrl.IToolManager> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
+				global::pdftron.PDF.PDFViewCtrl.IToolManager __this = global::Java.Lang.Object.GetObject<global::pdftron.PDF.PDFViewCtrl.IToolManager> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
 				return __this.OnScaleBegin (p0, p1);
 			}
 #pragma warning restore 0169
@@ -390,7 +390,7 @@ namespace ixratra {
 
 			static bool n_OnScaleEnd_FF (IntPtr jnienv, IntPtr native__this, float p0, float p1)
 			{
-				global::ixratra.PDFViewCtrl.IToolManager __this = global::Java.Lang.Object.GetObject<global::ixratra.PDFViewCtrl.IToolManager> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
+				global::pdftron.PDF.PDFViewCtrl.IToolManager __this = global::Java.Lang.Object.GetObject<global::pdftron.PDF.PDFViewCtrl.IToolManager> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
 				return __this.OnScaleEnd (p0, p1);
 			}
 #pragma warning restore 0169
@@ -417,7 +417,7 @@ namespace ixratra {
 			/// </summary>
 			static void n_OnScrollChanged_IIII (IntPtr jnienv, IntPtr native__this, int p0, int p1, int p2, int p3)
 			{
-				global::ixratra.PDFViewCtrl.IToolManager __this = global::Java.Lang.Object.GetObject<global::ixratra.PDFViewCtrl.IToolManager> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
+				global::pdftron.PDF.PDFViewCtrl.IToolManager __this = global::Java.Lang.Object.GetObject<global::pdftron.PDF.PDFViewCtrl.IToolManager> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
 				__this.OnScrollChanged (p0, p1, p2, p3);
 			}
 #pragma warning restore 0169
@@ -446,7 +446,7 @@ namespace ixratra {
 			/// </summary>
 			static void n_OnSetDoc (IntPtr jnienv, IntPtr native__this)
 			{
-				global::ixratra.PDFViewCtrl.IToolManager __this = global::Java.Lang.Object.GetObject<global::ixratra.PDFViewCtrl.IToolManager> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
+				global::pdftron.PDF.PDFViewCtrl.IToolManager __this = global::Java.Lang.Object.GetObject<global::pdftron.PDF.PDFViewCtrl.IToolManager> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
 				__this.OnSetDoc ();
 			}
 #pragma warning restore 0169
@@ -474,7 +474,7 @@ namespace ixratra {
 			/// </summary>
 			static bool n_OnShowPress_Landroid_view_MotionEvent_ (IntPtr jnienv, IntPtr native__this, IntPtr native_p0)
 			{
-				global::ixratra.PDFViewCtrl.IToolManager __this = global::Java.Lang.Object.GetObject<global::ixratra.PDFViewCtrl.IToolManager> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
+				global::pdftron.PDF.PDFViewCtrl.IToolManager __this = global::Java.Lang.Object.GetObject<global::pdftron.PDF.PDFViewCtrl.IToolManager> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
 				global::Android.Views.MotionEvent p0 = global::Java.Lang.Object.GetObject<global::Android.Views.MotionEvent> (native_p0, JniHandleOwnership.DoNotTransfer);
 				bool __ret = __this.OnShowPress (p0);
 				return __ret;
@@ -501,7 +501,7 @@ namespace ixratra {
 
 			static bool n_OnSingleTapConfirmed_Landroid_view_MotionEvent_ (IntPtr jnienv, IntPtr native__this, IntPtr native_p0)
 			{
-				global::ixratra.PDFViewCtrl.IToolManager __this = global::Java.Lang.Object.GetObject<global::ixratra.PDFViewCtrl.IToolManager> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
+				global::pdftron.PDF.PDFViewCtrl.IToolManager __this = global::Java.Lang.Object.GetObject<global::pdftron.PDF.PDFViewCtrl.IToolManager> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
 				global::Android.Views.MotionEvent p0 = global::Java.Lang.Object.GetObject<global::Android.Views.MotionEvent> (native_p0, JniHandleOwnership.DoNotTransfer);
 				bool __ret = __this.OnSingleTapConfirmed (p0);
 				return __ret;
@@ -528,7 +528,7 @@ namespace ixratra {
 
 			static bool n_OnSingleTapUp_Landroid_view_MotionEvent_ (IntPtr jnienv, IntPtr native__this, IntPtr native_p0)
 			{
-				global::ixratra.PDFViewCtrl.IToolManager __this = global::Java.Lang.Object.GetObject<global::ixratra.PDFViewCtrl.IToolManager> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
+				global::pdftron.PDF.PDFViewCtrl.IToolManager __this = global::Java.Lang.Object.GetObject<global::pdftron.PDF.PDFViewCtrl.IToolManager> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
 				global::Android.Views.MotionEvent p0 = global::Java.Lang.Object.GetObject<global::Android.Views.MotionEvent> (native_p0, JniHandleOwnership.DoNotTransfer);
 				bool __ret = __this.OnSingleTapUp (p0);
 				return __ret;
@@ -559,7 +559,7 @@ namespace ixratra {
 			/// </summary>
 			static bool n_OnUp_Landroid_view_MotionEvent_I (IntPtr jnienv, IntPtr native__this, IntPtr native_p0, int p1)
 			{
-				global::ixratra.PDFViewCtrl.IToolManager __this = global::Java.Lang.Object.GetObject<global::ixratra.PDFViewCtrl.IToolManager> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
+				global::pdftron.PDF.PDFViewCtrl.IToolManager __this = global::Java.Lang.Object.GetObject<global::pdftron.PDF.PDFViewCtrl.IToolManager> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
 				global::Android.Views.MotionEvent p0 = global::Java.Lang.Object.GetObject<global::Android.Views.MotionEvent> (native_p0, JniHandleOwnership.DoNotTransfer);
 				bool __ret = __this.OnUp (p0, p1);
 				return __ret;

@@ -1,7 +1,7 @@
 using System;
 using Android.Runtime;
 
-namespace ixratra {
+namespace pdftron.PDF {
 
 	public partial class PDFViewCtrl : global::Android.Views.ViewGroup {
 		/// <summary>
@@ -13,10 +13,10 @@ namespace ixratra {
 			// DoNotTransfer leaves ownership of the JNI reference with the caller, so no reference
 			// is deleted here. The managed peer is looked up so that a managed override of the
 			// virtual method below is the one that runs.
-			global::ixratra.PDFViewCtrl __this = global::Java.Lang.Object.GetObject<global::ixratra.PDFViewCtrl> (jnienv, native__this, JniHandleOwnership.DoNotTransfer)!;
+			global::pdftron.PDF.PDFViewCtrl __this = global::Java.Lang.Object.GetObject<global::pdftron.PDF.PDFViewCtrl> (jnienv, native__this, JniHandleOwnership.DoNotTransfer)!;
 			// The listener interface reference is resolved the same way before being handed to the
 			// managed method.
-			global::ixratra.PDFViewCtrl.IThumbAsyncListener? p0 = global::Java.Lang.Object.GetObject<global::ixratra.PDFViewCtrl.IThumbAsyncListener> (native_p0, JniHandleOwnership.DoNotTransfer)!;
+			global::pdftron.PDF.PDFViewCtrl.IThumbAsyncListener? p0 = global::Java.Lang.Object.GetObject<global::pdftron.PDF.PDFViewCtrl.IThumbAsyncListener> (native_p0, JniHandleOwnership.DoNotTransfer)!;
 			__this.SetThumbAsyncListener (p0);
 		}
 
@@ -27,7 +27,7 @@ namespace ixratra {
 		/// binary-name separator for a nested type.
 		/// </summary>
 		[global::Android.Runtime.Register ("setThumbAsyncListener", "(Lpdftron/PDF/PDFViewCtrl$ThumbAsyncListener;)V", "GetSetThumbAsyncListener_Lpdftron_PDF_PDFViewCtrl_ThumbAsyncListener_Handler")]
-		public virtual unsafe void SetThumbAsyncListener (ixratra.PDFViewCtrl.IThumbAsyncListener? p0)
+		public virtual unsafe void SetThumbAsyncListener (pdftron.PDF.PDFViewCtrl.IThumbAsyncListener? p0)
 		{
 			// The method ID is resolved once and cached, with IntPtr.Zero meaning not yet
 			// resolved. Threads racing here all obtain the same ID, so the unsynchronized write
@@ -60,7 +60,7 @@ namespace ixratra {
 
 		static void n_SetUrlExtraction_Z (IntPtr jnienv, IntPtr native__this, bool p0)
 		{
-			global::ixratra.PDFViewCtrl __this = global::Java.Lang.Object.GetObject<global::ixratra.PDFViewCtrl> (jnienv, native__this, JniHandleOwnership.DoNotTransfer)!;
+			global::pdftron.PDF.PDFViewCtrl __this = global::Java.Lang.Object.GetObject<global::pdftron.PDF.PDFViewCtrl> (jnienv, native__this, JniHandleOwnership.DoNotTransfer)!;
 			__this.SetUrlExtraction (p0);
 		}
 
@@ -87,7 +87,7 @@ namespace ixratra {
 
 		static void n_SetVerticalAlign_I (IntPtr jnienv, IntPtr native__this, int p0)
 		{
-			global::ixratra.PDFViewCtrl __this = global::Java.Lang.Object.GetObject<global::ixratra.PDFViewCtrl> (jnienv, native__this, JniHandleOwnership.DoNotTransfer)!;
+			global::pdftron.PDF.PDFViewCtrl __this = global::Java.Lang.Object.GetObject<global::pdftron.PDF.PDFViewCtrl> (jnienv, native__this, JniHandleOwnership.DoNotTransfer)!;
 			__this.SetVerticalAlign (p0);
 		}
 
@@ -111,7 +111,7 @@ namespace ixratra {
 		/// the static method on class_ref.
 		/// </summary>
 		[global::Android.Runtime.Register ("setViewerCache", "(Lpdftron/SDF/SDFDoc;IZ)V", "")]
-		public unsafe static void SetViewerCache (SDFDoc p0, int p1, bool p2)
+		public unsafe static void SetViewerCache (global::pdftron.SDF.SDFDoc p0, int p1, bool p2)
 		{
 			if (id_setViewerCache_Lpdftron_SDF_SDFDoc_IZ == IntPtr.Zero)
 				id_setViewerCache_Lpdftron_SDF_SDFDoc_IZ = JNIEnv.GetStaticMethodID (class_ref, "setViewerCache", "(Lpdftron/SDF/SDFDoc;IZ)V");
@@ -129,7 +129,7 @@ namespace ixratra {
 
 		static bool n_SetZoom_D (IntPtr jnienv, IntPtr native__this, double p0)
 		{
-			global::ixratra.PDFViewCtrl __this = global::Java.Lang.Object.GetObject<global::ixratra.PDFViewCtrl> (jnienv, native__this, JniHandleOwnership.DoNotTransfer)!;
+			global::pdftron.PDF.PDFViewCtrl __this = global::Java.Lang.Object.GetObject<global::pdftron.PDF.PDFViewCtrl> (jnienv, native__this, JniHandleOwnership.DoNotTransfer)!;
 			return __this.SetZoom (p0);
 		}
 
@@ -158,7 +158,7 @@ namespace ixratra {
 
 		static bool n_SetZoom_DZ (IntPtr jnienv, IntPtr native__this, double p0, bool p1)
 		{
-			global::ixratra.PDFViewCtrl __this = global::Java.Lang.Object.GetObject<global::ixratra.PDFViewCtrl> (jnienv, native__this, JniHandleOwnership.DoNotTransfer)!;
+			global::pdftron.PDF.PDFViewCtrl __this = global::Java.Lang.Object.GetObject<global::pdftron.PDF.PDFViewCtrl> (jnienv, native__this, JniHandleOwnership.DoNotTransfer)!;
 			return __this.SetZoom (p0, p1);
 		}
 
@@ -185,7 +185,7 @@ namespace ixratra {
 
 		static bool n_SetZoom_IID (IntPtr jnienv, IntPtr native__this, int p0, int p1, double p2)
 		{
-			global::ixratra.PDFViewCtrl __this = global::Java.Lang.Object.GetObject<global::ixratra.PDFViewCtrl> (jnienv, native__this, JniHandleOwnership.DoNotTransfer)!;
+			global::pdftron.PDF.PDFViewCtrl __this = global::Java.Lang.Object.GetObject<global::pdftron.PDF.PDFViewCtrl> (jnienv, native__this, JniHandleOwnership.DoNotTransfer)!;
 			return __this.SetZoom (p0, p1, p2);
 		}
 
@@ -212,7 +212,7 @@ namespace ixratra {
 
 		static bool n_SetZoom_IIDZ (IntPtr jnienv, IntPtr native__this, int p0, int p1, double p2, bool p3)
 		{
-			global::ixratra.PDFViewCtrl __this = global::Java.Lang.Object.GetObject<global::ixratra.PDFViewCtrl> (jnienv, native__this, JniHandleOwnership.DoNotTransfer)!;
+			global::pdftron.PDF.PDFViewCtrl __this = global::Java.Lang.Object.GetObject<global::pdftron.PDF.PDFViewCtrl> (jnienv, native__this, JniHandleOwnership.DoNotTransfer)!;
 			return __this.SetZoom (p0, p1, p2, p3);
 		}
 
@@ -239,7 +239,7 @@ namespace ixratra {
 
 		static void n_SetZoomLimits_IDD (IntPtr jnienv, IntPtr native__this, int p0, double p1, double p2)
 		{
-			global::ixratra.PDFViewCtrl __this = global::Java.Lang.Object.GetObject<global::ixratra.PDFViewCtrl> (jnienv, native__this, JniHandleOwnership.DoNotTransfer)!;
+			global::pdftron.PDF.PDFViewCtrl __this = global::Java.Lang.Object.GetObject<global::pdftron.PDF.PDFViewCtrl> (jnienv, native__this, JniHandleOwnership.DoNotTransfer)!;
 			__this.SetZoomLimits (p0, p1, p2);
 		}
 
@@ -267,7 +267,7 @@ namespace ixratra {
 
 		static void n_SetupThumbnails_ZZZIJD (IntPtr jnienv, IntPtr native__this, bool p0, bool p1, bool p2, int p3, long p4, double p5)
 		{
-			global::ixratra.PDFViewCtrl __this = global::Java.Lang.Object.GetObject<global::ixratra.PDFViewCtrl> (jnienv, native__this, JniHandleOwnership.DoNotTransfer)!;
+			global::pdftron.PDF.PDFViewCtrl __this = global::Java.Lang.Object.GetObject<global::pdftron.PDF.PDFViewCtrl> (jnienv, native__this, JniHandleOwnership.DoNotTransfer)!;
 			__this.SetupThumbnails (p0, p1, p2, p3, p4, p5);
 		}
 
@@ -291,17 +291,17 @@ namespace ixratra {
 
 		static bool n_ShowRect_ILpdftron_PDF_Rect_ (IntPtr jnienv, IntPtr native__this, int p0, IntPtr native_p1)
 		{
-			global::ixratra.PDFViewCtrl __this = global::Java.Lang.Object.GetObject<global::ixratra.PDFViewCtrl> (jnienv, native__this, JniHandleOwnership.DoNotTransfer)!;
+			global::pdftron.PDF.PDFViewCtrl __this = global::Java.Lang.Object.GetObject<global::pdftron.PDF.PDFViewCtrl> (jnienv, native__this, JniHandleOwnership.DoNotTransfer)!;
 			// The rectangle reference is resolved to its managed wrapper before dispatch, so an
 			// override receives a managed object.
-			global::ixratra.Rect? p1 = global::Java.Lang.Object.GetObject<global::ixratra.Rect> (native_p1, JniHandleOwnership.DoNotTransfer)!;
+			global::pdftron.PDF.Rect? p1 = global::Java.Lang.Object.GetObject<global::pdftron.PDF.Rect> (native_p1, JniHandleOwnership.DoNotTransfer)!;
 			// The managed result is returned to Java unchanged as a jboolean.
 			bool __ret = __this.ShowRect (p0, p1);
 			return __ret;
 		}
 
 		[global::Android.Runtime.Register ("showRect", "(ILpdftron/PDF/Rect;)Z", "GetShowRect_ILpdftron_PDF_Rect_Handler")]
-		public virtual unsafe bool ShowRect (int p0, ixratra.Rect? p1)
+		public virtual unsafe bool ShowRect (int p0, pdftron.PDF.Rect? p1)
 		{
 			if (id_showRect_ILpdftron_PDF_Rect_ == IntPtr.Zero)
 				id_showRect_ILpdftron_PDF_Rect_ = JNIEnv.GetMethodID (class_ref, "showRect", "(ILpdftron/PDF/Rect;)Z");
@@ -323,7 +323,7 @@ namespace ixratra {
 
 		static bool n_SmartZoom_II (IntPtr jnienv, IntPtr native__this, int p0, int p1)
 		{
-			global::ixratra.PDFViewCtrl __this = global::Java.Lang.Object.GetObject<global::ixratra.PDFViewCtrl> (jnienv, native__this, JniHandleOwnership.DoNotTransfer)!;
+			global::pdftron.PDF.PDFViewCtrl __this = global::Java.Lang.Object.GetObject<global::pdftron.PDF.PDFViewCtrl> (jnienv, native__this, JniHandleOwnership.DoNotTransfer)!;
 			return __this.SmartZoom (p0, p1);
 		}
 
@@ -347,7 +347,7 @@ namespace ixratra {
 
 		static void n_Update (IntPtr jnienv, IntPtr native__this)
 		{
-			global::ixratra.PDFViewCtrl __this = global::Java.Lang.Object.GetObject<global::ixratra.PDFViewCtrl> (jnienv, native__this, JniHandleOwnership.DoNotTransfer)!;
+			global::pdftron.PDF.PDFViewCtrl __this = global::Java.Lang.Object.GetObject<global::pdftron.PDF.PDFViewCtrl> (jnienv, native__this, JniHandleOwnership.DoNotTransfer)!;
 			__this.Update ();
 		}
 
@@ -376,7 +376,7 @@ namespace ixratra {
 
 		static void n_Update_Z (IntPtr jnienv, IntPtr native__this, bool p0)
 		{
-			global::ixratra.PDFViewCtrl __this = global::Java.Lang.Object.GetObject<global::ixratra.PDFViewCtrl> (jnienv, native__this, JniHandleOwnership.DoNotTransfer)!;
+			global::pdftron.PDF.PDFViewCtrl __this = global::Java.Lang.Object.GetObject<global::pdftron.PDF.PDFViewCtrl> (jnienv, native__this, JniHandleOwnership.DoNotTransfer)!;
 			__this.Update (p0);
 		}
 
@@ -400,15 +400,15 @@ namespace ixratra {
 
 		static void n_Update_Lpdftron_PDF_Annot_I (IntPtr jnienv, IntPtr native__this, IntPtr native_p0, int p1)
 		{
-			global::ixratra.PDFViewCtrl __this = global::Java.Lang.Object.GetObject<global::ixratra.PDFViewCtrl> (jnienv, native__this, JniHandleOwnership.DoNotTransfer)!;
+			global::pdftron.PDF.PDFViewCtrl __this = global::Java.Lang.Object.GetObject<global::pdftron.PDF.PDFViewCtrl> (jnienv, native__this, JniHandleOwnership.DoNotTransfer)!;
 			// The annotation reference is borrowed, not owned, and is resolved to its wrapper
 			// before the virtual call.
-			global::ixratra.Annot? p0 = global::Java.Lang.Object.GetObject<global::ixratra.Annot> (native_p0, JniHandleOwnership.DoNotTransfer)!;
+			global::pdftron.PDF.Annot? p0 = global::Java.Lang.Object.GetObject<global::pdftron.PDF.Annot> (native_p0, JniHandleOwnership.DoNotTransfer)!;
 			__this.Update (p0, p1);
 		}
 
 		[global::Android.Runtime.Register ("update", "(Lpdftron/PDF/Annot;I)V", "GetUpdate_Lpdftron_PDF_Annot_IHandler")]
-		public virtual unsafe void Update (ixratra.Annot? p0, int p1)
+		public virtual unsafe void Update (pdftron.PDF.Annot? p0, int p1)
 		{
 			if (id_update_Lpdftron_PDF_Annot_I == IntPtr.Zero)
 				id_update_Lpdftron_PDF_Annot_I = JNIEnv.GetMethodID (class_ref, "update", "(Lpdftron/PDF/Annot;I)V");
@@ -427,14 +427,14 @@ namespace ixratra {
 
 		static void n_Update_Lpdftron_PDF_Rect_ (IntPtr jnienv, IntPtr native__this, IntPtr native_p0)
 		{
-			global::ixratra.PDFViewCtrl __this = global::Java.Lang.Object.GetObject<global::ixratra.PDFViewCtrl> (jnienv, native__this, JniHandleOwnership.DoNotTransfer)!;
+			global::pdftron.PDF.PDFViewCtrl __this = global::Java.Lang.Object.GetObject<global::pdftron.PDF.PDFViewCtrl> (jnienv, native__this, JniHandleOwnership.DoNotTransfer)!;
 			// Same borrowed-reference resolution as the rectangle overload of showRect.
-			global::ixratra.Rect? p0 = global::Java.Lang.Object.GetObject<global::ixratra.Rect> (native_p0, JniHandleOwnership.DoNotTransfer)!;
+			global::pdftron.PDF.Rect? p0 = global::Java.Lang.Object.GetObject<global::pdftron.PDF.Rect> (native_p0, JniHandleOwnership.DoNotTransfer)!;
 			__this.Update (p0);
 		}
 
 		[global::Android.Runtime.Register ("update", "(Lpdftron/PDF/Rect;)V", "GetUpdate_Lpdftron_PDF_Rect_Handler")]
-		public virtual unsafe void Update (ixratra.Rect? p0)
+		public virtual unsafe void Update (pdftron.PDF.Rect? p0)
 		{
 			if (id_update_Lpdftron_PDF_Rect_ == IntPtr.Zero)
 				id_update_Lpdftron_PDF_Rect_ = JNIEnv.GetMethodID (class_ref, "update", "(Lpdftron/PDF/Rect;)V");
@@ -453,7 +453,7 @@ namespace ixratra {
 
 		static void n_UpdateOCGContext (IntPtr jnienv, IntPtr native__this)
 		{
-			global::ixratra.PDFViewCtrl __this = global::Java.Lang.Object.GetObject<global::ixratra.PDFViewCtrl> (jnienv, native__this, JniHandleOwnership.DoNotTransfer)!;
+			global::pdftron.PDF.PDFViewCtrl __this = global::Java.Lang.Object.GetObject<global::pdftron.PDF.PDFViewCtrl> (jnienv, native__this, JniHandleOwnership.DoNotTransfer)!;
 			__this.UpdateOCGContext ();
 		}
 
@@ -484,7 +484,7 @@ namespace ixratra {
 		/// </summary>
 		static void n_UpdatePageLayout (IntPtr jnienv, IntPtr native__this)
 		{
-			global::ixratra.PDFViewCtrl __this = global::Java.Lang.Object.GetObject<global::ixratra.PDFViewCtrl> (jnienv, native__this, JniHandleOwnership.DoNotTransfer)!;
+			global::pdftron.PDF.PDFViewCtrl __this = global::Java.Lang.Object.GetObject<global::pdftron.PDF.PDFViewCtrl> (jnienv, native__this, JniHandleOwnership.DoNotTransfer)!;
 			__this.UpdatePageLayout ();
 		}
 	}

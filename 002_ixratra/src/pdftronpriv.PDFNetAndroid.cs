@@ -1,13 +1,13 @@
 using System;
 using Android.Runtime;
 
-namespace ixratra
+namespace pdftron.SDF
 {
 	/// <summary>
 	///  <para>Represents a PDFNet SDFDoc.</para>
 	/// </summary>
 	[global::Android.Runtime.Register ("pdftron/SDF/SDFDoc", DoNotGenerateAcw=true)]
-	public class SDFDoc : ixratra.Doc {
+	public class SDFDoc : pdftron.SDF.Doc {
 
 
 		internal new static IntPtr java_class_handle;
@@ -228,7 +228,7 @@ namespace ixratra
 		/// </summary>
 		static IntPtr n_GetFileName (IntPtr jnienv, IntPtr native__this)
 		{
-			ixratra.SDFDoc __this = global::Java.Lang.Object.GetObject<ixratra.SDFDoc> (jnienv, native__this, global::Android.Runtime.JniHandleOwnership.DoNotTransfer);
+			pdftron.SDF.SDFDoc __this = global::Java.Lang.Object.GetObject<pdftron.SDF.SDFDoc> (jnienv, native__this, global::Android.Runtime.JniHandleOwnership.DoNotTransfer);
 			// The string goes back to Java as a new local reference, and Java's frame owns it from
 			// here.
 			return global::Android.Runtime.JNIEnv.NewString (__this.FileName);
@@ -265,7 +265,7 @@ namespace ixratra
 
 		static IntPtr n_GetHeader (IntPtr jnienv, IntPtr native__this)
 		{
-			ixratra.SDFDoc __this = global::Java.Lang.Object.GetObject<ixratra.SDFDoc> (jnienv, native__this, global::Android.Runtime.JniHandleOwnership.DoNotTransfer);
+			pdftron.SDF.SDFDoc __this = global::Java.Lang.Object.GetObject<pdftron.SDF.SDFDoc> (jnienv, native__this, global::Android.Runtime.JniHandleOwnership.DoNotTransfer);
 			return global::Android.Runtime.JNIEnv.NewString (__this.Header);
 		}
 #pragma warning restore 0169
@@ -309,7 +309,7 @@ namespace ixratra
 		/// </summary>
 		static bool n_IsEncrypted (IntPtr jnienv, IntPtr native__this)
 		{
-			ixratra.SDFDoc __this = global::Java.Lang.Object.GetObject<ixratra.SDFDoc> (jnienv, native__this, global::Android.Runtime.JniHandleOwnership.DoNotTransfer);
+			pdftron.SDF.SDFDoc __this = global::Java.Lang.Object.GetObject<pdftron.SDF.SDFDoc> (jnienv, native__this, global::Android.Runtime.JniHandleOwnership.DoNotTransfer);
 			return __this.IsEncrypted;
 		}
 #pragma warning restore 0169
@@ -348,7 +348,7 @@ namespace ixratra
 
 		static bool n_IsFullSaveRequired (IntPtr jnienv, IntPtr native__this)
 		{
-			ixratra.SDFDoc __this = global::Java.Lang.Object.GetObject<ixratra.SDFDoc> (jnienv, native__this, global::Android.Runtime.JniHandleOwnership.DoNotTransfer);
+			pdftron.SDF.SDFDoc __this = global::Java.Lang.Object.GetObject<pdftron.SDF.SDFDoc> (jnienv, native__this, global::Android.Runtime.JniHandleOwnership.DoNotTransfer);
 			return __this.IsFullSaveRequired;
 		}
 #pragma warning restore 0169
@@ -388,7 +388,7 @@ namespace ixratra
 
 		static bool n_IsLinearized (IntPtr jnienv, IntPtr native__this)
 		{
-			ixratra.SDFDoc __this = global::Java.Lang.Object.GetObject<ixratra.SDFDoc> (jnienv, native__this, global::Android.Runtime.JniHandleOwnership.DoNotTransfer);
+			pdftron.SDF.SDFDoc __this = global::Java.Lang.Object.GetObject<pdftron.SDF.SDFDoc> (jnienv, native__this, global::Android.Runtime.JniHandleOwnership.DoNotTransfer);
 			return __this.IsLinearized;
 		}
 #pragma warning restore 0169
@@ -426,7 +426,7 @@ namespace ixratra
 
 		static bool n_IsModified (IntPtr jnienv, IntPtr native__this)
 		{
-			ixratra.SDFDoc __this = global::Java.Lang.Object.GetObject<ixratra.SDFDoc> (jnienv, native__this, global::Android.Runtime.JniHandleOwnership.DoNotTransfer);
+			pdftron.SDF.SDFDoc __this = global::Java.Lang.Object.GetObject<pdftron.SDF.SDFDoc> (jnienv, native__this, global::Android.Runtime.JniHandleOwnership.DoNotTransfer);
 			return __this.IsModified;
 		}
 #pragma warning restore 0169
@@ -449,7 +449,7 @@ namespace ixratra
 
 		// Metadata.xml XPath method reference: path="/api/package[@name='pdftron.SDF']/class[@name='SDFDoc']/method[@name='__Create' and count(parameter)=2 and parameter[1][@type='long'] and parameter[2][@type='java.lang.Object']]"
 		[global::Android.Runtime.Register ("__Create", "(JLjava/lang/Object;)Lpdftron/SDF/SDFDoc;", "")]
-		public static unsafe global::ixratra.SDFDoc __Create (long p0, global::Java.Lang.Object p1)
+		public static unsafe global::pdftron.SDF.SDFDoc __Create (long p0, global::Java.Lang.Object p1)
 		{
 			// The static method ID is kept in the field declared at the end of the class.
 			if (id___Create_JLjava_lang_Object_ == IntPtr.Zero)
@@ -457,7 +457,7 @@ namespace ixratra
 			// GetObject with TransferLocalRef returns the wrapper already registered for the
 			// returned Java object, or makes one, and frees the local reference in either case. p0
 			// and p1 go to Java unchanged.
-			global::ixratra.SDFDoc __ret = global::Java.Lang.Object.GetObject<global::ixratra.SDFDoc> (JNIEnv.CallStaticObjectMethod  (class_ref, id___Create_JLjava_lang_Object_, new JValue (p0), new JValue (p1)), JniHandleOwnership.TransferLocalRef);
+			global::pdftron.SDF.SDFDoc __ret = global::Java.Lang.Object.GetObject<global::pdftron.SDF.SDFDoc> (JNIEnv.CallStaticObjectMethod  (class_ref, id___Create_JLjava_lang_Object_, new JValue (p0), new JValue (p1)), JniHandleOwnership.TransferLocalRef);
 			return __ret;
 		}
 #pragma warning disable 0169
@@ -470,7 +470,7 @@ namespace ixratra
 
 		static IntPtr n___GetRefHandle (IntPtr jnienv, IntPtr native__this)
 		{
-			ixratra.SDFDoc __this = global::Java.Lang.Object.GetObject<ixratra.SDFDoc> (jnienv, native__this, global::Android.Runtime.JniHandleOwnership.DoNotTransfer);
+			pdftron.SDF.SDFDoc __this = global::Java.Lang.Object.GetObject<pdftron.SDF.SDFDoc> (jnienv, native__this, global::Android.Runtime.JniHandleOwnership.DoNotTransfer);
 			// ToLocalJniHandle gives Java a new local reference to the result, because the managed
 			// object's own handle stays owned by its wrapper.
 			return JNIEnv.ToLocalJniHandle (__this.__GetRefHandle ());
@@ -502,7 +502,7 @@ namespace ixratra
 
 		static void n___SetRef_Ljava_lang_Object_ (IntPtr jnienv, IntPtr native__this, IntPtr native_p0)
 		{
-			ixratra.SDFDoc __this = global::Java.Lang.Object.GetObject<ixratra.SDFDoc> (jnienv, native__this, global::Android.Runtime.JniHandleOwnership.DoNotTransfer);
+			pdftron.SDF.SDFDoc __this = global::Java.Lang.Object.GetObject<pdftron.SDF.SDFDoc> (jnienv, native__this, global::Android.Runtime.JniHandleOwnership.DoNotTransfer);
 			// The argument is wrapped without taking ownership, because Java still owns the
 			// reference it passed in.
 			global::Java.Lang.Object p0 = global::Java.Lang.Object.GetObject<global::Java.Lang.Object> (native_p0, global::Android.Runtime.JniHandleOwnership.DoNotTransfer);
@@ -535,7 +535,7 @@ namespace ixratra
 
 		static void n_ClearMarks (IntPtr jnienv, IntPtr native__this)
 		{
-			ixratra.SDFDoc __this = global::Java.Lang.Object.GetObject<ixratra.SDFDoc> (jnienv, native__this, global::Android.Runtime.JniHandleOwnership.DoNotTransfer);
+			pdftron.SDF.SDFDoc __this = global::Java.Lang.Object.GetObject<pdftron.SDF.SDFDoc> (jnienv, native__this, global::Android.Runtime.JniHandleOwnership.DoNotTransfer);
 			// The Java-to-managed entry point for clearMarks. A managed override of ClearMarks
 			// runs here when Java calls it.
 			__this.ClearMarks ();
@@ -565,7 +565,7 @@ namespace ixratra
 
 		static void n_Close (IntPtr jnienv, IntPtr native__this)
 		{
-			ixratra.SDFDoc __this = global::Java.Lang.Object.GetObject<ixratra.SDFDoc> (jnienv, native__this, global::Android.Runtime.JniHandleOwnership.DoNotTransfer);
+			pdftron.SDF.SDFDoc __this = global::Java.Lang.Object.GetObject<pdftron.SDF.SDFDoc> (jnienv, native__this, global::Android.Runtime.JniHandleOwnership.DoNotTransfer);
 			// A managed override of Close is reached through this entry point when Java calls
 			// close.
 			__this.Close ();
@@ -600,7 +600,7 @@ namespace ixratra
 		/// </summary>
 		static void n_EnableDiskCaching_Z (IntPtr jnienv, IntPtr native__this, bool p0)
 		{
-			ixratra.SDFDoc __this = global::Java.Lang.Object.GetObject<ixratra.SDFDoc> (jnienv, native__this, global::Android.Runtime.JniHandleOwnership.DoNotTransfer);
+			pdftron.SDF.SDFDoc __this = global::Java.Lang.Object.GetObject<pdftron.SDF.SDFDoc> (jnienv, native__this, global::Android.Runtime.JniHandleOwnership.DoNotTransfer);
 			__this.EnableDiskCaching (p0);
 		}
 #pragma warning restore 0169
@@ -629,7 +629,7 @@ namespace ixratra
 
 		static bool n_InitSecurityHandler (IntPtr jnienv, IntPtr native__this)
 		{
-			ixratra.SDFDoc __this = global::Java.Lang.Object.GetObject<ixratra.SDFDoc> (jnienv, native__this, global::Android.Runtime.JniHandleOwnership.DoNotTransfer);
+			pdftron.SDF.SDFDoc __this = global::Java.Lang.Object.GetObject<pdftron.SDF.SDFDoc> (jnienv, native__this, global::Android.Runtime.JniHandleOwnership.DoNotTransfer);
 			// Entry point for the overload without arguments. The overload that takes an object
 			// has its own handler and cached ID, because their JNI signatures differ.
 			return __this.InitSecurityHandler ();
@@ -660,7 +660,7 @@ namespace ixratra
 
 		static bool n_InitSecurityHandler_Ljava_lang_Object_ (IntPtr jnienv, IntPtr native__this, IntPtr native_p0)
 		{
-			ixratra.SDFDoc __this = global::Java.Lang.Object.GetObject<ixratra.SDFDoc> (jnienv, native__this, global::Android.Runtime.JniHandleOwnership.DoNotTransfer);
+			pdftron.SDF.SDFDoc __this = global::Java.Lang.Object.GetObject<pdftron.SDF.SDFDoc> (jnienv, native__this, global::Android.Runtime.JniHandleOwnership.DoNotTransfer);
 			// The argument is wrapped without taking ownership, just like the SetRef callback.
 			global::Java.Lang.Object p0 = global::Java.Lang.Object.GetObject<global::Java.Lang.Object> (native_p0, global::Android.Runtime.JniHandleOwnership.DoNotTransfer);
 			bool __ret = __this.InitSecurityHandler (p0);
@@ -694,7 +694,7 @@ namespace ixratra
 
 		static bool n_InitStdSecurityHandler_Ljava_lang_String_ (IntPtr jnienv, IntPtr native__this, IntPtr native_p0)
 		{
-			ixratra.SDFDoc __this = global::Java.Lang.Object.GetObject<ixratra.SDFDoc> (jnienv, native__this, global::Android.Runtime.JniHandleOwnership.DoNotTransfer);
+			pdftron.SDF.SDFDoc __this = global::Java.Lang.Object.GetObject<pdftron.SDF.SDFDoc> (jnienv, native__this, global::Android.Runtime.JniHandleOwnership.DoNotTransfer);
 			// The Java string is converted without being freed, because it belongs to the caller's
 			// frame.
 			string p0 = JNIEnv.GetString (native_p0, JniHandleOwnership.DoNotTransfer);
@@ -733,7 +733,7 @@ namespace ixratra
 
 		static void n_Lock (IntPtr jnienv, IntPtr native__this)
 		{
-			ixratra.SDFDoc __this = global::Java.Lang.Object.GetObject<ixratra.SDFDoc> (jnienv, native__this, global::Android.Runtime.JniHandleOwnership.DoNotTransfer);
+			pdftron.SDF.SDFDoc __this = global::Java.Lang.Object.GetObject<pdftron.SDF.SDFDoc> (jnienv, native__this, global::Android.Runtime.JniHandleOwnership.DoNotTransfer);
 			__this.Lock ();
 		}
 #pragma warning restore 0169
@@ -763,7 +763,7 @@ namespace ixratra
 
 		static void n_LockRead (IntPtr jnienv, IntPtr native__this)
 		{
-			ixratra.SDFDoc __this = global::Java.Lang.Object.GetObject<ixratra.SDFDoc> (jnienv, native__this, global::Android.Runtime.JniHandleOwnership.DoNotTransfer);
+			pdftron.SDF.SDFDoc __this = global::Java.Lang.Object.GetObject<pdftron.SDF.SDFDoc> (jnienv, native__this, global::Android.Runtime.JniHandleOwnership.DoNotTransfer);
 			__this.LockRead ();
 		}
 #pragma warning restore 0169
@@ -793,7 +793,7 @@ namespace ixratra
 
 		static void n_RemoveSecurity (IntPtr jnienv, IntPtr native__this)
 		{
-			ixratra.SDFDoc __this = global::Java.Lang.Object.GetObject<ixratra.SDFDoc> (jnienv, native__this, global::Android.Runtime.JniHandleOwnership.DoNotTransfer);
+			pdftron.SDF.SDFDoc __this = global::Java.Lang.Object.GetObject<pdftron.SDF.SDFDoc> (jnienv, native__this, global::Android.Runtime.JniHandleOwnership.DoNotTransfer);
 			__this.RemoveSecurity ();
 		}
 #pragma warning restore 0169
@@ -821,7 +821,7 @@ namespace ixratra
 
 		static void n_Swap_JJ (IntPtr jnienv, IntPtr native__this, long p0, long p1)
 		{
-			ixratra.SDFDoc __this = global::Java.Lang.Object.GetObject<ixratra.SDFDoc> (jnienv, native__this, global::Android.Runtime.JniHandleOwnership.DoNotTransfer);
+			pdftron.SDF.SDFDoc __this = global::Java.Lang.Object.GetObject<pdftron.SDF.SDFDoc> (jnienv, native__this, global::Android.Runtime.JniHandleOwnership.DoNotTransfer);
 			__this.Swap (p0, p1);
 		}
 #pragma warning restore 0169
@@ -850,7 +850,7 @@ namespace ixratra
 
 		static bool n_TimedLock_I (IntPtr jnienv, IntPtr native__this, int p0)
 		{
-			ixratra.SDFDoc __this = global::Java.Lang.Object.GetObject<ixratra.SDFDoc> (jnienv, native__this, global::Android.Runtime.JniHandleOwnership.DoNotTransfer);
+			pdftron.SDF.SDFDoc __this = global::Java.Lang.Object.GetObject<pdftron.SDF.SDFDoc> (jnienv, native__this, global::Android.Runtime.JniHandleOwnership.DoNotTransfer);
 			return __this.TimedLock (p0);
 		}
 #pragma warning restore 0169
@@ -880,7 +880,7 @@ namespace ixratra
 
 		static bool n_TimedLockRead_I (IntPtr jnienv, IntPtr native__this, int p0)
 		{
-			ixratra.SDFDoc __this = global::Java.Lang.Object.GetObject<ixratra.SDFDoc> (jnienv, native__this, global::Android.Runtime.JniHandleOwnership.DoNotTransfer);
+			pdftron.SDF.SDFDoc __this = global::Java.Lang.Object.GetObject<pdftron.SDF.SDFDoc> (jnienv, native__this, global::Android.Runtime.JniHandleOwnership.DoNotTransfer);
 			return __this.TimedLockRead (p0);
 		}
 #pragma warning restore 0169
@@ -909,7 +909,7 @@ namespace ixratra
 
 		static bool n_TryLockRead (IntPtr jnienv, IntPtr native__this)
 		{
-			ixratra.SDFDoc __this = global::Java.Lang.Object.GetObject<ixratra.SDFDoc> (jnienv, native__this, global::Android.Runtime.JniHandleOwnership.DoNotTransfer);
+			pdftron.SDF.SDFDoc __this = global::Java.Lang.Object.GetObject<pdftron.SDF.SDFDoc> (jnienv, native__this, global::Android.Runtime.JniHandleOwnership.DoNotTransfer);
 			return __this.TryLockRead ();
 		}
 #pragma warning restore 0169
@@ -938,7 +938,7 @@ namespace ixratra
 
 		static void n_Unlock (IntPtr jnienv, IntPtr native__this)
 		{
-			ixratra.SDFDoc __this = global::Java.Lang.Object.GetObject<ixratra.SDFDoc> (jnienv, native__this, global::Android.Runtime.JniHandleOwnership.DoNotTransfer);
+			pdftron.SDF.SDFDoc __this = global::Java.Lang.Object.GetObject<pdftron.SDF.SDFDoc> (jnienv, native__this, global::Android.Runtime.JniHandleOwnership.DoNotTransfer);
 			__this.Unlock ();
 		}
 #pragma warning restore 0169
@@ -967,7 +967,7 @@ namespace ixratra
 
 		static void n_UnlockRead (IntPtr jnienv, IntPtr native__this)
 		{
-			ixratra.SDFDoc __this = global::Java.Lang.Object.GetObject<ixratra.SDFDoc> (jnienv, native__this, global::Android.Runtime.JniHandleOwnership.DoNotTransfer);
+			pdftron.SDF.SDFDoc __this = global::Java.Lang.Object.GetObject<pdftron.SDF.SDFDoc> (jnienv, native__this, global::Android.Runtime.JniHandleOwnership.DoNotTransfer);
 			__this.UnlockRead ();
 		}
 #pragma warning restore 0169
@@ -997,7 +997,7 @@ namespace ixratra
 
 		static long n_XRefSize (IntPtr jnienv, IntPtr native__this)
 		{
-			ixratra.SDFDoc __this = global::Java.Lang.Object.GetObject<ixratra.SDFDoc> (jnienv, native__this, global::Android.Runtime.JniHandleOwnership.DoNotTransfer);
+			pdftron.SDF.SDFDoc __this = global::Java.Lang.Object.GetObject<pdftron.SDF.SDFDoc> (jnienv, native__this, global::Android.Runtime.JniHandleOwnership.DoNotTransfer);
 			// The Java long is returned through the callback as a 64-bit value, with no narrowing.
 			return __this.XRefSize ();
 		}

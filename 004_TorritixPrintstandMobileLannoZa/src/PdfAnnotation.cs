@@ -1,5 +1,5 @@
 using System;
-using ixratra;
+using pdftron.PDF;
 
 namespace Torritix.Printstand.Mobile.LannoZa
 {

@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 using Android.Graphics;
-using ixratra;
+using pdftron.PDF;
 
 namespace Torritix.Printstand.Mobile.LannoZa
 {

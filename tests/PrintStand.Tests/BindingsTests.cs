@@ -5,7 +5,8 @@ using System.Linq;
 using System.Text;
 using System.Xml.Linq;
 using Android.Content;
-using ixratra;
+using pdftron.PDF;
+using pdftron.FDF;
 
 namespace PrintStand.Tests
 {

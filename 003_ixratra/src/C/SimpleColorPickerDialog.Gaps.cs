@@ -1,7 +1,7 @@
 using System;
 using Android.Runtime;
 
-namespace ixratra.C {
+namespace pdftron.PDF.Controls {
 
 	public partial class SimpleColorPickerDialog {
 

@@ -1,7 +1,7 @@
 using System;
 using Android.Runtime;
 
-namespace ixratra.C {
+namespace pdftron.PDF.Controls {
 	
 	
 	// Metadata.xml XPath class reference: path="/api/package[@name='pdftron.PDF.Controls']/class[@name='SimpleColorPickerDialog']"
@@ -69,7 +69,7 @@ namespace ixratra.C {
 		}
 		
 		[global::Android.Runtime.Register ("mono/pdftron/PDF/Controls/SimpleColorPickerDialog_OnColorClickListenerImplementor")]
-		internal sealed partial class IOnColorClickListenerImplementor : global::Java.Lang.Object, global::ixratra.C.SimpleColorPickerDialog.IOnColorClickListener {
+		internal sealed partial class IOnColorClickListenerImplementor : global::Java.Lang.Object, global::pdftron.PDF.Controls.SimpleColorPickerDialog.IOnColorClickListener {
 			
 			object sender;
 			
@@ -82,7 +82,7 @@ namespace ixratra.C {
 				this.sender = sender;
 			}
 			
-			public global::System.EventHandler<global::ixratra.C.SimpleColorPickerDialog.ColorClickEventArgs> Handler;
+			public global::System.EventHandler<global::pdftron.PDF.Controls.SimpleColorPickerDialog.ColorClickEventArgs> Handler;
 			
 			public void OnColorClicked (int p0)
 			{
@@ -91,17 +91,17 @@ namespace ixratra.C {
 					handler (this.sender, new ColorClickEventArgs (p0));
 			}
 			
-			internal static bool __IsEmpty (global::ixratra.C.SimpleColorPickerDialog.IOnColorClickListenerImplementor value)
+			internal static bool __IsEmpty (global::pdftron.PDF.Controls.SimpleColorPickerDialog.IOnColorClickListenerImplementor value)
 			{
 				return value.Handler == null;
 			}
 		}
 		
-		[global::Android.Runtime.Register ("pdftron/PDF/Controls/SimpleColorPickerDialog$OnColorClickListener", "", "ixratra.C.SimpleColorPickerDialog/IOnColorClickListenerInvoker")]
+		[global::Android.Runtime.Register ("pdftron/PDF/Controls/SimpleColorPickerDialog$OnColorClickListener", "", "pdftron.PDF.Controls.SimpleColorPickerDialog/IOnColorClickListenerInvoker")]
 		public partial interface IOnColorClickListener : global::Android.Runtime.IJavaObject {
 			
 			// Metadata.xml XPath method reference: path="/api/package[@name='pdftron.PDF.Controls']/interface[@name='SimpleColorPickerDialog.OnColorClickListener']/method[@name='onColorClicked' and count(parameter)=1 and parameter[1][@type='int']]"
-			[global::Android.Runtime.Register ("onColorClicked", "(I)V", "GetOnColorClicked_IHandler:ixratra.C.SimpleColorPickerDialog/IOnColorClickListenerInvoker, MelriRa")]
+			[global::Android.Runtime.Register ("onColorClicked", "(I)V", "GetOnColorClicked_IHandler:pdftron.PDF.Controls.SimpleColorPickerDialog/IOnColorClickListenerInvoker, MelriRa")]
 			void OnColorClicked (int p0);
 		}
 		
@@ -112,9 +112,9 @@ namespace ixratra.C {
 			
 			IntPtr class_ref;
 			
-			public static global::ixratra.C.SimpleColorPickerDialog.IOnColorClickListener GetObject (IntPtr handle, global::Android.Runtime.JniHandleOwnership transfer)
+			public static global::pdftron.PDF.Controls.SimpleColorPickerDialog.IOnColorClickListener GetObject (IntPtr handle, global::Android.Runtime.JniHandleOwnership transfer)
 			{
-				return global::Java.Lang.Object.GetObject<global::ixratra.C.SimpleColorPickerDialog.IOnColorClickListener> (handle, transfer);
+				return global::Java.Lang.Object.GetObject<global::pdftron.PDF.Controls.SimpleColorPickerDialog.IOnColorClickListener> (handle, transfer);
 			}
 			
 			static IntPtr Validate (IntPtr handle)
@@ -160,7 +160,7 @@ namespace ixratra.C {
 			
 			static void n_OnColorClicked_I (IntPtr jnienv, IntPtr native__this, int p0)
 			{
-				global::ixratra.C.SimpleColorPickerDialog.IOnColorClickListener __this = global::Java.Lang.Object.GetObject<global::ixratra.C.SimpleColorPickerDialog.IOnColorClickListener> (jnienv, native__this, global::Android.Runtime.JniHandleOwnership.DoNotTransfer);
+				global::pdftron.PDF.Controls.SimpleColorPickerDialog.IOnColorClickListener __this = global::Java.Lang.Object.GetObject<global::pdftron.PDF.Controls.SimpleColorPickerDialog.IOnColorClickListener> (jnienv, native__this, global::Android.Runtime.JniHandleOwnership.DoNotTransfer);
 				__this.OnColorClicked (p0);
 			}
 

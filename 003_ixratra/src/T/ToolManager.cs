@@ -1,18 +1,18 @@
 using System;
 using Android.Runtime;
 
-namespace ixratra.T {
+namespace pdftron.PDF.Tools {
 	// Metadata.xml XPath class reference: path="/api/package[@name='pdftron.PDF.Tools']/class[@name='ToolManager']"
 	[global::Android.Runtime.Register ("pdftron/PDF/Tools/ToolManager", DoNotGenerateAcw=true)]
 	public class ToolManager : global::Java.Lang.Object, PDFViewCtrl.IToolManager {
 		// event AnnotationModification
 		#region Event AnnotationModification (ToolManager.AnnotationModificationListener)
 		// Metadata.xml XPath interface reference: path="/api/package[@name='pdftron.PDF.Tools']/class[@name='ToolManager']/interface[@name='AnnotationModificationListener']"
-		[global::Android.Runtime.Register ("pdftron/PDF/Tools/ToolManager$AnnotationModificationListener", "", "ixratra.T.ToolManager/IAnnotationModificationListenerInvoker")]
+		[global::Android.Runtime.Register ("pdftron/PDF/Tools/ToolManager$AnnotationModificationListener", "", "pdftron.PDF.Tools.ToolManager/IAnnotationModificationListenerInvoker")]
 		public interface IAnnotationModificationListener : global::Android.Runtime.IJavaObject, System.IDisposable {
 			
 			// Metadata.xml XPath method reference: path="/api/package[@name='pdftron.PDF.Tools']/class[@name='ToolManager']/interface[@name='AnnotationModificationListener']/method[@name='annotationAdded' and count(parameter)=1 and parameter[1][@type='boolean']]"
-			[global::Android.Runtime.Register ("annotationAdded", "(Z)V", "GetAnnotationAdded_ZHandler:ixratra.T.ToolManager/IAnnotationModificationListenerInvoker, PdfTronTools")]
+			[global::Android.Runtime.Register ("annotationAdded", "(Z)V", "GetAnnotationAdded_ZHandler:pdftron.PDF.Tools.ToolManager/IAnnotationModificationListenerInvoker, PdfTronTools")]
 			void AnnotationAdded (bool p0);
 		}
 
@@ -109,7 +109,7 @@ namespace ixratra.T {
 			/// </summary>
 			static void n_AnnotationAdded_Z (IntPtr jnienv, IntPtr native__this, bool p0)
 			{
-				global::ixratra.T.ToolManager.IAnnotationModificationListener __this = global::Java.Lang.Object.GetObject<global::ixratra.T.ToolManager.IAnnotationModificationListener> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
+				global::pdftron.PDF.Tools.ToolManager.IAnnotationModificationListener __this = global::Java.Lang.Object.GetObject<global::pdftron.PDF.Tools.ToolManager.IAnnotationModificationListener> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
 				__this.AnnotationAdded (p0);
 			}
 
@@ -201,7 +201,7 @@ namespace ixratra.T {
 				// reference and passes it to Java through the AnnotationModificationListener
 				// setter. Later handlers only join the implementor's Handler delegate, and Java is
 				// not called again for them.
-				global::Java.Interop.EventHelper.AddEventHandler<global::ixratra.T.ToolManager.IAnnotationModificationListener, global::ixratra.T.ToolManager.IAnnotationModificationListenerImplementor> (
+				global::Java.Interop.EventHelper.AddEventHandler<global::pdftron.PDF.Tools.ToolManager.IAnnotationModificationListener, global::pdftron.PDF.Tools.ToolManager.IAnnotationModificationListenerImplementor> (
 						ref weak_implementor___SetAnnotationModificationListener,
 						__CreateIAnnotationModificationListenerImplementor,
 						(__v) => AnnotationModificationListener = __v,
@@ -210,17 +210,17 @@ namespace ixratra.T {
 			// The Java listener is set to null only once __IsEmpty reports that no handler is
 			// left. Removing one of several handlers leaves the implementor registered.
 			remove {
-				global::Java.Interop.EventHelper.RemoveEventHandler<global::ixratra.T.ToolManager.IAnnotationModificationListener, global::ixratra.T.ToolManager.IAnnotationModificationListenerImplementor> (
+				global::Java.Interop.EventHelper.RemoveEventHandler<global::pdftron.PDF.Tools.ToolManager.IAnnotationModificationListener, global::pdftron.PDF.Tools.ToolManager.IAnnotationModificationListenerImplementor> (
 						ref weak_implementor___SetAnnotationModificationListener,
-						global::ixratra.T.ToolManager.IAnnotationModificationListenerImplementor.__IsEmpty,
+						global::pdftron.PDF.Tools.ToolManager.IAnnotationModificationListenerImplementor.__IsEmpty,
 						(__v) => AnnotationModificationListener = null,
 						(__h) => __h.Handler -= value);
 			}
 		}
 
-		private global::ixratra.T.ToolManager.IAnnotationModificationListenerImplementor __CreateIAnnotationModificationListenerImplementor ()
+		private global::pdftron.PDF.Tools.ToolManager.IAnnotationModificationListenerImplementor __CreateIAnnotationModificationListenerImplementor ()
 		{
-			return new global::ixratra.T.ToolManager.IAnnotationModificationListenerImplementor (this);
+			return new global::pdftron.PDF.Tools.ToolManager.IAnnotationModificationListenerImplementor (this);
 		}
 		#endregion
 		
@@ -396,7 +396,7 @@ namespace ixratra.T {
 		/// </summary>
 		static IntPtr n_GetAnnotationModificationListener (IntPtr jnienv, IntPtr native__this)
 		{
-			global::ixratra.T.ToolManager __this = global::Java.Lang.Object.GetObject<global::ixratra.T.ToolManager> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
+			global::pdftron.PDF.Tools.ToolManager __this = global::Java.Lang.Object.GetObject<global::pdftron.PDF.Tools.ToolManager> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
 			return JNIEnv.ToLocalJniHandle (__this.AnnotationModificationListener);
 		}
 
@@ -410,10 +410,10 @@ namespace ixratra.T {
 
 		static void n_SetAnnotationModificationListener_Lpdftron_PDF_Tools_ToolManager_AnnotationModificationListener_ (IntPtr jnienv, IntPtr native__this, IntPtr native_p0)
 		{
-			global::ixratra.T.ToolManager __this = global::Java.Lang.Object.GetObject<global::ixratra.T.ToolManager> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
+			global::pdftron.PDF.Tools.ToolManager __this = global::Java.Lang.Object.GetObject<global::pdftron.PDF.Tools.ToolManager> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
 			// The listener from Java is found or wrapped with DoNotTransfer, since the argument
 			// reference belongs to the JNI call.
-			global::ixratra.T.ToolManager.IAnnotationModificationListener p0 = global::Java.Lang.Object.GetObject<global::ixratra.T.ToolManager.IAnnotationModificationListener> (native_p0, JniHandleOwnership.DoNotTransfer);
+			global::pdftron.PDF.Tools.ToolManager.IAnnotationModificationListener p0 = global::Java.Lang.Object.GetObject<global::pdftron.PDF.Tools.ToolManager.IAnnotationModificationListener> (native_p0, JniHandleOwnership.DoNotTransfer);
 			__this.AnnotationModificationListener = p0;
 		}
 
@@ -423,7 +423,7 @@ namespace ixratra.T {
 		/// AnnotationModification event uses. The event's weak reference is not updated by such an
 		/// assignment.
 		/// </summary>
-		public virtual unsafe global::ixratra.T.ToolManager.IAnnotationModificationListener AnnotationModificationListener {
+		public virtual unsafe global::pdftron.PDF.Tools.ToolManager.IAnnotationModificationListener AnnotationModificationListener {
 #pragma warning restore 1591
 			[Register ("getAnnotationModificationListener", "()Lpdftron/PDF/Tools/ToolManager$AnnotationModificationListener;", "GetGetAnnotationModificationListenerHandler")]
 			get {
@@ -437,9 +437,9 @@ namespace ixratra.T {
 					// into the override, so the Java ToolManager body is called nonvirtually
 					// through ThresholdClass.
 					if (GetType () == ThresholdType)
-						return global::Java.Lang.Object.GetObject<global::ixratra.T.ToolManager.IAnnotationModificationListener> (JNIEnv.CallObjectMethod (Handle, id_getAnnotationModificationListener), JniHandleOwnership.TransferLocalRef);
+						return global::Java.Lang.Object.GetObject<global::pdftron.PDF.Tools.ToolManager.IAnnotationModificationListener> (JNIEnv.CallObjectMethod (Handle, id_getAnnotationModificationListener), JniHandleOwnership.TransferLocalRef);
 					else
-						return global::Java.Lang.Object.GetObject<global::ixratra.T.ToolManager.IAnnotationModificationListener> (JNIEnv.CallNonvirtualObjectMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "getAnnotationModificationListener", "()Lpdftron/PDF/Tools/ToolManager$AnnotationModificationListener;")), JniHandleOwnership.TransferLocalRef);
+						return global::Java.Lang.Object.GetObject<global::pdftron.PDF.Tools.ToolManager.IAnnotationModificationListener> (JNIEnv.CallNonvirtualObjectMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "getAnnotationModificationListener", "()Lpdftron/PDF/Tools/ToolManager$AnnotationModificationListener;")), JniHandleOwnership.TransferLocalRef);
 				} finally {
 				}
 			}
@@ -475,7 +475,7 @@ namespace ixratra.T {
 
 		static IntPtr n_GetPDFViewCtrl (IntPtr jnienv, IntPtr native__this)
 		{
-			global::ixratra.T.ToolManager __this = global::Java.Lang.Object.GetObject<global::ixratra.T.ToolManager> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
+			global::pdftron.PDF.Tools.ToolManager __this = global::Java.Lang.Object.GetObject<global::pdftron.PDF.Tools.ToolManager> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
 			// The view control is handed to Java as a new local reference, or as null when the C#
 			// property returns null.
 			return JNIEnv.ToLocalJniHandle (__this.PDFViewCtrl);
@@ -512,7 +512,7 @@ namespace ixratra.T {
 
 		static IntPtr n_GetTool (IntPtr jnienv, IntPtr native__this)
 		{
-			global::ixratra.T.ToolManager __this = global::Java.Lang.Object.GetObject<global::ixratra.T.ToolManager> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
+			global::pdftron.PDF.Tools.ToolManager __this = global::Java.Lang.Object.GetObject<global::pdftron.PDF.Tools.ToolManager> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
 			return JNIEnv.ToLocalJniHandle (__this.Tool);
 		}
 
@@ -526,10 +526,10 @@ namespace ixratra.T {
 
 		static void n_SetTool_Lpdftron_PDF_Tools_ToolManager_Tool_ (IntPtr jnienv, IntPtr native__this, IntPtr native_p0)
 		{
-			global::ixratra.T.ToolManager __this = global::Java.Lang.Object.GetObject<global::ixratra.T.ToolManager> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
+			global::pdftron.PDF.Tools.ToolManager __this = global::Java.Lang.Object.GetObject<global::pdftron.PDF.Tools.ToolManager> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
 			// The tool from Java is wrapped without taking over the argument reference. A null
 			// argument gives null.
-			global::ixratra.T.ToolManager.ITool p0 = global::Java.Lang.Object.GetObject<global::ixratra.T.ToolManager.ITool> (native_p0, JniHandleOwnership.DoNotTransfer);
+			global::pdftron.PDF.Tools.ToolManager.ITool p0 = global::Java.Lang.Object.GetObject<global::pdftron.PDF.Tools.ToolManager.ITool> (native_p0, JniHandleOwnership.DoNotTransfer);
 			__this.Tool = p0;
 		}
 
@@ -538,7 +538,7 @@ namespace ixratra.T {
 		/// The getter returns null when Java returns null, and the setter passes a null value on to
 		/// Java as null.
 		/// </summary>
-		public virtual unsafe global::ixratra.T.ToolManager.ITool Tool {
+		public virtual unsafe global::pdftron.PDF.Tools.ToolManager.ITool Tool {
 #pragma warning restore 1591
 			[Register ("getTool", "()Lpdftron/PDF/Tools/ToolManager$Tool;", "GetGetToolHandler")]
 			get {
@@ -547,9 +547,9 @@ namespace ixratra.T {
 				try {
 
 					if (GetType () == ThresholdType)
-						return global::Java.Lang.Object.GetObject<global::ixratra.T.ToolManager.ITool> (JNIEnv.CallObjectMethod (Handle, id_getTool), JniHandleOwnership.TransferLocalRef);
+						return global::Java.Lang.Object.GetObject<global::pdftron.PDF.Tools.ToolManager.ITool> (JNIEnv.CallObjectMethod (Handle, id_getTool), JniHandleOwnership.TransferLocalRef);
 					else
-						return global::Java.Lang.Object.GetObject<global::ixratra.T.ToolManager.ITool> (JNIEnv.CallNonvirtualObjectMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "getTool", "()Lpdftron/PDF/Tools/ToolManager$Tool;")), JniHandleOwnership.TransferLocalRef);
+						return global::Java.Lang.Object.GetObject<global::pdftron.PDF.Tools.ToolManager.ITool> (JNIEnv.CallNonvirtualObjectMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "getTool", "()Lpdftron/PDF/Tools/ToolManager$Tool;")), JniHandleOwnership.TransferLocalRef);
 				} finally {
 				}
 			}
@@ -586,14 +586,14 @@ namespace ixratra.T {
 		/// </summary>
 		static IntPtr n_CreateDefaultTool (IntPtr jnienv, IntPtr native__this)
 		{
-			global::ixratra.T.ToolManager __this = global::Java.Lang.Object.GetObject<global::ixratra.T.ToolManager> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
+			global::pdftron.PDF.Tools.ToolManager __this = global::Java.Lang.Object.GetObject<global::pdftron.PDF.Tools.ToolManager> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
 			return JNIEnv.ToLocalJniHandle (__this.CreateDefaultTool ());
 		}
 
 #pragma warning disable 1591
 		// Metadata.xml XPath method reference: path="/api/package[@name='pdftron.PDF.Tools']/class[@name='ToolManager']/method[@name='createDefaultTool' and count(parameter)=0]"
 		[Register ("createDefaultTool", "()Lpdftron/PDF/Tools/ToolManager$Tool;", "GetCreateDefaultToolHandler")]
-		public virtual unsafe global::ixratra.T.ToolManager.ITool CreateDefaultTool ()
+		public virtual unsafe global::pdftron.PDF.Tools.ToolManager.ITool CreateDefaultTool ()
 		{
 			if (id_createDefaultTool == IntPtr.Zero)
 				id_createDefaultTool = JNIEnv.GetMethodID (class_ref, "createDefaultTool", "()Lpdftron/PDF/Tools/ToolManager$Tool;");
@@ -602,9 +602,9 @@ namespace ixratra.T {
 				// The tool returned by Java is taken over by its wrapper, so no reference is freed
 				// here.
 				if (GetType () == ThresholdType)
-					return global::Java.Lang.Object.GetObject<global::ixratra.T.ToolManager.ITool> (JNIEnv.CallObjectMethod (Handle, id_createDefaultTool), JniHandleOwnership.TransferLocalRef);
+					return global::Java.Lang.Object.GetObject<global::pdftron.PDF.Tools.ToolManager.ITool> (JNIEnv.CallObjectMethod (Handle, id_createDefaultTool), JniHandleOwnership.TransferLocalRef);
 				else
-					return global::Java.Lang.Object.GetObject<global::ixratra.T.ToolManager.ITool> (JNIEnv.CallNonvirtualObjectMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "createDefaultTool", "()Lpdftron/PDF/Tools/ToolManager$Tool;")), JniHandleOwnership.TransferLocalRef);
+					return global::Java.Lang.Object.GetObject<global::pdftron.PDF.Tools.ToolManager.ITool> (JNIEnv.CallNonvirtualObjectMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "createDefaultTool", "()Lpdftron/PDF/Tools/ToolManager$Tool;")), JniHandleOwnership.TransferLocalRef);
 			} finally {
 			}
 		}
@@ -625,8 +625,8 @@ namespace ixratra.T {
 		/// </summary>
 		static IntPtr n_CreateTool_ILpdftron_PDF_Tools_ToolManager_Tool_ (IntPtr jnienv, IntPtr native__this, int p0, IntPtr native_p1)
 		{
-			global::ixratra.T.ToolManager __this = global::Java.Lang.Object.GetObject<global::ixratra.T.ToolManager> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
-			global::ixratra.T.ToolManager.ITool p1 = global::Java.Lang.Object.GetObject<global::ixratra.T.ToolManager.ITool> (native_p1, JniHandleOwnership.DoNotTransfer);
+			global::pdftron.PDF.Tools.ToolManager __this = global::Java.Lang.Object.GetObject<global::pdftron.PDF.Tools.ToolManager> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
+			global::pdftron.PDF.Tools.ToolManager.ITool p1 = global::Java.Lang.Object.GetObject<global::pdftron.PDF.Tools.ToolManager.ITool> (native_p1, JniHandleOwnership.DoNotTransfer);
 			IntPtr __ret = JNIEnv.ToLocalJniHandle (__this.CreateTool (p0, p1));
 			return __ret;
 		}
@@ -634,7 +634,7 @@ namespace ixratra.T {
 #pragma warning disable 1591
 		// Metadata.xml XPath method reference: path="/api/package[@name='pdftron.PDF.Tools']/class[@name='ToolManager']/method[@name='createTool' and count(parameter)=2 and parameter[1][@type='int'] and parameter[2][@type='pdftron.PDF.Tools.ToolManager.Tool']]"
 		[Register ("createTool", "(ILpdftron/PDF/Tools/ToolManager$Tool;)Lpdftron/PDF/Tools/ToolManager$Tool;", "GetCreateTool_ILpdftron_PDF_Tools_ToolManager_Tool_Handler")]
-		public virtual unsafe global::ixratra.T.ToolManager.ITool CreateTool (int p0, global::ixratra.T.ToolManager.ITool p1)
+		public virtual unsafe global::pdftron.PDF.Tools.ToolManager.ITool CreateTool (int p0, global::pdftron.PDF.Tools.ToolManager.ITool p1)
 		{
 			if (id_createTool_ILpdftron_PDF_Tools_ToolManager_Tool_ == IntPtr.Zero)
 				id_createTool_ILpdftron_PDF_Tools_ToolManager_Tool_ = JNIEnv.GetMethodID (class_ref, "createTool", "(ILpdftron/PDF/Tools/ToolManager$Tool;)Lpdftron/PDF/Tools/ToolManager$Tool;");
@@ -643,9 +643,9 @@ namespace ixratra.T {
 			IntPtr native_p1 = JNIEnv.ToLocalJniHandle (p1);
 			try {
 				if (GetType () == ThresholdType)
-					return global::Java.Lang.Object.GetObject<global::ixratra.T.ToolManager.ITool> (JNIEnv.CallObjectMethod  (Handle, id_createTool_ILpdftron_PDF_Tools_ToolManager_Tool_, new JValue (p0), new JValue (native_p1)), JniHandleOwnership.TransferLocalRef);
+					return global::Java.Lang.Object.GetObject<global::pdftron.PDF.Tools.ToolManager.ITool> (JNIEnv.CallObjectMethod  (Handle, id_createTool_ILpdftron_PDF_Tools_ToolManager_Tool_, new JValue (p0), new JValue (native_p1)), JniHandleOwnership.TransferLocalRef);
 				else
-					return global::Java.Lang.Object.GetObject<global::ixratra.T.ToolManager.ITool> (JNIEnv.CallNonvirtualObjectMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "createTool", "(ILpdftron/PDF/Tools/ToolManager$Tool;)Lpdftron/PDF/Tools/ToolManager$Tool;"), new JValue (p0), new JValue (native_p1)), JniHandleOwnership.TransferLocalRef);
+					return global::Java.Lang.Object.GetObject<global::pdftron.PDF.Tools.ToolManager.ITool> (JNIEnv.CallNonvirtualObjectMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "createTool", "(ILpdftron/PDF/Tools/ToolManager$Tool;)Lpdftron/PDF/Tools/ToolManager$Tool;"), new JValue (p0), new JValue (native_p1)), JniHandleOwnership.TransferLocalRef);
 			} finally {
 				// Deleting the argument's local reference leaves the returned tool alone, because
 				// GetObject has already taken that tool over.
@@ -665,7 +665,7 @@ namespace ixratra.T {
 
 		static void n_OnClose (IntPtr jnienv, IntPtr native__this)
 		{
-			global::ixratra.T.ToolManager __this = global::Java.Lang.Object.GetObject<global::ixratra.T.ToolManager> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
+			global::pdftron.PDF.Tools.ToolManager __this = global::Java.Lang.Object.GetObject<global::pdftron.PDF.Tools.ToolManager> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
 			// The subclass override, if any, runs here. Java sees no result from onClose.
 			__this.OnClose ();
 		}
@@ -698,7 +698,7 @@ namespace ixratra.T {
 
 		static void n_OnConfigurationChanged_Landroid_content_res_Configuration_ (IntPtr jnienv, IntPtr native__this, IntPtr native_p0)
 		{
-			global::ixratra.T.ToolManager __this = global::Java.Lang.Object.GetObject<global::ixratra.T.ToolManager> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
+			global::pdftron.PDF.Tools.ToolManager __this = global::Java.Lang.Object.GetObject<global::pdftron.PDF.Tools.ToolManager> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
 			// The configuration is wrapped without taking over the argument reference.
 			global::Android.Content.Res.Configuration p0 = global::Java.Lang.Object.GetObject<global::Android.Content.Res.Configuration> (native_p0, JniHandleOwnership.DoNotTransfer);
 			__this.OnConfigurationChanged (p0);
@@ -736,7 +736,7 @@ namespace ixratra.T {
 
 		static void n_OnControlReady (IntPtr jnienv, IntPtr native__this)
 		{
-			global::ixratra.T.ToolManager __this = global::Java.Lang.Object.GetObject<global::ixratra.T.ToolManager> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
+			global::pdftron.PDF.Tools.ToolManager __this = global::Java.Lang.Object.GetObject<global::pdftron.PDF.Tools.ToolManager> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
 			__this.OnControlReady ();
 		}
 
@@ -768,7 +768,7 @@ namespace ixratra.T {
 
 		static void n_OnCustomEvent_Ljava_lang_Object_ (IntPtr jnienv, IntPtr native__this, IntPtr native_p0)
 		{
-			global::ixratra.T.ToolManager __this = global::Java.Lang.Object.GetObject<global::ixratra.T.ToolManager> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
+			global::pdftron.PDF.Tools.ToolManager __this = global::Java.Lang.Object.GetObject<global::pdftron.PDF.Tools.ToolManager> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
 			// Any Java object can come in here and is wrapped as a plain Java.Lang.Object.
 			global::Java.Lang.Object p0 = global::Java.Lang.Object.GetObject<global::Java.Lang.Object> (native_p0, JniHandleOwnership.DoNotTransfer);
 			__this.OnCustomEvent (p0);
@@ -805,7 +805,7 @@ namespace ixratra.T {
 
 		static void n_OnDocumentDownloadEvent_IIIILjava_lang_String_ (IntPtr jnienv, IntPtr native__this, int p0, int p1, int p2, int p3, IntPtr native_p4)
 		{
-			global::ixratra.T.ToolManager __this = global::Java.Lang.Object.GetObject<global::ixratra.T.ToolManager> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
+			global::pdftron.PDF.Tools.ToolManager __this = global::Java.Lang.Object.GetObject<global::pdftron.PDF.Tools.ToolManager> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
 			// The Java string is copied into a C# string, and the argument reference stays with
 			// the JNI call.
 			string p4 = JNIEnv.GetString (native_p4, JniHandleOwnership.DoNotTransfer);
@@ -844,7 +844,7 @@ namespace ixratra.T {
 
 		static bool n_OnDoubleTap_Landroid_view_MotionEvent_ (IntPtr jnienv, IntPtr native__this, IntPtr native_p0)
 		{
-			global::ixratra.T.ToolManager __this = global::Java.Lang.Object.GetObject<global::ixratra.T.ToolManager> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
+			global::pdftron.PDF.Tools.ToolManager __this = global::Java.Lang.Object.GetObject<global::pdftron.PDF.Tools.ToolManager> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
 			// The motion event is wrapped without taking over the argument reference. The boolean
 			// from the C# method goes straight back to Java.
 			global::Android.Views.MotionEvent p0 = global::Java.Lang.Object.GetObject<global::Android.Views.MotionEvent> (native_p0, JniHandleOwnership.DoNotTransfer);
@@ -882,7 +882,7 @@ namespace ixratra.T {
 
 		static void n_OnDoubleTapEnd_Landroid_view_MotionEvent_ (IntPtr jnienv, IntPtr native__this, IntPtr native_p0)
 		{
-			global::ixratra.T.ToolManager __this = global::Java.Lang.Object.GetObject<global::ixratra.T.ToolManager> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
+			global::pdftron.PDF.Tools.ToolManager __this = global::Java.Lang.Object.GetObject<global::pdftron.PDF.Tools.ToolManager> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
 			global::Android.Views.MotionEvent p0 = global::Java.Lang.Object.GetObject<global::Android.Views.MotionEvent> (native_p0, JniHandleOwnership.DoNotTransfer);
 			__this.OnDoubleTapEnd (p0);
 		}
@@ -917,7 +917,7 @@ namespace ixratra.T {
 
 		static bool n_OnDown_Landroid_view_MotionEvent_ (IntPtr jnienv, IntPtr native__this, IntPtr native_p0)
 		{
-			global::ixratra.T.ToolManager __this = global::Java.Lang.Object.GetObject<global::ixratra.T.ToolManager> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
+			global::pdftron.PDF.Tools.ToolManager __this = global::Java.Lang.Object.GetObject<global::pdftron.PDF.Tools.ToolManager> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
 			// The boolean from the C# OnDown goes back to Java unchanged.
 			global::Android.Views.MotionEvent p0 = global::Java.Lang.Object.GetObject<global::Android.Views.MotionEvent> (native_p0, JniHandleOwnership.DoNotTransfer);
 			bool __ret = __this.OnDown (p0);
@@ -953,7 +953,7 @@ namespace ixratra.T {
 
 		static void n_OnDraw_Landroid_graphics_Canvas_Landroid_graphics_Matrix_ (IntPtr jnienv, IntPtr native__this, IntPtr native_p0, IntPtr native_p1)
 		{
-			global::ixratra.T.ToolManager __this = global::Java.Lang.Object.GetObject<global::ixratra.T.ToolManager> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
+			global::pdftron.PDF.Tools.ToolManager __this = global::Java.Lang.Object.GetObject<global::pdftron.PDF.Tools.ToolManager> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
 			// The canvas and the matrix are each wrapped without taking over the argument
 			// references.
 			global::Android.Graphics.Canvas p0 = global::Java.Lang.Object.GetObject<global::Android.Graphics.Canvas> (native_p0, JniHandleOwnership.DoNotTransfer);
@@ -995,7 +995,7 @@ namespace ixratra.T {
 		static bool n_OnFlingStop (IntPtr jnienv, IntPtr native__this)
 		{
 			// No arguments are passed, so only the target object needs to be found.
-			global::ixratra.T.ToolManager __this = global::Java.Lang.Object.GetObject<global::ixratra.T.ToolManager> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
+			global::pdftron.PDF.Tools.ToolManager __this = global::Java.Lang.Object.GetObject<global::pdftron.PDF.Tools.ToolManager> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
 			return __this.OnFlingStop ();
 		}
 
@@ -1027,7 +1027,7 @@ namespace ixratra.T {
 
 		static void n_OnLayout_ZIIII (IntPtr jnienv, IntPtr native__this, bool p0, int p1, int p2, int p3, int p4)
 		{
-			global::ixratra.T.ToolManager __this = global::Java.Lang.Object.GetObject<global::ixratra.T.ToolManager> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
+			global::pdftron.PDF.Tools.ToolManager __this = global::Java.Lang.Object.GetObject<global::pdftron.PDF.Tools.ToolManager> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
 			__this.OnLayout (p0, p1, p2, p3, p4);
 		}
 
@@ -1061,7 +1061,7 @@ namespace ixratra.T {
 
 		static bool n_OnLongPress_Landroid_view_MotionEvent_ (IntPtr jnienv, IntPtr native__this, IntPtr native_p0)
 		{
-			global::ixratra.T.ToolManager __this = global::Java.Lang.Object.GetObject<global::ixratra.T.ToolManager> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
+			global::pdftron.PDF.Tools.ToolManager __this = global::Java.Lang.Object.GetObject<global::pdftron.PDF.Tools.ToolManager> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
 			global::Android.Views.MotionEvent p0 = global::Java.Lang.Object.GetObject<global::Android.Views.MotionEvent> (native_p0, JniHandleOwnership.DoNotTransfer);
 			bool __ret = __this.OnLongPress (p0);
 			return __ret;
@@ -1096,7 +1096,7 @@ namespace ixratra.T {
 
 		static bool n_OnMove_Landroid_view_MotionEvent_Landroid_view_MotionEvent_FF (IntPtr jnienv, IntPtr native__this, IntPtr native_p0, IntPtr native_p1, float p2, float p3)
 		{
-			global::ixratra.T.ToolManager __this = global::Java.Lang.Object.GetObject<global::ixratra.T.ToolManager> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
+			global::pdftron.PDF.Tools.ToolManager __this = global::Java.Lang.Object.GetObject<global::pdftron.PDF.Tools.ToolManager> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
 			global::Android.Views.MotionEvent p0 = global::Java.Lang.Object.GetObject<global::Android.Views.MotionEvent> (native_p0, JniHandleOwnership.DoNotTransfer);
 			// The two motion events and the two floats go to the C# OnMove in the order Java
 			// passed them.
@@ -1138,7 +1138,7 @@ namespace ixratra.T {
 
 		static void n_OnPageTurning_II (IntPtr jnienv, IntPtr native__this, int p0, int p1)
 		{
-			global::ixratra.T.ToolManager __this = global::Java.Lang.Object.GetObject<global::ixratra.T.ToolManager> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
+			global::pdftron.PDF.Tools.ToolManager __this = global::Java.Lang.Object.GetObject<global::pdftron.PDF.Tools.ToolManager> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
 			__this.OnPageTurning (p0, p1);
 		}
 
@@ -1170,7 +1170,7 @@ namespace ixratra.T {
 
 		static void n_OnPostSingleTapConfirmed (IntPtr jnienv, IntPtr native__this)
 		{
-			global::ixratra.T.ToolManager __this = global::Java.Lang.Object.GetObject<global::ixratra.T.ToolManager> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
+			global::pdftron.PDF.Tools.ToolManager __this = global::Java.Lang.Object.GetObject<global::pdftron.PDF.Tools.ToolManager> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
 			__this.OnPostSingleTapConfirmed ();
 		}
 
@@ -1202,7 +1202,7 @@ namespace ixratra.T {
 
 		static bool n_OnScale_FF (IntPtr jnienv, IntPtr native__this, float p0, float p1)
 		{
-			global::ixratra.T.ToolManager __this = global::Java.Lang.Object.GetObject<global::ixratra.T.ToolManager> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
+			global::pdftron.PDF.Tools.ToolManager __this = global::Java.Lang.Object.GetObject<global::pdftron.PDF.Tools.ToolManager> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
 			return __this.OnScale (p0, p1);
 		}
 
@@ -1232,7 +1232,7 @@ namespace ixratra.T {
 
 		static bool n_OnScaleBegin_FF (IntPtr jnienv, IntPtr native__this, float p0, float p1)
 		{
-			global::ixratra.T.ToolManager __this = global::Java.Lang.Object.GetObject<global::ixratra.T.ToolManager> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
+			global::pdftron.PDF.Tools.ToolManager __this = global::Java.Lang.Object.GetObject<global::pdftron.PDF.Tools.ToolManager> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
 			return __this.OnScaleBegin (p0, p1);
 		}
 
@@ -1262,7 +1262,7 @@ namespace ixratra.T {
 
 		static bool n_OnScaleEnd_FF (IntPtr jnienv, IntPtr native__this, float p0, float p1)
 		{
-			global::ixratra.T.ToolManager __this = global::Java.Lang.Object.GetObject<global::ixratra.T.ToolManager> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
+			global::pdftron.PDF.Tools.ToolManager __this = global::Java.Lang.Object.GetObject<global::pdftron.PDF.Tools.ToolManager> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
 			return __this.OnScaleEnd (p0, p1);
 		}
 
@@ -1291,7 +1291,7 @@ namespace ixratra.T {
 
 		static void n_OnScrollChanged_IIII (IntPtr jnienv, IntPtr native__this, int p0, int p1, int p2, int p3)
 		{
-			global::ixratra.T.ToolManager __this = global::Java.Lang.Object.GetObject<global::ixratra.T.ToolManager> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
+			global::pdftron.PDF.Tools.ToolManager __this = global::Java.Lang.Object.GetObject<global::pdftron.PDF.Tools.ToolManager> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
 			__this.OnScrollChanged (p0, p1, p2, p3);
 		}
 
@@ -1323,7 +1323,7 @@ namespace ixratra.T {
 
 		static void n_OnSetDoc (IntPtr jnienv, IntPtr native__this)
 		{
-			global::ixratra.T.ToolManager __this = global::Java.Lang.Object.GetObject<global::ixratra.T.ToolManager> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
+			global::pdftron.PDF.Tools.ToolManager __this = global::Java.Lang.Object.GetObject<global::pdftron.PDF.Tools.ToolManager> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
 			__this.OnSetDoc ();
 		}
 
@@ -1357,7 +1357,7 @@ namespace ixratra.T {
 
 		static bool n_OnShowPress_Landroid_view_MotionEvent_ (IntPtr jnienv, IntPtr native__this, IntPtr native_p0)
 		{
-			global::ixratra.T.ToolManager __this = global::Java.Lang.Object.GetObject<global::ixratra.T.ToolManager> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
+			global::pdftron.PDF.Tools.ToolManager __this = global::Java.Lang.Object.GetObject<global::pdftron.PDF.Tools.ToolManager> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
 			global::Android.Views.MotionEvent p0 = global::Java.Lang.Object.GetObject<global::Android.Views.MotionEvent> (native_p0, JniHandleOwnership.DoNotTransfer);
 			bool __ret = __this.OnShowPress (p0);
 			return __ret;
@@ -1392,7 +1392,7 @@ namespace ixratra.T {
 
 		static bool n_OnSingleTapConfirmed_Landroid_view_MotionEvent_ (IntPtr jnienv, IntPtr native__this, IntPtr native_p0)
 		{
-			global::ixratra.T.ToolManager __this = global::Java.Lang.Object.GetObject<global::ixratra.T.ToolManager> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
+			global::pdftron.PDF.Tools.ToolManager __this = global::Java.Lang.Object.GetObject<global::pdftron.PDF.Tools.ToolManager> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
 			global::Android.Views.MotionEvent p0 = global::Java.Lang.Object.GetObject<global::Android.Views.MotionEvent> (native_p0, JniHandleOwnership.DoNotTransfer);
 			bool __ret = __this.OnSingleTapConfirmed (p0);
 			return __ret;
@@ -1427,7 +1427,7 @@ namespace ixratra.T {
 
 		static bool n_OnSingleTapUp_Landroid_view_MotionEvent_ (IntPtr jnienv, IntPtr native__this, IntPtr native_p0)
 		{
-			global::ixratra.T.ToolManager __this = global::Java.Lang.Object.GetObject<global::ixratra.T.ToolManager> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
+			global::pdftron.PDF.Tools.ToolManager __this = global::Java.Lang.Object.GetObject<global::pdftron.PDF.Tools.ToolManager> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
 			global::Android.Views.MotionEvent p0 = global::Java.Lang.Object.GetObject<global::Android.Views.MotionEvent> (native_p0, JniHandleOwnership.DoNotTransfer);
 			bool __ret = __this.OnSingleTapUp (p0);
 			return __ret;
@@ -1462,7 +1462,7 @@ namespace ixratra.T {
 
 		static bool n_OnUp_Landroid_view_MotionEvent_I (IntPtr jnienv, IntPtr native__this, IntPtr native_p0, int p1)
 		{
-			global::ixratra.T.ToolManager __this = global::Java.Lang.Object.GetObject<global::ixratra.T.ToolManager> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
+			global::pdftron.PDF.Tools.ToolManager __this = global::Java.Lang.Object.GetObject<global::pdftron.PDF.Tools.ToolManager> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
 			global::Android.Views.MotionEvent p0 = global::Java.Lang.Object.GetObject<global::Android.Views.MotionEvent> (native_p0, JniHandleOwnership.DoNotTransfer);
 			bool __ret = __this.OnUp (p0, p1);
 			return __ret;
@@ -1499,7 +1499,7 @@ namespace ixratra.T {
 
 		static void n_SetBuiltInPageNumberIndicatorVisible_Z (IntPtr jnienv, IntPtr native__this, bool p0)
 		{
-			global::ixratra.T.ToolManager __this = global::Java.Lang.Object.GetObject<global::ixratra.T.ToolManager> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
+			global::pdftron.PDF.Tools.ToolManager __this = global::Java.Lang.Object.GetObject<global::pdftron.PDF.Tools.ToolManager> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
 			__this.SetBuiltInPageNumberIndicatorVisible (p0);
 		}
 
@@ -1531,7 +1531,7 @@ namespace ixratra.T {
 
 		static void n_SetBuiltInPanModeToolbarEnable_Z (IntPtr jnienv, IntPtr native__this, bool p0)
 		{
-			global::ixratra.T.ToolManager __this = global::Java.Lang.Object.GetObject<global::ixratra.T.ToolManager> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
+			global::pdftron.PDF.Tools.ToolManager __this = global::Java.Lang.Object.GetObject<global::pdftron.PDF.Tools.ToolManager> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
 			__this.SetBuiltInPanModeToolbarEnable (p0);
 		}
 
@@ -1563,8 +1563,8 @@ namespace ixratra.T {
 
 		static void n_SetPreToolManagerListener_Lpdftron_PDF_Tools_ToolManager_PreToolManagerListener_ (IntPtr jnienv, IntPtr native__this, IntPtr native_p0)
 		{
-			global::ixratra.T.ToolManager __this = global::Java.Lang.Object.GetObject<global::ixratra.T.ToolManager> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
-			global::ixratra.T.ToolManager.IPreToolManagerListener p0 = global::Java.Lang.Object.GetObject<global::ixratra.T.ToolManager.IPreToolManagerListener> (native_p0, JniHandleOwnership.DoNotTransfer);
+			global::pdftron.PDF.Tools.ToolManager __this = global::Java.Lang.Object.GetObject<global::pdftron.PDF.Tools.ToolManager> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
+			global::pdftron.PDF.Tools.ToolManager.IPreToolManagerListener p0 = global::Java.Lang.Object.GetObject<global::pdftron.PDF.Tools.ToolManager.IPreToolManagerListener> (native_p0, JniHandleOwnership.DoNotTransfer);
 			__this.SetPreToolManagerListener (p0);
 		}
 
@@ -1574,7 +1574,7 @@ namespace ixratra.T {
 		/// use. Calling it directly does not update the weak reference those events keep.
 		/// </summary>
 		[Register ("setPreToolManagerListener",  "(Lpdftron/PDF/Tools/ToolManager$PreToolManagerListener;)V",  "GetSetPreToolManagerListener_Lpdftron_PDF_Tools_ToolManager_PreToolManagerListener_Handler")]
-		public virtual unsafe void SetPreToolManagerListener (global::ixratra.T.ToolManager.IPreToolManagerListener p0)
+		public virtual unsafe void SetPreToolManagerListener (global::pdftron.PDF.Tools.ToolManager.IPreToolManagerListener p0)
 #pragma warning restore 1591
 		{
 			if (id_setPreToolManagerListener_Lpdftron_PDF_Tools_ToolManager_PreToolManagerListener_ == IntPtr.Zero)
@@ -1601,8 +1601,8 @@ namespace ixratra.T {
 
 		static void n_SetToolChangedListener_Lpdftron_PDF_Tools_ToolManager_ToolChangedListener_ (IntPtr jnienv, IntPtr native__this, IntPtr native_p0)
 		{
-			global::ixratra.T.ToolManager __this = global::Java.Lang.Object.GetObject<global::ixratra.T.ToolManager> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
-			global::ixratra.T.ToolManager.IToolChangedListener p0 = global::Java.Lang.Object.GetObject<global::ixratra.T.ToolManager.IToolChangedListener> (native_p0, JniHandleOwnership.DoNotTransfer);
+			global::pdftron.PDF.Tools.ToolManager __this = global::Java.Lang.Object.GetObject<global::pdftron.PDF.Tools.ToolManager> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
+			global::pdftron.PDF.Tools.ToolManager.IToolChangedListener p0 = global::Java.Lang.Object.GetObject<global::pdftron.PDF.Tools.ToolManager.IToolChangedListener> (native_p0, JniHandleOwnership.DoNotTransfer);
 			__this.SetToolChangedListener (p0);
 		}
 
@@ -1612,7 +1612,7 @@ namespace ixratra.T {
 		/// not update that event's weak reference.
 		/// </summary>
 		[Register ("setToolChangedListener",  "(Lpdftron/PDF/Tools/ToolManager$ToolChangedListener;)V",  "GetSetToolChangedListener_Lpdftron_PDF_Tools_ToolManager_ToolChangedListener_Handler")]
-		public virtual unsafe void SetToolChangedListener (global::ixratra.T.ToolManager.IToolChangedListener p0)
+		public virtual unsafe void SetToolChangedListener (global::pdftron.PDF.Tools.ToolManager.IToolChangedListener p0)
 #pragma warning restore 1591
 		{
 			if (id_setToolChangedListener_Lpdftron_PDF_Tools_ToolManager_ToolChangedListener_ == IntPtr.Zero)
@@ -1641,7 +1641,7 @@ namespace ixratra.T {
 		/// </summary>
 		public event EventHandler<MoveEventArgs> Move {
 			add {
-				global::Java.Interop.EventHelper.AddEventHandler<global::ixratra.T.ToolManager.IPreToolManagerListener, global::ixratra.T.ToolManager.IPreToolManagerListenerImplementor> (
+				global::Java.Interop.EventHelper.AddEventHandler<global::pdftron.PDF.Tools.ToolManager.IPreToolManagerListener, global::pdftron.PDF.Tools.ToolManager.IPreToolManagerListenerImplementor> (
 						ref weak_implementor_SetPreToolManagerListener,
 						__CreateIPreToolManagerListenerImplementor,
 						SetPreToolManagerListener,
@@ -1651,9 +1651,9 @@ namespace ixratra.T {
 			// Removing the last Move handler therefore leaves ScaleBegin, SingleTapConfirmed and
 			// Up handlers working.
 			remove {
-				global::Java.Interop.EventHelper.RemoveEventHandler<global::ixratra.T.ToolManager.IPreToolManagerListener, global::ixratra.T.ToolManager.IPreToolManagerListenerImplementor> (
+				global::Java.Interop.EventHelper.RemoveEventHandler<global::pdftron.PDF.Tools.ToolManager.IPreToolManagerListener, global::pdftron.PDF.Tools.ToolManager.IPreToolManagerListenerImplementor> (
 						ref weak_implementor_SetPreToolManagerListener, 
-						global::ixratra.T.ToolManager.IPreToolManagerListenerImplementor.__IsEmpty,
+						global::pdftron.PDF.Tools.ToolManager.IPreToolManagerListenerImplementor.__IsEmpty,
 						(__v) => SetPreToolManagerListener (null),
 						(__h) => __h.OnMoveHandler -= value);
 			}
@@ -1662,16 +1662,16 @@ namespace ixratra.T {
 		// event ScaleBegin
 		public event EventHandler<ScaleBeginEventArgs> ScaleBegin {
 			add {
-				global::Java.Interop.EventHelper.AddEventHandler<global::ixratra.T.ToolManager.IPreToolManagerListener, global::ixratra.T.ToolManager.IPreToolManagerListenerImplementor> (
+				global::Java.Interop.EventHelper.AddEventHandler<global::pdftron.PDF.Tools.ToolManager.IPreToolManagerListener, global::pdftron.PDF.Tools.ToolManager.IPreToolManagerListenerImplementor> (
 						ref weak_implementor_SetPreToolManagerListener,
 						__CreateIPreToolManagerListenerImplementor,
 						SetPreToolManagerListener,
 						(__h) => __h.OnScaleBeginHandler += value);
 			}
 			remove {
-				global::Java.Interop.EventHelper.RemoveEventHandler<global::ixratra.T.ToolManager.IPreToolManagerListener, global::ixratra.T.ToolManager.IPreToolManagerListenerImplementor> (
+				global::Java.Interop.EventHelper.RemoveEventHandler<global::pdftron.PDF.Tools.ToolManager.IPreToolManagerListener, global::pdftron.PDF.Tools.ToolManager.IPreToolManagerListenerImplementor> (
 						ref weak_implementor_SetPreToolManagerListener, 
-						global::ixratra.T.ToolManager.IPreToolManagerListenerImplementor.__IsEmpty,
+						global::pdftron.PDF.Tools.ToolManager.IPreToolManagerListenerImplementor.__IsEmpty,
 						(__v) => SetPreToolManagerListener (null),
 						(__h) => __h.OnScaleBeginHandler -= value);
 			}
@@ -1680,16 +1680,16 @@ namespace ixratra.T {
 		// event SingleTapConfirmed
 		public event EventHandler<SingleTapConfirmedEventArgs> SingleTapConfirmed {
 			add {
-				global::Java.Interop.EventHelper.AddEventHandler<global::ixratra.T.ToolManager.IPreToolManagerListener, global::ixratra.T.ToolManager.IPreToolManagerListenerImplementor> (
+				global::Java.Interop.EventHelper.AddEventHandler<global::pdftron.PDF.Tools.ToolManager.IPreToolManagerListener, global::pdftron.PDF.Tools.ToolManager.IPreToolManagerListenerImplementor> (
 						ref weak_implementor_SetPreToolManagerListener,
 						__CreateIPreToolManagerListenerImplementor,
 						SetPreToolManagerListener,
 						(__h) => __h.OnSingleTapConfirmedHandler += value);
 			}
 			remove {
-				global::Java.Interop.EventHelper.RemoveEventHandler<global::ixratra.T.ToolManager.IPreToolManagerListener, global::ixratra.T.ToolManager.IPreToolManagerListenerImplementor> (
+				global::Java.Interop.EventHelper.RemoveEventHandler<global::pdftron.PDF.Tools.ToolManager.IPreToolManagerListener, global::pdftron.PDF.Tools.ToolManager.IPreToolManagerListenerImplementor> (
 						ref weak_implementor_SetPreToolManagerListener, 
-						global::ixratra.T.ToolManager.IPreToolManagerListenerImplementor.__IsEmpty,
+						global::pdftron.PDF.Tools.ToolManager.IPreToolManagerListenerImplementor.__IsEmpty,
 						(__v) => SetPreToolManagerListener (null),
 						(__h) => __h.OnSingleTapConfirmedHandler -= value);
 			}
@@ -1698,16 +1698,16 @@ namespace ixratra.T {
 		// event Up
 		public event EventHandler<UpEventArgs> Up {
 			add {
-				global::Java.Interop.EventHelper.AddEventHandler<global::ixratra.T.ToolManager.IPreToolManagerListener, global::ixratra.T.ToolManager.IPreToolManagerListenerImplementor> (
+				global::Java.Interop.EventHelper.AddEventHandler<global::pdftron.PDF.Tools.ToolManager.IPreToolManagerListener, global::pdftron.PDF.Tools.ToolManager.IPreToolManagerListenerImplementor> (
 						ref weak_implementor_SetPreToolManagerListener,
 						__CreateIPreToolManagerListenerImplementor,
 						SetPreToolManagerListener,
 						(__h) => __h.OnUpHandler += value);
 			}
 			remove {
-				global::Java.Interop.EventHelper.RemoveEventHandler<global::ixratra.T.ToolManager.IPreToolManagerListener, global::ixratra.T.ToolManager.IPreToolManagerListenerImplementor> (
+				global::Java.Interop.EventHelper.RemoveEventHandler<global::pdftron.PDF.Tools.ToolManager.IPreToolManagerListener, global::pdftron.PDF.Tools.ToolManager.IPreToolManagerListenerImplementor> (
 						ref weak_implementor_SetPreToolManagerListener, 
-						global::ixratra.T.ToolManager.IPreToolManagerListenerImplementor.__IsEmpty,
+						global::pdftron.PDF.Tools.ToolManager.IPreToolManagerListenerImplementor.__IsEmpty,
 						(__v) => SetPreToolManagerListener (null),
 						(__h) => __h.OnUpHandler -= value);
 			}
@@ -1716,29 +1716,29 @@ namespace ixratra.T {
 		/// <summary>
 		/// Called only by the gesture events, and only when no live implementor is held.
 		/// </summary>
-		private global::ixratra.T.ToolManager.IPreToolManagerListenerImplementor __CreateIPreToolManagerListenerImplementor ()
+		private global::pdftron.PDF.Tools.ToolManager.IPreToolManagerListenerImplementor __CreateIPreToolManagerListenerImplementor ()
 		{
-			return new global::ixratra.T.ToolManager.IPreToolManagerListenerImplementor (this);
+			return new global::pdftron.PDF.Tools.ToolManager.IPreToolManagerListenerImplementor (this);
 		}
 		
 		// Metadata.xml XPath interface reference: path="/api/package[@name='pdftron.PDF.Tools']/class[@name='ToolManager']/interface[@name='PreToolManagerListener']"
-		[Register ("pdftron/PDF/Tools/ToolManager$PreToolManagerListener", "", "ixratra.T.ToolManager/IPreToolManagerListenerInvoker")]
+		[Register ("pdftron/PDF/Tools/ToolManager$PreToolManagerListener", "", "pdftron.PDF.Tools.ToolManager/IPreToolManagerListenerInvoker")]
 		public interface IPreToolManagerListener : global::Android.Runtime.IJavaObject, System.IDisposable {
 			
 			// Metadata.xml XPath method reference: path="/api/package[@name='pdftron.PDF.Tools']/class[@name='ToolManager']/interface[@name='PreToolManagerListener']/method[@name='onMove' and count(parameter)=4 and parameter[1][@type='android.view.MotionEvent'] and parameter[2][@type='android.view.MotionEvent'] and parameter[3][@type='float'] and parameter[4][@type='float']]"
-			[global::Android.Runtime.Register ("onMove", "(Landroid/view/MotionEvent;Landroid/view/MotionEvent;FF)Z", "GetOnMove_Landroid_view_MotionEvent_Landroid_view_MotionEvent_FFHandler:ixratra.T.ToolManager/IPreToolManagerListenerInvoker, PdfTronTools")]
+			[global::Android.Runtime.Register ("onMove", "(Landroid/view/MotionEvent;Landroid/view/MotionEvent;FF)Z", "GetOnMove_Landroid_view_MotionEvent_Landroid_view_MotionEvent_FFHandler:pdftron.PDF.Tools.ToolManager/IPreToolManagerListenerInvoker, PdfTronTools")]
 			bool OnMove (global::Android.Views.MotionEvent p0, global::Android.Views.MotionEvent p1, float p2, float p3);
 
 			// Metadata.xml XPath method reference: path="/api/package[@name='pdftron.PDF.Tools']/class[@name='ToolManager']/interface[@name='PreToolManagerListener']/method[@name='onScaleBegin' and count(parameter)=2 and parameter[1][@type='float'] and parameter[2][@type='float']]"
-			[global::Android.Runtime.Register ("onScaleBegin", "(FF)Z", "GetOnScaleBegin_FFHandler:ixratra.T.ToolManager/IPreToolManagerListenerInvoker, PdfTronTools")]
+			[global::Android.Runtime.Register ("onScaleBegin", "(FF)Z", "GetOnScaleBegin_FFHandler:pdftron.PDF.Tools.ToolManager/IPreToolManagerListenerInvoker, PdfTronTools")]
 			bool OnScaleBegin (float p0, float p1);
 
 			// Metadata.xml XPath method reference: path="/api/package[@name='pdftron.PDF.Tools']/class[@name='ToolManager']/interface[@name='PreToolManagerListener']/method[@name='onSingleTapConfirmed' and count(parameter)=1 and parameter[1][@type='android.view.MotionEvent']]"
-			[global::Android.Runtime.Register ("onSingleTapConfirmed", "(Landroid/view/MotionEvent;)Z", "GetOnSingleTapConfirmed_Landroid_view_MotionEvent_Handler:ixratra.T.ToolManager/IPreToolManagerListenerInvoker, PdfTronTools")]
+			[global::Android.Runtime.Register ("onSingleTapConfirmed", "(Landroid/view/MotionEvent;)Z", "GetOnSingleTapConfirmed_Landroid_view_MotionEvent_Handler:pdftron.PDF.Tools.ToolManager/IPreToolManagerListenerInvoker, PdfTronTools")]
 			bool OnSingleTapConfirmed (global::Android.Views.MotionEvent p0);
 
 			// Metadata.xml XPath method reference: path="/api/package[@name='pdftron.PDF.Tools']/class[@name='ToolManager']/interface[@name='PreToolManagerListener']/method[@name='onUp' and count(parameter)=2 and parameter[1][@type='android.view.MotionEvent'] and parameter[2][@type='int']]"
-			[global::Android.Runtime.Register ("onUp", "(Landroid/view/MotionEvent;I)Z", "GetOnUp_Landroid_view_MotionEvent_IHandler:ixratra.T.ToolManager/IPreToolManagerListenerInvoker, PdfTronTools")]
+			[global::Android.Runtime.Register ("onUp", "(Landroid/view/MotionEvent;I)Z", "GetOnUp_Landroid_view_MotionEvent_IHandler:pdftron.PDF.Tools.ToolManager/IPreToolManagerListenerInvoker, PdfTronTools")]
 			bool OnUp (global::Android.Views.MotionEvent p0, int p1);
 		}
 
@@ -1809,7 +1809,7 @@ namespace ixratra.T {
 
 			static bool n_OnMove_Landroid_view_MotionEvent_Landroid_view_MotionEvent_FF (IntPtr jnienv, IntPtr native__this, IntPtr native_p0, IntPtr native_p1, float p2, float p3)
 			{
-				global::ixratra.T.ToolManager.IPreToolManagerListener __this = global::Java.Lang.Object.GetObject<global::ixratra.T.ToolManager.IPreToolManagerListener> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
+				global::pdftron.PDF.Tools.ToolManager.IPreToolManagerListener __this = global::Java.Lang.Object.GetObject<global::pdftron.PDF.Tools.ToolManager.IPreToolManagerListener> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
 				global::Android.Views.MotionEvent p0 = global::Java.Lang.Object.GetObject<global::Android.Views.MotionEvent> (native_p0, JniHandleOwnership.DoNotTransfer);
 				global::Android.Views.MotionEvent p1 = global::Java.Lang.Object.GetObject<global::Android.Views.MotionEvent> (native_p1, JniHandleOwnership.DoNotTransfer);
 				bool __ret = __this.OnMove (p0, p1, p2, p3);
@@ -1844,7 +1844,7 @@ namespace ixratra.T {
 
 			static bool n_OnScaleBegin_FF (IntPtr jnienv, IntPtr native__this, float p0, float p1)
 			{
-				global::ixratra.T.ToolManager.IPreToolManagerListener __this = global::Java.Lang.Object.GetObject<global::ixratra.T.ToolManager.IPreToolManagerListener> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
+				global::pdftron.PDF.Tools.ToolManager.IPreToolManagerListener __this = global::Java.Lang.Object.GetObject<global::pdftron.PDF.Tools.ToolManager.IPreToolManagerListener> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
 				return __this.OnScaleBegin (p0, p1);
 			}
 
@@ -1866,7 +1866,7 @@ namespace ixratra.T {
 
 			static bool n_OnSingleTapConfirmed_Landroid_view_MotionEvent_ (IntPtr jnienv, IntPtr native__this, IntPtr native_p0)
 			{
-				global::ixratra.T.ToolManager.IPreToolManagerListener __this = global::Java.Lang.Object.GetObject<global::ixratra.T.ToolManager.IPreToolManagerListener> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
+				global::pdftron.PDF.Tools.ToolManager.IPreToolManagerListener __this = global::Java.Lang.Object.GetObject<global::pdftron.PDF.Tools.ToolManager.IPreToolManagerListener> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
 				global::Android.Views.MotionEvent p0 = global::Java.Lang.Object.GetObject<global::Android.Views.MotionEvent> (native_p0, JniHandleOwnership.DoNotTransfer);
 				bool __ret = __this.OnSingleTapConfirmed (p0);
 				return __ret;
@@ -1893,7 +1893,7 @@ namespace ixratra.T {
 
 			static bool n_OnUp_Landroid_view_MotionEvent_I (IntPtr jnienv, IntPtr native__this, IntPtr native_p0, int p1)
 			{
-				global::ixratra.T.ToolManager.IPreToolManagerListener __this = global::Java.Lang.Object.GetObject<global::ixratra.T.ToolManager.IPreToolManagerListener> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
+				global::pdftron.PDF.Tools.ToolManager.IPreToolManagerListener __this = global::Java.Lang.Object.GetObject<global::pdftron.PDF.Tools.ToolManager.IPreToolManagerListener> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
 				global::Android.Views.MotionEvent p0 = global::Java.Lang.Object.GetObject<global::Android.Views.MotionEvent> (native_p0, JniHandleOwnership.DoNotTransfer);
 				bool __ret = __this.OnUp (p0, p1);
 				return __ret;
@@ -2143,7 +2143,7 @@ namespace ixratra.T {
 			add {
 				// The first handler creates the implementor and passes it to
 				// SetToolChangedListener. Later handlers only join its Handler delegate.
-				global::Java.Interop.EventHelper.AddEventHandler<global::ixratra.T.ToolManager.IToolChangedListener, global::ixratra.T.ToolManager.IToolChangedListenerImplementor> (
+				global::Java.Interop.EventHelper.AddEventHandler<global::pdftron.PDF.Tools.ToolManager.IToolChangedListener, global::pdftron.PDF.Tools.ToolManager.IToolChangedListenerImplementor> (
 						ref weak_implementor_SetToolChangedListener,
 						__CreateIToolChangedListenerImplementor,
 						SetToolChangedListener,
@@ -2151,123 +2151,123 @@ namespace ixratra.T {
 			}
 			remove {
 				// Java's listener is set to null once the last ToolChanged handler is removed.
-				global::Java.Interop.EventHelper.RemoveEventHandler<global::ixratra.T.ToolManager.IToolChangedListener, global::ixratra.T.ToolManager.IToolChangedListenerImplementor> (
+				global::Java.Interop.EventHelper.RemoveEventHandler<global::pdftron.PDF.Tools.ToolManager.IToolChangedListener, global::pdftron.PDF.Tools.ToolManager.IToolChangedListenerImplementor> (
 						ref weak_implementor_SetToolChangedListener, 
-						global::ixratra.T.ToolManager.IToolChangedListenerImplementor.__IsEmpty,
+						global::pdftron.PDF.Tools.ToolManager.IToolChangedListenerImplementor.__IsEmpty,
 						(__v) => SetToolChangedListener (null),
 						(__h) => __h.Handler -= value);
 			}
 		}
 		
-		private global::ixratra.T.ToolManager.IToolChangedListenerImplementor __CreateIToolChangedListenerImplementor ()
+		private global::pdftron.PDF.Tools.ToolManager.IToolChangedListenerImplementor __CreateIToolChangedListenerImplementor ()
 		{
-			return new global::ixratra.T.ToolManager.IToolChangedListenerImplementor (this);
+			return new global::pdftron.PDF.Tools.ToolManager.IToolChangedListenerImplementor (this);
 		}
 		
 		// Metadata.xml XPath interface reference: path="/api/package[@name='pdftron.PDF.Tools']/class[@name='ToolManager']/interface[@name='Tool']"
-		[Register ("pdftron/PDF/Tools/ToolManager$Tool", "", "ixratra.T.ToolManager/IToolInvoker")]
+		[Register ("pdftron/PDF/Tools/ToolManager$Tool", "", "pdftron.PDF.Tools.ToolManager/IToolInvoker")]
 		public interface ITool : global::Android.Runtime.IJavaObject, System.IDisposable {
 			
 			// Metadata.xml XPath method reference: path="/api/package[@name='pdftron.PDF.Tools']/class[@name='ToolManager']/interface[@name='Tool']/method[@name='getMode' and count(parameter)=0]"
 			int Mode {
-				[global::Android.Runtime.Register ("getMode", "()I", "GetGetModeHandler:ixratra.T.ToolManager/IToolInvoker, PdfTronTools")] get;
+				[global::Android.Runtime.Register ("getMode", "()I", "GetGetModeHandler:pdftron.PDF.Tools.ToolManager/IToolInvoker, PdfTronTools")] get;
 			}
 
 			// Metadata.xml XPath method reference: path="/api/package[@name='pdftron.PDF.Tools']/class[@name='ToolManager']/interface[@name='Tool']/method[@name='getNextToolMode' and count(parameter)=0]"
 			int NextToolMode {
-				[global::Android.Runtime.Register ("getNextToolMode", "()I", "GetGetNextToolModeHandler:ixratra.T.ToolManager/IToolInvoker, PdfTronTools")] get;
+				[global::Android.Runtime.Register ("getNextToolMode", "()I", "GetGetNextToolModeHandler:pdftron.PDF.Tools.ToolManager/IToolInvoker, PdfTronTools")] get;
 			}
 
 			// Metadata.xml XPath method reference: path="/api/package[@name='pdftron.PDF.Tools']/class[@name='ToolManager']/interface[@name='Tool']/method[@name='onClose' and count(parameter)=0]"
-			[global::Android.Runtime.Register ("onClose", "()V", "GetOnCloseHandler:ixratra.T.ToolManager/IToolInvoker, PdfTronTools")]
+			[global::Android.Runtime.Register ("onClose", "()V", "GetOnCloseHandler:pdftron.PDF.Tools.ToolManager/IToolInvoker, PdfTronTools")]
 			void OnClose ();
 
 			// Metadata.xml XPath method reference: path="/api/package[@name='pdftron.PDF.Tools']/class[@name='ToolManager']/interface[@name='Tool']/method[@name='onConfigurationChanged' and count(parameter)=1 and parameter[1][@type='android.content.res.Configuration']]"
-			[global::Android.Runtime.Register ("onConfigurationChanged", "(Landroid/content/res/Configuration;)V", "GetOnConfigurationChanged_Landroid_content_res_Configuration_Handler:ixratra.T.ToolManager/IToolInvoker, PdfTronTools")]
+			[global::Android.Runtime.Register ("onConfigurationChanged", "(Landroid/content/res/Configuration;)V", "GetOnConfigurationChanged_Landroid_content_res_Configuration_Handler:pdftron.PDF.Tools.ToolManager/IToolInvoker, PdfTronTools")]
 			void OnConfigurationChanged (global::Android.Content.Res.Configuration p0);
 
 			// Metadata.xml XPath method reference: path="/api/package[@name='pdftron.PDF.Tools']/class[@name='ToolManager']/interface[@name='Tool']/method[@name='onCustomEvent' and count(parameter)=1 and parameter[1][@type='java.lang.Object']]"
-			[global::Android.Runtime.Register ("onCustomEvent", "(Ljava/lang/Object;)V", "GetOnCustomEvent_Ljava_lang_Object_Handler:ixratra.T.ToolManager/IToolInvoker, PdfTronTools")]
+			[global::Android.Runtime.Register ("onCustomEvent", "(Ljava/lang/Object;)V", "GetOnCustomEvent_Ljava_lang_Object_Handler:pdftron.PDF.Tools.ToolManager/IToolInvoker, PdfTronTools")]
 			void OnCustomEvent (global::Java.Lang.Object p0);
 
 			// Metadata.xml XPath method reference: path="/api/package[@name='pdftron.PDF.Tools']/class[@name='ToolManager']/interface[@name='Tool']/method[@name='onDocumentDownloadEvent' and count(parameter)=5 and parameter[1][@type='int'] and parameter[2][@type='int'] and parameter[3][@type='int'] and parameter[4][@type='int'] and parameter[5][@type='java.lang.String']]"
-			[global::Android.Runtime.Register ("onDocumentDownloadEvent", "(IIIILjava/lang/String;)V", "GetOnDocumentDownloadEvent_IIIILjava_lang_String_Handler:ixratra.T.ToolManager/IToolInvoker, PdfTronTools")]
+			[global::Android.Runtime.Register ("onDocumentDownloadEvent", "(IIIILjava/lang/String;)V", "GetOnDocumentDownloadEvent_IIIILjava_lang_String_Handler:pdftron.PDF.Tools.ToolManager/IToolInvoker, PdfTronTools")]
 			void OnDocumentDownloadEvent (int p0, int p1, int p2, int p3, string p4);
 
 			// Metadata.xml XPath method reference: path="/api/package[@name='pdftron.PDF.Tools']/class[@name='ToolManager']/interface[@name='Tool']/method[@name='onDoubleTap' and count(parameter)=1 and parameter[1][@type='android.view.MotionEvent']]"
-			[global::Android.Runtime.Register ("onDoubleTap", "(Landroid/view/MotionEvent;)Z", "GetOnDoubleTap_Landroid_view_MotionEvent_Handler:ixratra.T.ToolManager/IToolInvoker, PdfTronTools")]
+			[global::Android.Runtime.Register ("onDoubleTap", "(Landroid/view/MotionEvent;)Z", "GetOnDoubleTap_Landroid_view_MotionEvent_Handler:pdftron.PDF.Tools.ToolManager/IToolInvoker, PdfTronTools")]
 			bool OnDoubleTap (global::Android.Views.MotionEvent p0);
 
 			// Metadata.xml XPath method reference: path="/api/package[@name='pdftron.PDF.Tools']/class[@name='ToolManager']/interface[@name='Tool']/method[@name='onDoubleTapEnd' and count(parameter)=1 and parameter[1][@type='android.view.MotionEvent']]"
-			[global::Android.Runtime.Register ("onDoubleTapEnd", "(Landroid/view/MotionEvent;)V", "GetOnDoubleTapEnd_Landroid_view_MotionEvent_Handler:ixratra.T.ToolManager/IToolInvoker, PdfTronTools")]
+			[global::Android.Runtime.Register ("onDoubleTapEnd", "(Landroid/view/MotionEvent;)V", "GetOnDoubleTapEnd_Landroid_view_MotionEvent_Handler:pdftron.PDF.Tools.ToolManager/IToolInvoker, PdfTronTools")]
 			void OnDoubleTapEnd (global::Android.Views.MotionEvent p0);
 
 			// Metadata.xml XPath method reference: path="/api/package[@name='pdftron.PDF.Tools']/class[@name='ToolManager']/interface[@name='Tool']/method[@name='onDown' and count(parameter)=1 and parameter[1][@type='android.view.MotionEvent']]"
-			[global::Android.Runtime.Register ("onDown", "(Landroid/view/MotionEvent;)Z", "GetOnDown_Landroid_view_MotionEvent_Handler:ixratra.T.ToolManager/IToolInvoker, PdfTronTools")]
+			[global::Android.Runtime.Register ("onDown", "(Landroid/view/MotionEvent;)Z", "GetOnDown_Landroid_view_MotionEvent_Handler:pdftron.PDF.Tools.ToolManager/IToolInvoker, PdfTronTools")]
 			bool OnDown (global::Android.Views.MotionEvent p0);
 
 			// Metadata.xml XPath method reference: path="/api/package[@name='pdftron.PDF.Tools']/class[@name='ToolManager']/interface[@name='Tool']/method[@name='onDraw' and count(parameter)=2 and parameter[1][@type='android.graphics.Canvas'] and parameter[2][@type='android.graphics.Matrix']]"
-			[global::Android.Runtime.Register ("onDraw", "(Landroid/graphics/Canvas;Landroid/graphics/Matrix;)V", "GetOnDraw_Landroid_graphics_Canvas_Landroid_graphics_Matrix_Handler:ixratra.T.ToolManager/IToolInvoker, PdfTronTools")]
+			[global::Android.Runtime.Register ("onDraw", "(Landroid/graphics/Canvas;Landroid/graphics/Matrix;)V", "GetOnDraw_Landroid_graphics_Canvas_Landroid_graphics_Matrix_Handler:pdftron.PDF.Tools.ToolManager/IToolInvoker, PdfTronTools")]
 			void OnDraw (global::Android.Graphics.Canvas p0, global::Android.Graphics.Matrix p1);
 
 			// Metadata.xml XPath method reference: path="/api/package[@name='pdftron.PDF.Tools']/class[@name='ToolManager']/interface[@name='Tool']/method[@name='onFlingStop' and count(parameter)=0]"
-			[global::Android.Runtime.Register ("onFlingStop", "()Z", "GetOnFlingStopHandler:ixratra.T.ToolManager/IToolInvoker, PdfTronTools")]
+			[global::Android.Runtime.Register ("onFlingStop", "()Z", "GetOnFlingStopHandler:pdftron.PDF.Tools.ToolManager/IToolInvoker, PdfTronTools")]
 			bool OnFlingStop ();
 
 			// Metadata.xml XPath method reference: path="/api/package[@name='pdftron.PDF.Tools']/class[@name='ToolManager']/interface[@name='Tool']/method[@name='onLayout' and count(parameter)=5 and parameter[1][@type='boolean'] and parameter[2][@type='int'] and parameter[3][@type='int'] and parameter[4][@type='int'] and parameter[5][@type='int']]"
-			[global::Android.Runtime.Register ("onLayout", "(ZIIII)V", "GetOnLayout_ZIIIIHandler:ixratra.T.ToolManager/IToolInvoker, PdfTronTools")]
+			[global::Android.Runtime.Register ("onLayout", "(ZIIII)V", "GetOnLayout_ZIIIIHandler:pdftron.PDF.Tools.ToolManager/IToolInvoker, PdfTronTools")]
 			void OnLayout (bool p0, int p1, int p2, int p3, int p4);
 
 			// Metadata.xml XPath method reference: path="/api/package[@name='pdftron.PDF.Tools']/class[@name='ToolManager']/interface[@name='Tool']/method[@name='onLongPress' and count(parameter)=1 and parameter[1][@type='android.view.MotionEvent']]"
-			[global::Android.Runtime.Register ("onLongPress", "(Landroid/view/MotionEvent;)Z", "GetOnLongPress_Landroid_view_MotionEvent_Handler:ixratra.T.ToolManager/IToolInvoker, PdfTronTools")]
+			[global::Android.Runtime.Register ("onLongPress", "(Landroid/view/MotionEvent;)Z", "GetOnLongPress_Landroid_view_MotionEvent_Handler:pdftron.PDF.Tools.ToolManager/IToolInvoker, PdfTronTools")]
 			bool OnLongPress (global::Android.Views.MotionEvent p0);
 
 			// Metadata.xml XPath method reference: path="/api/package[@name='pdftron.PDF.Tools']/class[@name='ToolManager']/interface[@name='Tool']/method[@name='onMove' and count(parameter)=4 and parameter[1][@type='android.view.MotionEvent'] and parameter[2][@type='android.view.MotionEvent'] and parameter[3][@type='float'] and parameter[4][@type='float']]"
-			[global::Android.Runtime.Register ("onMove", "(Landroid/view/MotionEvent;Landroid/view/MotionEvent;FF)Z", "GetOnMove_Landroid_view_MotionEvent_Landroid_view_MotionEvent_FFHandler:ixratra.T.ToolManager/IToolInvoker, PdfTronTools")]
+			[global::Android.Runtime.Register ("onMove", "(Landroid/view/MotionEvent;Landroid/view/MotionEvent;FF)Z", "GetOnMove_Landroid_view_MotionEvent_Landroid_view_MotionEvent_FFHandler:pdftron.PDF.Tools.ToolManager/IToolInvoker, PdfTronTools")]
 			bool OnMove (global::Android.Views.MotionEvent p0, global::Android.Views.MotionEvent p1, float p2, float p3);
 
 			// Metadata.xml XPath method reference: path="/api/package[@name='pdftron.PDF.Tools']/class[@name='ToolManager']/interface[@name='Tool']/method[@name='onPageTurning' and count(parameter)=2 and parameter[1][@type='int'] and parameter[2][@type='int']]"
-			[global::Android.Runtime.Register ("onPageTurning", "(II)V", "GetOnPageTurning_IIHandler:ixratra.T.ToolManager/IToolInvoker, PdfTronTools")]
+			[global::Android.Runtime.Register ("onPageTurning", "(II)V", "GetOnPageTurning_IIHandler:pdftron.PDF.Tools.ToolManager/IToolInvoker, PdfTronTools")]
 			void OnPageTurning (int p0, int p1);
 
 			// Metadata.xml XPath method reference: path="/api/package[@name='pdftron.PDF.Tools']/class[@name='ToolManager']/interface[@name='Tool']/method[@name='onPostSingleTapConfirmed' and count(parameter)=0]"
-			[global::Android.Runtime.Register ("onPostSingleTapConfirmed", "()V", "GetOnPostSingleTapConfirmedHandler:ixratra.T.ToolManager/IToolInvoker, PdfTronTools")]
+			[global::Android.Runtime.Register ("onPostSingleTapConfirmed", "()V", "GetOnPostSingleTapConfirmedHandler:pdftron.PDF.Tools.ToolManager/IToolInvoker, PdfTronTools")]
 			void OnPostSingleTapConfirmed ();
 
 			// Metadata.xml XPath method reference: path="/api/package[@name='pdftron.PDF.Tools']/class[@name='ToolManager']/interface[@name='Tool']/method[@name='onScale' and count(parameter)=2 and parameter[1][@type='float'] and parameter[2][@type='float']]"
-			[global::Android.Runtime.Register ("onScale", "(FF)Z", "GetOnScale_FFHandler:ixratra.T.ToolManager/IToolInvoker, PdfTronTools")]
+			[global::Android.Runtime.Register ("onScale", "(FF)Z", "GetOnScale_FFHandler:pdftron.PDF.Tools.ToolManager/IToolInvoker, PdfTronTools")]
 			bool OnScale (float p0, float p1);
 
 			// Metadata.xml XPath method reference: path="/api/package[@name='pdftron.PDF.Tools']/class[@name='ToolManager']/interface[@name='Tool']/method[@name='onScaleBegin' and count(parameter)=2 and parameter[1][@type='float'] and parameter[2][@type='float']]"
-			[global::Android.Runtime.Register ("onScaleBegin", "(FF)Z", "GetOnScaleBegin_FFHandler:ixratra.T.ToolManager/IToolInvoker, PdfTronTools")]
+			[global::Android.Runtime.Register ("onScaleBegin", "(FF)Z", "GetOnScaleBegin_FFHandler:pdftron.PDF.Tools.ToolManager/IToolInvoker, PdfTronTools")]
 			bool OnScaleBegin (float p0, float p1);
 
 			// Metadata.xml XPath method reference: path="/api/package[@name='pdftron.PDF.Tools']/class[@name='ToolManager']/interface[@name='Tool']/method[@name='onScaleEnd' and count(parameter)=2 and parameter[1][@type='float'] and parameter[2][@type='float']]"
-			[global::Android.Runtime.Register ("onScaleEnd", "(FF)Z", "GetOnScaleEnd_FFHandler:ixratra.T.ToolManager/IToolInvoker, PdfTronTools")]
+			[global::Android.Runtime.Register ("onScaleEnd", "(FF)Z", "GetOnScaleEnd_FFHandler:pdftron.PDF.Tools.ToolManager/IToolInvoker, PdfTronTools")]
 			bool OnScaleEnd (float p0, float p1);
 
 			// Metadata.xml XPath method reference: path="/api/package[@name='pdftron.PDF.Tools']/class[@name='ToolManager']/interface[@name='Tool']/method[@name='onScrollChanged' and count(parameter)=4 and parameter[1][@type='int'] and parameter[2][@type='int'] and parameter[3][@type='int'] and parameter[4][@type='int']]"
-			[global::Android.Runtime.Register ("onScrollChanged", "(IIII)V", "GetOnScrollChanged_IIIIHandler:ixratra.T.ToolManager/IToolInvoker, PdfTronTools")]
+			[global::Android.Runtime.Register ("onScrollChanged", "(IIII)V", "GetOnScrollChanged_IIIIHandler:pdftron.PDF.Tools.ToolManager/IToolInvoker, PdfTronTools")]
 			void OnScrollChanged (int p0, int p1, int p2, int p3);
 
 			// Metadata.xml XPath method reference: path="/api/package[@name='pdftron.PDF.Tools']/class[@name='ToolManager']/interface[@name='Tool']/method[@name='onSetDoc' and count(parameter)=0]"
-			[global::Android.Runtime.Register ("onSetDoc", "()V", "GetOnSetDocHandler:ixratra.T.ToolManager/IToolInvoker, PdfTronTools")]
+			[global::Android.Runtime.Register ("onSetDoc", "()V", "GetOnSetDocHandler:pdftron.PDF.Tools.ToolManager/IToolInvoker, PdfTronTools")]
 			void OnSetDoc ();
 
 			// Metadata.xml XPath method reference: path="/api/package[@name='pdftron.PDF.Tools']/class[@name='ToolManager']/interface[@name='Tool']/method[@name='onShowPress' and count(parameter)=1 and parameter[1][@type='android.view.MotionEvent']]"
-			[global::Android.Runtime.Register ("onShowPress", "(Landroid/view/MotionEvent;)Z", "GetOnShowPress_Landroid_view_MotionEvent_Handler:ixratra.T.ToolManager/IToolInvoker, PdfTronTools")]
+			[global::Android.Runtime.Register ("onShowPress", "(Landroid/view/MotionEvent;)Z", "GetOnShowPress_Landroid_view_MotionEvent_Handler:pdftron.PDF.Tools.ToolManager/IToolInvoker, PdfTronTools")]
 			bool OnShowPress (global::Android.Views.MotionEvent p0);
 
 			// Metadata.xml XPath method reference: path="/api/package[@name='pdftron.PDF.Tools']/class[@name='ToolManager']/interface[@name='Tool']/method[@name='onSingleTapConfirmed' and count(parameter)=1 and parameter[1][@type='android.view.MotionEvent']]"
-			[global::Android.Runtime.Register ("onSingleTapConfirmed", "(Landroid/view/MotionEvent;)Z", "GetOnSingleTapConfirmed_Landroid_view_MotionEvent_Handler:ixratra.T.ToolManager/IToolInvoker, PdfTronTools")]
+			[global::Android.Runtime.Register ("onSingleTapConfirmed", "(Landroid/view/MotionEvent;)Z", "GetOnSingleTapConfirmed_Landroid_view_MotionEvent_Handler:pdftron.PDF.Tools.ToolManager/IToolInvoker, PdfTronTools")]
 			bool OnSingleTapConfirmed (global::Android.Views.MotionEvent p0);
 
 			// Metadata.xml XPath method reference: path="/api/package[@name='pdftron.PDF.Tools']/class[@name='ToolManager']/interface[@name='Tool']/method[@name='onSingleTapUp' and count(parameter)=1 and parameter[1][@type='android.view.MotionEvent']]"
-			[global::Android.Runtime.Register ("onSingleTapUp", "(Landroid/view/MotionEvent;)Z", "GetOnSingleTapUp_Landroid_view_MotionEvent_Handler:ixratra.T.ToolManager/IToolInvoker, PdfTronTools")]
+			[global::Android.Runtime.Register ("onSingleTapUp", "(Landroid/view/MotionEvent;)Z", "GetOnSingleTapUp_Landroid_view_MotionEvent_Handler:pdftron.PDF.Tools.ToolManager/IToolInvoker, PdfTronTools")]
 			bool OnSingleTapUp (global::Android.Views.MotionEvent p0);
 
 			// Metadata.xml XPath method reference: path="/api/package[@name='pdftron.PDF.Tools']/class[@name='ToolManager']/interface[@name='Tool']/method[@name='onUp' and count(parameter)=2 and parameter[1][@type='android.view.MotionEvent'] and parameter[2][@type='int']]"
-			[global::Android.Runtime.Register ("onUp", "(Landroid/view/MotionEvent;I)Z", "GetOnUp_Landroid_view_MotionEvent_IHandler:ixratra.T.ToolManager/IToolInvoker, PdfTronTools")]
+			[global::Android.Runtime.Register ("onUp", "(Landroid/view/MotionEvent;I)Z", "GetOnUp_Landroid_view_MotionEvent_IHandler:pdftron.PDF.Tools.ToolManager/IToolInvoker, PdfTronTools")]
 			bool OnUp (global::Android.Views.MotionEvent p0, int p1);
 		}
 
@@ -2337,7 +2337,7 @@ namespace ixratra.T {
 
 			static int n_GetMode (IntPtr jnienv, IntPtr native__this)
 			{
-				global::ixratra.T.ToolManager.ITool __this = global::Java.Lang.Object.GetObject<global::ixratra.T.ToolManager.ITool> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
+				global::pdftron.PDF.Tools.ToolManager.ITool __this = global::Java.Lang.Object.GetObject<global::pdftron.PDF.Tools.ToolManager.ITool> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
 				return __this.Mode;
 			}
 
@@ -2364,7 +2364,7 @@ namespace ixratra.T {
 
 			static int n_GetNextToolMode (IntPtr jnienv, IntPtr native__this)
 			{
-				global::ixratra.T.ToolManager.ITool __this = global::Java.Lang.Object.GetObject<global::ixratra.T.ToolManager.ITool> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
+				global::pdftron.PDF.Tools.ToolManager.ITool __this = global::Java.Lang.Object.GetObject<global::pdftron.PDF.Tools.ToolManager.ITool> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
 				return __this.NextToolMode;
 			}
 
@@ -2390,7 +2390,7 @@ namespace ixratra.T {
 
 			static void n_OnClose (IntPtr jnienv, IntPtr native__this)
 			{
-				global::ixratra.T.ToolManager.ITool __this = global::Java.Lang.Object.GetObject<global::ixratra.T.ToolManager.ITool> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
+				global::pdftron.PDF.Tools.ToolManager.ITool __this = global::Java.Lang.Object.GetObject<global::pdftron.PDF.Tools.ToolManager.ITool> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
 				__this.OnClose ();
 			}
 
@@ -2412,7 +2412,7 @@ namespace ixratra.T {
 
 			static void n_OnConfigurationChanged_Landroid_content_res_Configuration_ (IntPtr jnienv, IntPtr native__this, IntPtr native_p0)
 			{
-				global::ixratra.T.ToolManager.ITool __this = global::Java.Lang.Object.GetObject<global::ixratra.T.ToolManager.ITool> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
+				global::pdftron.PDF.Tools.ToolManager.ITool __this = global::Java.Lang.Object.GetObject<global::pdftron.PDF.Tools.ToolManager.ITool> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
 				global::Android.Content.Res.Configuration p0 = global::Java.Lang.Object.GetObject<global::Android.Content.Res.Configuration> (native_p0, JniHandleOwnership.DoNotTransfer);
 				__this.OnConfigurationChanged (p0);
 			}
@@ -2438,7 +2438,7 @@ namespace ixratra.T {
 
 			static void n_OnCustomEvent_Ljava_lang_Object_ (IntPtr jnienv, IntPtr native__this, IntPtr native_p0)
 			{
-				global::ixratra.T.ToolManager.ITool __this = global::Java.Lang.Object.GetObject<global::ixratra.T.ToolManager.ITool> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
+				global::pdftron.PDF.Tools.ToolManager.ITool __this = global::Java.Lang.Object.GetObject<global::pdftron.PDF.Tools.ToolManager.ITool> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
 				global::Java.Lang.Object p0 = global::Java.Lang.Object.GetObject<global::Java.Lang.Object> (native_p0, JniHandleOwnership.DoNotTransfer);
 				__this.OnCustomEvent (p0);
 			}
@@ -2463,7 +2463,7 @@ namespace ixratra.T {
 
 			static void n_OnDocumentDownloadEvent_IIIILjava_lang_String_ (IntPtr jnienv, IntPtr native__this, int p0, int p1, int p2, int p3, IntPtr native_p4)
 			{
-				global::ixratra.T.ToolManager.ITool __this = global::Java.Lang.Object.GetObject<global::ixratra.T.ToolManager.ITool> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
+				global::pdftron.PDF.Tools.ToolManager.ITool __this = global::Java.Lang.Object.GetObject<global::pdftron.PDF.Tools.ToolManager.ITool> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
 				string p4 = JNIEnv.GetString (native_p4, JniHandleOwnership.DoNotTransfer);
 				__this.OnDocumentDownloadEvent (p0, p1, p2, p3, p4);
 			}
@@ -2490,7 +2490,7 @@ namespace ixratra.T {
 
 			static bool n_OnDoubleTap_Landroid_view_MotionEvent_ (IntPtr jnienv, IntPtr native__this, IntPtr native_p0)
 			{
-				global::ixratra.T.ToolManager.ITool __this = global::Java.Lang.Object.GetObject<global::ixratra.T.ToolManager.ITool> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
+				global::pdftron.PDF.Tools.ToolManager.ITool __this = global::Java.Lang.Object.GetObject<global::pdftron.PDF.Tools.ToolManager.ITool> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
 				global::Android.Views.MotionEvent p0 = global::Java.Lang.Object.GetObject<global::Android.Views.MotionEvent> (native_p0, JniHandleOwnership.DoNotTransfer);
 				bool __ret = __this.OnDoubleTap (p0);
 				return __ret;
@@ -2517,7 +2517,7 @@ namespace ixratra.T {
 
 			static void n_OnDoubleTapEnd_Landroid_view_MotionEvent_ (IntPtr jnienv, IntPtr native__this, IntPtr native_p0)
 			{
-				global::ixratra.T.ToolManager.ITool __this = global::Java.Lang.Object.GetObject<global::ixratra.T.ToolManager.ITool> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
+				global::pdftron.PDF.Tools.ToolManager.ITool __this = global::Java.Lang.Object.GetObject<global::pdftron.PDF.Tools.ToolManager.ITool> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
 				global::Android.Views.MotionEvent p0 = global::Java.Lang.Object.GetObject<global::Android.Views.MotionEvent> (native_p0, JniHandleOwnership.DoNotTransfer);
 				__this.OnDoubleTapEnd (p0);
 			}
@@ -2542,7 +2542,7 @@ namespace ixratra.T {
 
 			static bool n_OnDown_Landroid_view_MotionEvent_ (IntPtr jnienv, IntPtr native__this, IntPtr native_p0)
 			{
-				global::ixratra.T.ToolManager.ITool __this = global::Java.Lang.Object.GetObject<global::ixratra.T.ToolManager.ITool> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
+				global::pdftron.PDF.Tools.ToolManager.ITool __this = global::Java.Lang.Object.GetObject<global::pdftron.PDF.Tools.ToolManager.ITool> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
 				global::Android.Views.MotionEvent p0 = global::Java.Lang.Object.GetObject<global::Android.Views.MotionEvent> (native_p0, JniHandleOwnership.DoNotTransfer);
 				bool __ret = __this.OnDown (p0);
 				return __ret;
@@ -2569,7 +2569,7 @@ namespace ixratra.T {
 
 			static void n_OnDraw_Landroid_graphics_Canvas_Landroid_graphics_Matrix_ (IntPtr jnienv, IntPtr native__this, IntPtr native_p0, IntPtr native_p1)
 			{
-				global::ixratra.T.ToolManager.ITool __this = global::Java.Lang.Object.GetObject<global::ixratra.T.ToolManager.ITool> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
+				global::pdftron.PDF.Tools.ToolManager.ITool __this = global::Java.Lang.Object.GetObject<global::pdftron.PDF.Tools.ToolManager.ITool> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
 				global::Android.Graphics.Canvas p0 = global::Java.Lang.Object.GetObject<global::Android.Graphics.Canvas> (native_p0, JniHandleOwnership.DoNotTransfer);
 				global::Android.Graphics.Matrix p1 = global::Java.Lang.Object.GetObject<global::Android.Graphics.Matrix> (native_p1, JniHandleOwnership.DoNotTransfer);
 				__this.OnDraw (p0, p1);
@@ -2598,7 +2598,7 @@ namespace ixratra.T {
 
 			static bool n_OnFlingStop (IntPtr jnienv, IntPtr native__this)
 			{
-				global::ixratra.T.ToolManager.ITool __this = global::Java.Lang.Object.GetObject<global::ixratra.T.ToolManager.ITool> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
+				global::pdftron.PDF.Tools.ToolManager.ITool __this = global::Java.Lang.Object.GetObject<global::pdftron.PDF.Tools.ToolManager.ITool> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
 				return __this.OnFlingStop ();
 			}
 
@@ -2620,7 +2620,7 @@ namespace ixratra.T {
 
 			static void n_OnLayout_ZIIII (IntPtr jnienv, IntPtr native__this, bool p0, int p1, int p2, int p3, int p4)
 			{
-				global::ixratra.T.ToolManager.ITool __this = global::Java.Lang.Object.GetObject<global::ixratra.T.ToolManager.ITool> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
+				global::pdftron.PDF.Tools.ToolManager.ITool __this = global::Java.Lang.Object.GetObject<global::pdftron.PDF.Tools.ToolManager.ITool> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
 				__this.OnLayout (p0, p1, p2, p3, p4);
 			}
 
@@ -2642,7 +2642,7 @@ namespace ixratra.T {
 
 			static bool n_OnLongPress_Landroid_view_MotionEvent_ (IntPtr jnienv, IntPtr native__this, IntPtr native_p0)
 			{
-				global::ixratra.T.ToolManager.ITool __this = global::Java.Lang.Object.GetObject<global::ixratra.T.ToolManager.ITool> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
+				global::pdftron.PDF.Tools.ToolManager.ITool __this = global::Java.Lang.Object.GetObject<global::pdftron.PDF.Tools.ToolManager.ITool> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
 				global::Android.Views.MotionEvent p0 = global::Java.Lang.Object.GetObject<global::Android.Views.MotionEvent> (native_p0, JniHandleOwnership.DoNotTransfer);
 				bool __ret = __this.OnLongPress (p0);
 				return __ret;
@@ -2669,7 +2669,7 @@ namespace ixratra.T {
 
 			static bool n_OnMove_Landroid_view_MotionEvent_Landroid_view_MotionEvent_FF (IntPtr jnienv, IntPtr native__this, IntPtr native_p0, IntPtr native_p1, float p2, float p3)
 			{
-				global::ixratra.T.ToolManager.ITool __this = global::Java.Lang.Object.GetObject<global::ixratra.T.ToolManager.ITool> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
+				global::pdftron.PDF.Tools.ToolManager.ITool __this = global::Java.Lang.Object.GetObject<global::pdftron.PDF.Tools.ToolManager.ITool> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
 				global::Android.Views.MotionEvent p0 = global::Java.Lang.Object.GetObject<global::Android.Views.MotionEvent> (native_p0, JniHandleOwnership.DoNotTransfer);
 				global::Android.Views.MotionEvent p1 = global::Java.Lang.Object.GetObject<global::Android.Views.MotionEvent> (native_p1, JniHandleOwnership.DoNotTransfer);
 				bool __ret = __this.OnMove (p0, p1, p2, p3);
@@ -2699,7 +2699,7 @@ namespace ixratra.T {
 
 			static void n_OnPageTurning_II (IntPtr jnienv, IntPtr native__this, int p0, int p1)
 			{
-				global::ixratra.T.ToolManager.ITool __this = global::Java.Lang.Object.GetObject<global::ixratra.T.ToolManager.ITool> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
+				global::pdftron.PDF.Tools.ToolManager.ITool __this = global::Java.Lang.Object.GetObject<global::pdftron.PDF.Tools.ToolManager.ITool> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
 				__this.OnPageTurning (p0, p1);
 			}
 
@@ -2721,7 +2721,7 @@ namespace ixratra.T {
 
 			static void n_OnPostSingleTapConfirmed (IntPtr jnienv, IntPtr native__this)
 			{
-				global::ixratra.T.ToolManager.ITool __this = global::Java.Lang.Object.GetObject<global::ixratra.T.ToolManager.ITool> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
+				global::pdftron.PDF.Tools.ToolManager.ITool __this = global::Java.Lang.Object.GetObject<global::pdftron.PDF.Tools.ToolManager.ITool> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
 				__this.OnPostSingleTapConfirmed ();
 			}
 
@@ -2743,7 +2743,7 @@ namespace ixratra.T {
 
 			static bool n_OnScale_FF (IntPtr jnienv, IntPtr native__this, float p0, float p1)
 			{
-				global::ixratra.T.ToolManager.ITool __this = global::Java.Lang.Object.GetObject<global::ixratra.T.ToolManager.ITool> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
+				global::pdftron.PDF.Tools.ToolManager.ITool __this = global::Java.Lang.Object.GetObject<global::pdftron.PDF.Tools.ToolManager.ITool> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
 				return __this.OnScale (p0, p1);
 			}
 
@@ -2765,7 +2765,7 @@ namespace ixratra.T {
 
 			static bool n_OnScaleBegin_FF (IntPtr jnienv, IntPtr native__this, float p0, float p1)
 			{
-				global::ixratra.T.ToolManager.ITool __this = global::Java.Lang.Object.GetObject<global::ixratra.T.ToolManager.ITool> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
+				global::pdftron.PDF.Tools.ToolManager.ITool __this = global::Java.Lang.Object.GetObject<global::pdftron.PDF.Tools.ToolManager.ITool> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
 				return __this.OnScaleBegin (p0, p1);
 			}
 
@@ -2787,7 +2787,7 @@ namespace ixratra.T {
 
 			static bool n_OnScaleEnd_FF (IntPtr jnienv, IntPtr native__this, float p0, float p1)
 			{
-				global::ixratra.T.ToolManager.ITool __this = global::Java.Lang.Object.GetObject<global::ixratra.T.ToolManager.ITool> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
+				global::pdftron.PDF.Tools.ToolManager.ITool __this = global::Java.Lang.Object.GetObject<global::pdftron.PDF.Tools.ToolManager.ITool> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
 				return __this.OnScaleEnd (p0, p1);
 			}
 
@@ -2809,7 +2809,7 @@ namespace ixratra.T {
 
 			static void n_OnScrollChanged_IIII (IntPtr jnienv, IntPtr native__this, int p0, int p1, int p2, int p3)
 			{
-				global::ixratra.T.ToolManager.ITool __this = global::Java.Lang.Object.GetObject<global::ixratra.T.ToolManager.ITool> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
+				global::pdftron.PDF.Tools.ToolManager.ITool __this = global::Java.Lang.Object.GetObject<global::pdftron.PDF.Tools.ToolManager.ITool> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
 				__this.OnScrollChanged (p0, p1, p2, p3);
 			}
 
@@ -2831,7 +2831,7 @@ namespace ixratra.T {
 
 			static void n_OnSetDoc (IntPtr jnienv, IntPtr native__this)
 			{
-				global::ixratra.T.ToolManager.ITool __this = global::Java.Lang.Object.GetObject<global::ixratra.T.ToolManager.ITool> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
+				global::pdftron.PDF.Tools.ToolManager.ITool __this = global::Java.Lang.Object.GetObject<global::pdftron.PDF.Tools.ToolManager.ITool> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
 				__this.OnSetDoc ();
 			}
 
@@ -2853,7 +2853,7 @@ namespace ixratra.T {
 
 			static bool n_OnShowPress_Landroid_view_MotionEvent_ (IntPtr jnienv, IntPtr native__this, IntPtr native_p0)
 			{
-				global::ixratra.T.ToolManager.ITool __this = global::Java.Lang.Object.GetObject<global::ixratra.T.ToolManager.ITool> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
+				global::pdftron.PDF.Tools.ToolManager.ITool __this = global::Java.Lang.Object.GetObject<global::pdftron.PDF.Tools.ToolManager.ITool> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
 				global::Android.Views.MotionEvent p0 = global::Java.Lang.Object.GetObject<global::Android.Views.MotionEvent> (native_p0, JniHandleOwnership.DoNotTransfer);
 				bool __ret = __this.OnShowPress (p0);
 				return __ret;
@@ -2880,7 +2880,7 @@ namespace ixratra.T {
 
 			static bool n_OnSingleTapConfirmed_Landroid_view_MotionEvent_ (IntPtr jnienv, IntPtr native__this, IntPtr native_p0)
 			{
-				global::ixratra.T.ToolManager.ITool __this = global::Java.Lang.Object.GetObject<global::ixratra.T.ToolManager.ITool> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
+				global::pdftron.PDF.Tools.ToolManager.ITool __this = global::Java.Lang.Object.GetObject<global::pdftron.PDF.Tools.ToolManager.ITool> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
 				global::Android.Views.MotionEvent p0 = global::Java.Lang.Object.GetObject<global::Android.Views.MotionEvent> (native_p0, JniHandleOwnership.DoNotTransfer);
 				bool __ret = __this.OnSingleTapConfirmed (p0);
 				return __ret;
@@ -2907,7 +2907,7 @@ namespace ixratra.T {
 
 			static bool n_OnSingleTapUp_Landroid_view_MotionEvent_ (IntPtr jnienv, IntPtr native__this, IntPtr native_p0)
 			{
-				global::ixratra.T.ToolManager.ITool __this = global::Java.Lang.Object.GetObject<global::ixratra.T.ToolManager.ITool> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
+				global::pdftron.PDF.Tools.ToolManager.ITool __this = global::Java.Lang.Object.GetObject<global::pdftron.PDF.Tools.ToolManager.ITool> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
 				global::Android.Views.MotionEvent p0 = global::Java.Lang.Object.GetObject<global::Android.Views.MotionEvent> (native_p0, JniHandleOwnership.DoNotTransfer);
 				bool __ret = __this.OnSingleTapUp (p0);
 				return __ret;
@@ -2934,7 +2934,7 @@ namespace ixratra.T {
 
 			static bool n_OnUp_Landroid_view_MotionEvent_I (IntPtr jnienv, IntPtr native__this, IntPtr native_p0, int p1)
 			{
-				global::ixratra.T.ToolManager.ITool __this = global::Java.Lang.Object.GetObject<global::ixratra.T.ToolManager.ITool> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
+				global::pdftron.PDF.Tools.ToolManager.ITool __this = global::Java.Lang.Object.GetObject<global::pdftron.PDF.Tools.ToolManager.ITool> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
 				global::Android.Views.MotionEvent p0 = global::Java.Lang.Object.GetObject<global::Android.Views.MotionEvent> (native_p0, JniHandleOwnership.DoNotTransfer);
 				bool __ret = __this.OnUp (p0, p1);
 				return __ret;
@@ -2956,12 +2956,12 @@ namespace ixratra.T {
 		/// Implemented in C# by IToolChangedListenerImplementor, which the ToolChanged event
 		/// registers. A Java implementation is wrapped by IToolChangedListenerInvoker.
 		/// </summary>
-		[global::Android.Runtime.Register ("pdftron/PDF/Tools/ToolManager$ToolChangedListener", "", "ixratra.T.ToolManager/IToolChangedListenerInvoker")]
+		[global::Android.Runtime.Register ("pdftron/PDF/Tools/ToolManager$ToolChangedListener", "", "pdftron.PDF.Tools.ToolManager/IToolChangedListenerInvoker")]
 		public interface IToolChangedListener : global::Android.Runtime.IJavaObject, System.IDisposable {
 			
 			// Metadata.xml XPath method reference: path="/api/package[@name='pdftron.PDF.Tools']/class[@name='ToolManager']/interface[@name='ToolChangedListener']/method[@name='toolChanged' and count(parameter)=2 and parameter[1][@type='pdftron.PDF.Tools.ToolManager.Tool'] and parameter[2][@type='pdftron.PDF.Tools.ToolManager.Tool']]"
-			[global::Android.Runtime.Register ("toolChanged", "(Lpdftron/PDF/Tools/ToolManager$Tool;Lpdftron/PDF/Tools/ToolManager$Tool;)V", "GetToolChanged_Lpdftron_PDF_Tools_ToolManager_Tool_Lpdftron_PDF_Tools_ToolManager_Tool_Handler:ixratra.T.ToolManager/IToolChangedListenerInvoker, PdfTronTools")]
-			void ToolChanged (global::ixratra.T.ToolManager.ITool p0, global::ixratra.T.ToolManager.ITool p1);
+			[global::Android.Runtime.Register ("toolChanged", "(Lpdftron/PDF/Tools/ToolManager$Tool;Lpdftron/PDF/Tools/ToolManager$Tool;)V", "GetToolChanged_Lpdftron_PDF_Tools_ToolManager_Tool_Lpdftron_PDF_Tools_ToolManager_Tool_Handler:pdftron.PDF.Tools.ToolManager/IToolChangedListenerInvoker, PdfTronTools")]
+			void ToolChanged (global::pdftron.PDF.Tools.ToolManager.ITool p0, global::pdftron.PDF.Tools.ToolManager.ITool p1);
 		}
 
 		[global::Android.Runtime.Register ("pdftron/PDF/Tools/ToolManager$ToolChangedListener", DoNotGenerateAcw=true)]
@@ -3025,14 +3025,14 @@ namespace ixratra.T {
 			/// </summary>
 			static void n_ToolChanged_Lpdftron_PDF_Tools_ToolManager_Tool_Lpdftron_PDF_Tools_ToolManager_Tool_ (IntPtr jnienv, IntPtr native__this, IntPtr native_p0, IntPtr native_p1)
 			{
-				global::ixratra.T.ToolManager.IToolChangedListener __this = global::Java.Lang.Object.GetObject<global::ixratra.T.ToolManager.IToolChangedListener> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
-				global::ixratra.T.ToolManager.ITool p0 = global::Java.Lang.Object.GetObject<global::ixratra.T.ToolManager.ITool> (native_p0, JniHandleOwnership.DoNotTransfer);
-				global::ixratra.T.ToolManager.ITool p1 = global::Java.Lang.Object.GetObject<global::ixratra.T.ToolManager.ITool> (native_p1, JniHandleOwnership.DoNotTransfer);
+				global::pdftron.PDF.Tools.ToolManager.IToolChangedListener __this = global::Java.Lang.Object.GetObject<global::pdftron.PDF.Tools.ToolManager.IToolChangedListener> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
+				global::pdftron.PDF.Tools.ToolManager.ITool p0 = global::Java.Lang.Object.GetObject<global::pdftron.PDF.Tools.ToolManager.ITool> (native_p0, JniHandleOwnership.DoNotTransfer);
+				global::pdftron.PDF.Tools.ToolManager.ITool p1 = global::Java.Lang.Object.GetObject<global::pdftron.PDF.Tools.ToolManager.ITool> (native_p1, JniHandleOwnership.DoNotTransfer);
 				__this.ToolChanged (p0, p1);
 			}
 
 			IntPtr id_toolChanged_Lpdftron_PDF_Tools_ToolManager_Tool_Lpdftron_PDF_Tools_ToolManager_Tool_;
-			public unsafe void ToolChanged (global::ixratra.T.ToolManager.ITool p0, global::ixratra.T.ToolManager.ITool p1)
+			public unsafe void ToolChanged (global::pdftron.PDF.Tools.ToolManager.ITool p0, global::pdftron.PDF.Tools.ToolManager.ITool p1)
 			{
 				if (id_toolChanged_Lpdftron_PDF_Tools_ToolManager_Tool_Lpdftron_PDF_Tools_ToolManager_Tool_ == IntPtr.Zero)
 					id_toolChanged_Lpdftron_PDF_Tools_ToolManager_Tool_Lpdftron_PDF_Tools_ToolManager_Tool_ = JNIEnv.GetMethodID (class_ref, "toolChanged", "(Lpdftron/PDF/Tools/ToolManager$Tool;Lpdftron/PDF/Tools/ToolManager$Tool;)V");

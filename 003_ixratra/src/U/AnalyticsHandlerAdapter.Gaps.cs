@@ -1,7 +1,7 @@
 using System;
 using Android.Runtime;
 
-namespace ixratra.U
+namespace pdftron.PDF.Utils
 {
 	public partial class AnalyticsHandlerAdapter
 	{

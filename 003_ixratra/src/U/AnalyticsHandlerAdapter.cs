@@ -1,4 +1,4 @@
-namespace ixratra.U
+namespace pdftron.PDF.Utils
 {
 	using System;
 	using System.Text;
@@ -27,7 +27,7 @@ namespace ixratra.U
 	using Java.Lang;
 	using Java.Text;
 	using Java.Interop;
-	using ixratra.U;
+	using pdftron.PDF.Utils;
 
 	[global::Android.Runtime.Register ("pdftron/PDF/Utils/AnalyticsHandlerAdapter", DoNotGenerateAcw=true)]
 	public partial class AnalyticsHandlerAdapter : global::Java.Lang.Object {
@@ -100,7 +100,7 @@ namespace ixratra.U
 		}
 
 		static IntPtr id_getInstance;
-		public static global::ixratra.U.AnalyticsHandlerAdapter Instance {
+		public static global::pdftron.PDF.Utils.AnalyticsHandlerAdapter Instance {
 			[global::Android.Runtime.Register ("getInstance", "()Lpdftron/PDF/Utils/AnalyticsHandlerAdapter;", "GetGetInstanceHandler")]
 			get {
 		   		// getInstance is static, so the call goes through class_ref and needs no instance
@@ -110,7 +110,7 @@ namespace ixratra.U
 		   		try {
 						// TransferLocalRef: GetObject takes over the local reference returned by
 						// JNI and releases it. A null Java result comes back as null.
-						return GetObject<global::ixratra.U.AnalyticsHandlerAdapter> (JNIEnv.CallStaticObjectMethod  (class_ref, id_getInstance), JniHandleOwnership.TransferLocalRef);
+						return GetObject<global::pdftron.PDF.Utils.AnalyticsHandlerAdapter> (JNIEnv.CallStaticObjectMethod  (class_ref, id_getInstance), JniHandleOwnership.TransferLocalRef);
 		   		} finally {
 		   		}
 			}
@@ -130,7 +130,7 @@ namespace ixratra.U
 		{
 			// DoNotTransfer: the references passed into a native callback belong to the JNI call
 			// frame, and the wrapper must not delete them.
-			global::ixratra.U.AnalyticsHandlerAdapter __this = global::Java.Lang.Object.GetObject<global::ixratra.U.AnalyticsHandlerAdapter> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
+			global::pdftron.PDF.Utils.AnalyticsHandlerAdapter __this = global::Java.Lang.Object.GetObject<global::pdftron.PDF.Utils.AnalyticsHandlerAdapter> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
 			string p0 = JNIEnv.GetString (native_p0, JniHandleOwnership.DoNotTransfer);
 			string p1 = JNIEnv.GetString (native_p1, JniHandleOwnership.DoNotTransfer);
 			__this.AddCrashExtraData (p0, p1);
@@ -146,7 +146,7 @@ namespace ixratra.U
 
 		static void n_SendEvent_Ljava_lang_String_ (IntPtr jnienv, IntPtr native__this, IntPtr native_p0)
 		{
-			global::ixratra.U.AnalyticsHandlerAdapter __this = global::Java.Lang.Object.GetObject<global::ixratra.U.AnalyticsHandlerAdapter> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
+			global::pdftron.PDF.Utils.AnalyticsHandlerAdapter __this = global::Java.Lang.Object.GetObject<global::pdftron.PDF.Utils.AnalyticsHandlerAdapter> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
 			string p0 = JNIEnv.GetString (native_p0, JniHandleOwnership.DoNotTransfer);
 			__this.SendEvent (p0);
 		}
@@ -161,7 +161,7 @@ namespace ixratra.U
 
 		static void n_SendException_Ljava_lang_Exception_ (IntPtr jnienv, IntPtr native__this, IntPtr native_p0)
 		{
-			global::ixratra.U.AnalyticsHandlerAdapter __this = global::Java.Lang.Object.GetObject<global::ixratra.U.AnalyticsHandlerAdapter> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
+			global::pdftron.PDF.Utils.AnalyticsHandlerAdapter __this = global::Java.Lang.Object.GetObject<global::pdftron.PDF.Utils.AnalyticsHandlerAdapter> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
 			// The Java exception is wrapped without taking ownership of its reference. A null
 			// argument arrives as null.
 			global::Java.Lang.Exception p0 = global::Java.Lang.Object.GetObject<global::Java.Lang.Exception> (native_p0, JniHandleOwnership.DoNotTransfer);
@@ -215,7 +215,7 @@ namespace ixratra.U
 
 		static IntPtr n_GetPaths (IntPtr jnienv, IntPtr native__this)
 		{
-			global::ixratra.U.SignaturePickerDialog __this = global::Java.Lang.Object.GetObject<global::ixratra.U.SignaturePickerDialog> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
+			global::pdftron.PDF.Utils.SignaturePickerDialog __this = global::Java.Lang.Object.GetObject<global::pdftron.PDF.Utils.SignaturePickerDialog> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
 			// ToLocalJniHandle gives Java a new local reference as the return value. A null
 			// property value maps to IntPtr.Zero, which Java sees as null.
 			return JNIEnv.ToLocalJniHandle (__this.Paths);
@@ -252,7 +252,7 @@ namespace ixratra.U
 
 		static IntPtr n_GetSignatureBoundingBox (IntPtr jnienv, IntPtr native__this)
 		{
-			global::ixratra.U.SignaturePickerDialog __this = global::Java.Lang.Object.GetObject<global::ixratra.U.SignaturePickerDialog> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
+			global::pdftron.PDF.Utils.SignaturePickerDialog __this = global::Java.Lang.Object.GetObject<global::pdftron.PDF.Utils.SignaturePickerDialog> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
 			return JNIEnv.ToLocalJniHandle (__this.SignatureBoundingBox);
 		}
 
@@ -282,7 +282,7 @@ namespace ixratra.U
 
 		static void n_SetMakeDefaultSignatureCheckboxVisible_Z (IntPtr jnienv, IntPtr native__this, bool p0)
 		{
-			global::ixratra.U.SignaturePickerDialog __this = global::Java.Lang.Object.GetObject<global::ixratra.U.SignaturePickerDialog> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
+			global::pdftron.PDF.Utils.SignaturePickerDialog __this = global::Java.Lang.Object.GetObject<global::pdftron.PDF.Utils.SignaturePickerDialog> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
 			__this.SetMakeDefaultSignatureCheckboxVisible (p0);
 		}
 
@@ -298,7 +298,7 @@ namespace ixratra.U
 
 		static bool n_ShouldOverwriteOldSignature (IntPtr jnienv, IntPtr native__this)
 		{
-			global::ixratra.U.SignaturePickerDialog __this = global::Java.Lang.Object.GetObject<global::ixratra.U.SignaturePickerDialog> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
+			global::pdftron.PDF.Utils.SignaturePickerDialog __this = global::Java.Lang.Object.GetObject<global::pdftron.PDF.Utils.SignaturePickerDialog> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
 			return __this.ShouldOverwriteOldSignature ();
 		}
 
@@ -387,7 +387,7 @@ namespace ixratra.U
 
 			static void n_SignatureDone_Z (IntPtr jnienv, IntPtr native__this, bool p0)
 			{
-				global::ixratra.U.SignaturePickerDialog.ISignaturePickerDialogListener __this = global::Java.Lang.Object.GetObject<global::ixratra.U.SignaturePickerDialog.ISignaturePickerDialogListener> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
+				global::pdftron.PDF.Utils.SignaturePickerDialog.ISignaturePickerDialogListener __this = global::Java.Lang.Object.GetObject<global::pdftron.PDF.Utils.SignaturePickerDialog.ISignaturePickerDialogListener> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
 				__this.SignatureDone (p0);
 			}
 
@@ -457,14 +457,14 @@ namespace ixratra.U
 		/// Java objects that implement the listener are wrapped in
 		/// ISignaturePickerDialogListenerInvoker, as named in this registration.
 		/// </summary>
-		[global::Android.Runtime.Register ("pdftron/PDF/Utils/SignaturePickerDialog$SignaturePickerDialogListener", "", "ixratra.U.SignaturePickerDialog/ISignaturePickerDialogListenerInvoker")]
+		[global::Android.Runtime.Register ("pdftron/PDF/Utils/SignaturePickerDialog$SignaturePickerDialogListener", "", "pdftron.PDF.Utils.SignaturePickerDialog/ISignaturePickerDialogListenerInvoker")]
 		public interface ISignaturePickerDialogListener : global::Android.Runtime.IJavaObject {
 			
 			/// <summary>
 			/// This string names the static handler method, the invoker type and the assembly
 			/// "MelriRa". Renaming any of them breaks the lookup when Java calls signatureDone.
 			/// </summary>
-			[global::Android.Runtime.Register ("signatureDone", "(Z)V", "GetSignatureDone_ZHandler:ixratra.U.SignaturePickerDialog/ISignaturePickerDialogListenerInvoker, MelriRa")]
+			[global::Android.Runtime.Register ("signatureDone", "(Z)V", "GetSignatureDone_ZHandler:pdftron.PDF.Utils.SignaturePickerDialog/ISignaturePickerDialogListenerInvoker, MelriRa")]
 			void SignatureDone (bool p0);
 
 		}
@@ -509,7 +509,7 @@ namespace ixratra.U
 
 			static IntPtr n_GetBoundingBox (IntPtr jnienv, IntPtr native__this)
 			{
-				global::ixratra.U.SignaturePickerDialog.SignatureView __this = global::Java.Lang.Object.GetObject<global::ixratra.U.SignaturePickerDialog.SignatureView> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
+				global::pdftron.PDF.Utils.SignaturePickerDialog.SignatureView __this = global::Java.Lang.Object.GetObject<global::pdftron.PDF.Utils.SignaturePickerDialog.SignatureView> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
 				return JNIEnv.ToLocalJniHandle (__this.BoundingBox);
 			}
 
@@ -539,7 +539,7 @@ namespace ixratra.U
 
 			static IntPtr n_GetSignaturePaths (IntPtr jnienv, IntPtr native__this)
 			{
-				global::ixratra.U.SignaturePickerDialog.SignatureView __this = global::Java.Lang.Object.GetObject<global::ixratra.U.SignaturePickerDialog.SignatureView> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
+				global::pdftron.PDF.Utils.SignaturePickerDialog.SignatureView __this = global::Java.Lang.Object.GetObject<global::pdftron.PDF.Utils.SignaturePickerDialog.SignatureView> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
 				return JNIEnv.ToLocalJniHandle (__this.SignaturePaths);
 			}
 
@@ -569,7 +569,7 @@ namespace ixratra.U
 
 			static void n_ClearResources (IntPtr jnienv, IntPtr native__this)
 			{
-				global::ixratra.U.SignaturePickerDialog.SignatureView __this = global::Java.Lang.Object.GetObject<global::ixratra.U.SignaturePickerDialog.SignatureView> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
+				global::pdftron.PDF.Utils.SignaturePickerDialog.SignatureView __this = global::Java.Lang.Object.GetObject<global::pdftron.PDF.Utils.SignaturePickerDialog.SignatureView> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
 				__this.ClearResources ();
 			}
 
@@ -600,7 +600,7 @@ namespace ixratra.U
 
 			static void n_EraseSignature (IntPtr jnienv, IntPtr native__this)
 			{
-				global::ixratra.U.SignaturePickerDialog.SignatureView __this = global::Java.Lang.Object.GetObject<global::ixratra.U.SignaturePickerDialog.SignatureView> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
+				global::pdftron.PDF.Utils.SignaturePickerDialog.SignatureView __this = global::Java.Lang.Object.GetObject<global::pdftron.PDF.Utils.SignaturePickerDialog.SignatureView> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
 				__this.EraseSignature ();
 			}
 

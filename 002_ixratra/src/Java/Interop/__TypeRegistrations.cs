@@ -36,20 +36,20 @@ namespace Java.Interop {
 				// Each entry is "javaClass:managedType". Nested Java classes use '$' and their
 				// managed names use '/'.
 				package_pdftron_PDF_mappings = new string[] {
-					"pdftron/PDF/Action:ixratra.Action",
-					"pdftron/PDF/Annot:ixratra.Annot",
-					"pdftron/PDF/Annot$BorderStyle:ixratra.Annot/BorderStyle",
-					"pdftron/PDF/Highlights:ixratra.Highlights",
-					"pdftron/PDF/PDFDoc:ixratra.PDFDoc",
-					"pdftron/PDF/PDFNet:ixratra.PDFNet",
-					"pdftron/PDF/PDFViewCtrl:ixratra.PDFViewCtrl",
-					"pdftron/PDF/PDFViewCtrl$HTTPRequestOptions:ixratra.PDFViewCtrl/HTTPRequestOptions",
-					"pdftron/PDF/PDFViewCtrl$LinkInfo:ixratra.PDFViewCtrl/LinkInfo",
-					"pdftron/PDF/PDFViewCtrl$PrivateDownloader:ixratra.PDFViewCtrl/PrivateDownloader",
-					"pdftron/PDF/PDFViewCtrl$RenderCallback:ixratra.PDFViewCtrl/RenderCallback",
-					"pdftron/PDF/PDFViewCtrl$Selection:ixratra.PDFViewCtrl/Selection",
-					"pdftron/PDF/Print:ixratra.Print",
-					"pdftron/PDF/Rect:ixratra.Rect",
+					"pdftron/PDF/Action:pdftron.PDF.Action",
+					"pdftron/PDF/Annot:pdftron.PDF.Annot",
+					"pdftron/PDF/Annot$BorderStyle:pdftron.PDF.Annot/BorderStyle",
+					"pdftron/PDF/Highlights:pdftron.PDF.Highlights",
+					"pdftron/PDF/PDFDoc:pdftron.PDF.PDFDoc",
+					"pdftron/PDF/PDFNet:pdftron.PDF.PDFNet",
+					"pdftron/PDF/PDFViewCtrl:pdftron.PDF.PDFViewCtrl",
+					"pdftron/PDF/PDFViewCtrl$HTTPRequestOptions:pdftron.PDF.PDFViewCtrl/HTTPRequestOptions",
+					"pdftron/PDF/PDFViewCtrl$LinkInfo:pdftron.PDF.PDFViewCtrl/LinkInfo",
+					"pdftron/PDF/PDFViewCtrl$PrivateDownloader:pdftron.PDF.PDFViewCtrl/PrivateDownloader",
+					"pdftron/PDF/PDFViewCtrl$RenderCallback:pdftron.PDF.PDFViewCtrl/RenderCallback",
+					"pdftron/PDF/PDFViewCtrl$Selection:pdftron.PDF.PDFViewCtrl/Selection",
+					"pdftron/PDF/Print:pdftron.PDF.Print",
+					"pdftron/PDF/Rect:pdftron.PDF.Rect",
 				};
 			}
 			return Lookup(package_pdftron_PDF_mappings, klass);
@@ -58,8 +58,8 @@ namespace Java.Interop {
 		private static global::System.Type lookup_pdftron_SDF_package(string klass) {
 			if (package_pdftron_SDF_mappings == null) {
 				package_pdftron_SDF_mappings = new string[] {
-					"pdftron/SDF/Doc:ixratra.Doc",
-					"pdftron/SDF/SDFDoc:ixratra.SDFDoc",
+					"pdftron/SDF/Doc:pdftron.SDF.Doc",
+					"pdftron/SDF/SDFDoc:pdftron.SDF.SDFDoc",
 				};
 			}
 			return Lookup(package_pdftron_SDF_mappings, klass);
