@@ -11,7 +11,7 @@ using pdftron.FDF;
 namespace PrintStand.Tests
 {
 	/// <summary>
-	/// The PDF viewer's binding (002/003) over the library's Java stand-in: documents, pages, search and annotations.
+	/// The PDF viewer's binding (PDFNetAndroid) over the library's Java stand-in: documents, pages, search and annotations.
 	/// </summary>
 	public class BindingsTests : IDisposable
 	{

@@ -149,7 +149,7 @@ namespace pdftron.PDF {
 		static IntPtr id_isFinishedRendering_Z;
 		static Delegate cb_onConfigurationChanged_Landroid_content_res_Configuration_;
 
-		// Callback delegates and method ids of the methods bound in pdftron.PDF.PDFViewCtrl.cs and PDFViewCtrl.3.cs.
+		// Callback delegates and method ids of the methods bound in PDFViewCtrl.ZoomAndUpdate.cs and PDFViewCtrl.Events.cs.
 		static Delegate cb_setUrlExtraction_Z;
 		static IntPtr id_setUrlExtraction_Z;
 		static Delegate cb_setVerticalAlign_I;
@@ -651,7 +651,7 @@ namespace pdftron.PDF {
 		}
 
 		/// <summary>
-		/// The fields and handler getter of Selection that PDFViewCtrl.4.cs uses; Selection names its own Java class.
+		/// The fields and handler getter of Selection that PDFViewCtrl.SelectionAndTextSearch.cs uses; Selection names its own Java class.
 		/// </summary>
 		[global::Android.Runtime.Register ("pdftron/PDF/PDFViewCtrl$Selection", DoNotGenerateAcw=true)]
 		public partial class Selection {
