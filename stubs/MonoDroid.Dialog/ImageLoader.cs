@@ -1,6 +1,6 @@
 // Stand-in for MonoDroid.Dialog's Android.Dialog.ImageLoader: loads a local image file, or a remote image (downloaded once into a
 // cache folder, then the caller is told through IImageUpdated), into a Drawable. The library's IImageUpdated is the app's first-commit
-// copy (004 src/Android/Dialog/Android.Dialog.IImageUpdated.cs), built here, in the library it belongs to.
+// copy (TorritixPrintstandMobileLannoZa/src/Android/Dialog/IImageUpdated.cs), built here, in the library it belongs to.
 using System;
 using System.Collections.Generic;
 using System.IO;

@@ -19,7 +19,7 @@ using Torritix.PrintStand.Mobile.ViewModels;
 namespace PrintStand.Tests
 {
 	/// <summary>
-	/// The core library (001) as the app joins it: the service factory over config.json, offline,
+	/// The core library as the app joins it: the service factory over config.json, offline,
 	/// with storage in a temporary folder.
 	/// </summary>
 	[Collection ("Core")]

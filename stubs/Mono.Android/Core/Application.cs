@@ -1,5 +1,5 @@
 // Stand-in for android.app.Application's static Context and android.content.Context's Assets,
-// GetSystemService and GetSharedPreferences: the members the core library (001) calls.
+// GetSystemService and GetSharedPreferences: the members the core library calls.
 using System;
 using System.Collections.Generic;
 using System.IO;

@@ -1,6 +1,6 @@
 // Stand-in for android.util.Log (writes to the console), android.graphics.drawable.Drawable,
 // android.view.View.IsShown / android.widget.ImageView.SetImageDrawable, java.net.UnknownHostException
-// and org.json.JSONObject: the members the core library (001) calls.
+// and org.json.JSONObject: the members the core library calls.
 using System;
 using System.Collections.Generic;
 using System.IO;
