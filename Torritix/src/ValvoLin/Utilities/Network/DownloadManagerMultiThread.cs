@@ -94,14 +94,10 @@ namespace ValvoLin.Utilities.Network
 
 		public override void CancelDownload(object token)
 		{
-			IItemDownloader downloader;
-			using (LockActiveDownloadList(false))
-			{
-				// Only the first downloader whose token matches is cancelled; an unknown token
-				// does nothing. Cancel runs after the lock is released, because a cancel that
-				// completes at once removes the downloader under the write lock.
-				downloader = activeDownloadList.Find(p => p.Token.Equals(token));
-			}
+			// Only the first downloader whose token matches is cancelled; an unknown token
+			// does nothing. Cancel runs after the lookup's lock is released, because a cancel that
+			// completes at once removes the downloader under the write lock.
+			var downloader = this.GetDownloaderForToken(token);
 			if (downloader != null)
 			{
 				downloader.Cancel();
