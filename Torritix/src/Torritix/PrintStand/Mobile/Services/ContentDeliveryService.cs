@@ -737,7 +737,7 @@ namespace Torritix.PrintStand.Mobile.Services
 			                                {
 								// IndexOf gives the position of the first equal item in the
 								// issue's list, which CreateVideoDownloadItem indexes.
-								return CreateVideoDownloadItem( issue, issue.VideoAnnotations.ToList().IndexOf(p));
+								return CreateVideoDownloadItem( issue, issue.VideoAnnotations.IndexOf(p));
 							}
 			                                );
 		}
