@@ -8,6 +8,7 @@ using System.Reflection;
 using System.Threading.Tasks;
 using ValvoLin.Utilities;
 using ValvoLin.Utilities.Logers;
+using ValvoLin.Utilities.Network;
 using ValvoLin.Utilities.Services;
 using ValvoLin.Utilities.SQLite;
 using Android.Net;
@@ -106,6 +107,39 @@ namespace PrintStand.Tests
 			local.Delete (local.ById (5));
 
 			Assert.Throws<IdentifierDoesNotExistsException> (() => local.ById (5));
+		}
+
+		/// <summary>A download whose setup fails completes with the error; one cancelled before its setup runs (queued
+		/// behind the test on one exclusive scheduler) completes once, cancelled, and fetches nothing.</summary>
+		[Fact]
+		public void DownloadThatCannotStartCompletesWithItsErrorAndOneCancelledAtOnceFetchesNothing ()
+		{
+			var folder = Path.Combine (Path.GetTempPath (), "printstand-core-" + Guid.NewGuid ().ToString ("N"));
+			Directory.CreateDirectory (folder);
+			File.WriteAllText (Path.Combine (folder, "source.jpg"), "jpg");
+			var completions = new System.Collections.Concurrent.BlockingCollection<System.ComponentModel.AsyncCompletedEventArgs> ();
+			Func<string, string, FileWebDownloader> downloader = (url, name) => {
+				var item = new DownloadItem { Url = url, Destination = Path.Combine (folder, name), TempDestination = Path.Combine (folder, name + ".tmp"), Token = name };
+				var result = new FileWebDownloader (item, new AndroidFileSystemAttributesSetter ());
+				result.OnDownloadCompleted += (sender, e) => completions.Add (e);
+				return result;
+			};
+			try {
+				downloader ("no address", "a.jpg").Start ();
+				Assert.True (completions.TryTake (out var failed, 5000));
+				Assert.IsType<UriFormatException> (failed.Error);
+
+				var cancelled = downloader (new System.Uri (Path.Combine (folder, "source.jpg")).AbsoluteUri, "b.jpg");
+				var exclusive = new System.Threading.Tasks.ConcurrentExclusiveSchedulerPair ().ExclusiveScheduler;
+				Task.Factory.StartNew (() => { cancelled.Start (); cancelled.Cancel (); }, System.Threading.CancellationToken.None, TaskCreationOptions.None, exclusive).Wait ();
+				Task.Factory.StartNew (() => { }, System.Threading.CancellationToken.None, TaskCreationOptions.None, exclusive).Wait ();
+				Assert.True (completions.TryTake (out var cancel, 5000));
+				Assert.True (cancel.Cancelled);
+				Assert.False (completions.TryTake (out _, 2000));
+				Assert.False (File.Exists (Path.Combine (folder, "b.jpg")));
+			} finally {
+				Directory.Delete (folder, true);
+			}
 		}
 	}
 

@@ -50,10 +50,15 @@ namespace ValvoLin.Utilities.Network
 
 
 			// Directory creation and request setup run on a pool thread, so the caller does not
-			// block on file I/O.
+			// block on file I/O. A Cancel made before this runs has raised the cancelled
+			// completion already, so nothing is fetched then.
 			Task.Factory.StartNew(() =>
 			{
 				var item = this.Item;
+				if (this.IsCanceled)
+				{
+					return;
+				}
 
 				this.EnsureClientIsSet();
 				if (!Directory.Exists(Path.GetDirectoryName(item.TempDestination)))
@@ -68,7 +73,14 @@ namespace ValvoLin.Utilities.Network
 
 				// The token travels as user state, so progress events carry it.
 				this.Client.DownloadFileAsync(new Uri(item.Url), item.TempDestination, item.Token);
-			});
+			}).ContinueWith(t =>
+			{
+				// A failed setup (a folder that cannot be made, a malformed address) completes
+				// with its error, as a failed fetch does.
+				this.Error = t.Exception.InnerException;
+				this.IsCompleted = true;
+				this.RaiseOnDownloadCompleted(new AsyncCompletedEventArgs(this.Error, false, this.Token));
+			}, TaskContinuationOptions.OnlyOnFaulted);
 		}
 
 		private void EnsureDirectoryStructureForDownloadItem()
