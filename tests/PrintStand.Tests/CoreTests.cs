@@ -109,6 +109,25 @@ namespace PrintStand.Tests
 			Assert.Throws<IdentifierDoesNotExistsException> (() => local.ById (5));
 		}
 
+		/// <summary>The jsonfile loger writes an exception entry; when the file cannot be written, logging one throws nothing
+		/// into the caller that logs it.</summary>
+		[Fact]
+		public void ExceptionLogThatCannotBeWrittenStaysWithTheLoger ()
+		{
+			var path = Path.Combine (Path.GetTempPath (), "printstand-core-" + Guid.NewGuid ().ToString ("N"), "log.json");
+			var loger = LogerFactory.Instance.CreateLoger ("jsonfile", new ValvoLin.Utilities.Configuration.MethodParameterSetting { Value = path });
+			loger.LogException ("TAG", new InvalidOperationException ("first"), true, null);
+			Assert.Contains ("'Message':'first'", File.ReadAllText (path));
+
+			File.Delete (path);
+			Directory.CreateDirectory (path);
+			try {
+				loger.LogException ("TAG", new InvalidOperationException ("second"), true, null);
+			} finally {
+				Directory.Delete (Path.GetDirectoryName (path), true);
+			}
+		}
+
 		/// <summary>A download whose setup fails completes with the error; one cancelled before its setup runs (queued
 		/// behind the test on one exclusive scheduler) completes once, cancelled, and fetches nothing.</summary>
 		[Fact]

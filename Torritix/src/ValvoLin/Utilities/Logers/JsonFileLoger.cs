@@ -80,9 +80,8 @@ namespace ValvoLin.Utilities.Logers
                 }
                 catch (Exception)
                 {
-                    // If the retry also fails, the original exception is rethrown, not the file
-                    // error.
-                    throw ex;
+                    // If the retry also fails, the entry is dropped, as a failed LogMessage
+                    // append is: the logged exception stays with its caller.
                 }
                 
             }
