@@ -32,17 +32,16 @@ namespace ValvoLin.Utilities.Logers
         }
 
         /// <summary>
-        /// Both overloads pass sendNow as true and drop extraInfo, so children never see the
-        /// caller's values for those.
+        /// Both overloads hand the caller's sendNow and extraInfo on to each child.
         /// </summary>
         public override void LogExceptionSync(string tag, System.Exception ex, bool sendNow = true, Dictionary<string, string> extraInfo = null)
         {
-            logers.ForEach(p => p.LogException(tag, ex, true, null));
+            logers.ForEach(p => p.LogException(tag, ex, sendNow, extraInfo));
         }
 
         public override void LogException(string tag, System.Exception ex, bool sendNow = true, Dictionary<string, string> extraInfo = null)
         {
-            logers.ForEach(p => p.LogException(tag, ex, true, null));
+            logers.ForEach(p => p.LogException(tag, ex, sendNow, extraInfo));
         }
 
         public override void LogMessage(string tag, string message, Dictionary<string, string> extraInfo = null)
