@@ -344,6 +344,17 @@ namespace PrintStand.Tests
 		}
 
 		[Fact]
+		public void PageThumbnailOfAnIssueWithNoFormatOfItsOwnComesByTheConfiguredOne ()
+		{
+			var factory = server.Factory ();
+			var issue = factory.Issues.ById (1);
+			issue.Settings.ThumbsFormat = null;
+
+			factory.CDN.DownloadIssueThumbnailAsync (issue, 2);
+			ServerFixture.Eventually (() => factory.Storage.IsIssueThumbnailDownloaded (issue, 2));
+		}
+
+		[Fact]
 		public void FullIssueWhoseDocumentFailsStillCompletesWithTheError ()
 		{
 			var factory = server.Factory ();

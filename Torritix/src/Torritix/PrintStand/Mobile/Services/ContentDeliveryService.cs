@@ -818,9 +818,9 @@ namespace Torritix.PrintStand.Mobile.Services
 		{
 			var settings = issue.GetSettings();
 		
-			// Unlike CreatePageThumbnailDownloadItem, this always uses the issue's thumbnail
-			// format.
-			string imageName = string.Format(settings.ThumbsFormat, pageNumber);
+			// As in CreatePageThumbnailDownloadItem, an issue with no thumbnail format of its own
+			// uses the configured one.
+			string imageName = string.Format(string.IsNullOrEmpty(settings.ThumbsFormat) ? this.thumbFormat : settings.ThumbsFormat, pageNumber);
 			return GetIssueCdnUrl(issue) + "/" + issue.ContentFolderName + imageName;
 		}
 
