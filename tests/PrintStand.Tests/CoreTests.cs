@@ -109,6 +109,18 @@ namespace PrintStand.Tests
 			Assert.Throws<IdentifierDoesNotExistsException> (() => local.ById (5));
 		}
 
+		/// <summary>With obfuscation on, an issue's file names come from its content folder and file names alone, so each run
+		/// finds the files that an earlier run stored ("lz-t1-i1" and "clip" give 1543168377 and 3056464).</summary>
+		[Fact]
+		public void ObfuscatedIssueFileNamesAreTheSameInEveryRun ()
+		{
+			OfflineFactory ();
+			var storage = new Torritix.MineLia.Mobile.Services.FSObfuscatedStorageService (Path.GetTempPath (), Path.GetTempPath (), new AndroidFileSystemAttributesSetter ());
+			var issue = new Issue { Id = 1, ContentFolderName = "lz-t1-i1" };
+			Assert.Equal (".1543168377", Path.GetFileName (storage.GetIssueItemPath (issue, IssueFileItemTypes.Document, 0)));
+			Assert.Equal (".3056464..mp4", Path.GetFileName (storage.GetVideoPath (issue, "clip.mp4")));
+		}
+
 		/// <summary>The jsonfile loger writes an exception entry; when the file cannot be written, logging one throws nothing
 		/// into the caller that logs it.</summary>
 		[Fact]

@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Linq;
 using Torritix.PrintStand.Mobile.Domain;
 using Torritix.PrintStand.Mobile.Services;
 using Torritix.PrintStand.Mobile.Services.Utils;
@@ -37,9 +38,9 @@ namespace Torritix.MineLia.Mobile.Services
 		public override string GetIssueItemPath(Issue issue, IssueFileItemTypes itemType, int index)
 		{
             string itemPathSuffixName = null;
-            // string.GetHashCode is not guaranteed to give the same value across runtimes or
-            // processes, so files written under one hash may not be found under another.
-            var folderHash = issue.ContentFolderName.GetHashCode();
+            // The hash is computed from the characters alone (not string.GetHashCode, which may
+            // change from one process to the next), so every run finds the files stored before.
+            var folderHash = issue.ContentFolderName.Aggregate(0, (hash, c) => unchecked(hash * 31 + c));
 			switch (itemType)
 			{
 				case IssueFileItemTypes.Document:
@@ -119,7 +120,7 @@ namespace Torritix.MineLia.Mobile.Services
             var fileNameWithoutExt = Path.GetFileNameWithoutExtension(fileName);
             // Path.GetExtension keeps its leading dot, so a hash of 123 and an extension of .mp4
             // give 123..mp4.
-            var fileNameHashed = string.Format("{0}.{1}",fileNameWithoutExt.GetHashCode(),extension);
+            var fileNameHashed = string.Format("{0}.{1}",fileNameWithoutExt.Aggregate(0, (hash, c) => unchecked(hash * 31 + c)),extension);
 
             return Path.Combine(GetIssueDirectory(issue), "." + fileNameHashed);
         }
