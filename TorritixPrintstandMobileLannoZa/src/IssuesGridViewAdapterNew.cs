@@ -74,19 +74,20 @@ namespace Torritix.Printstand.Mobile.LannoZa
 		}
 
 		/// <summary>
-		/// Cached until NotifyDataSetChanged resets it to 0. For 7 issues at 3 per row with a
-		/// latest issue: 1 + ceil(7/3) + 1 = 5 rows.
+		/// Cached until NotifyDataSetChanged resets it to 0. Row 0 is there whenever there are
+		/// issues; the rows count the issues the header does not show. For 7 issues at 3 per row
+		/// with the latest in the header: 1 + ceil(6/3) + 1 = 4 rows.
 		/// </summary>
 		public override int Count {
 			get{
 				if (totalItems == 0) {
 
-					if (Model.LastIssue != null) {
+					if (Model.LastIssue != null || Model.IssueVMS.Count > 0) {
 						totalItems++;
 					}
 
 					if (Model.IssueVMS.Count > 0) {
-						totalItems += (int)Math.Ceiling ((decimal)Model.IssueVMS.Count / listConfig.ItemsPerRow) + 1; //Get rows plus footer row
+						totalItems += (int)Math.Ceiling ((decimal)(Model.IssueVMS.Count - (this.ShowFirstItem ? 1 : 0)) / listConfig.ItemsPerRow) + 1; //Get rows plus footer row
 					}
 				}
 

@@ -64,6 +64,8 @@ namespace PrintStand.Tests
 				var living = device.Send ("wait");
 				Assert.Contains ("title TextView \"Lanno Living\"", living);
 				Assert.Contains ("last_issue_title TextView \"Lanno Living 1\"", living);
+				// Its one issue is in the header: no empty row between it and the footer.
+				Assert.Contains ("issuesGridList ListView rows 2\n", living);
 			});
 		}
 
