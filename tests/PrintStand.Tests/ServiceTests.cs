@@ -50,6 +50,22 @@ namespace PrintStand.Tests
 		}
 
 		[Fact]
+		public void RegistrationFormCorrectedAfterACheckIsRegisteredAsItIsWhenSent ()
+		{
+			var factory = server.Factory ();
+			factory.Strings = System.Reflection.DispatchProxy.Create<IStringProvider, ViewModelTests.NamedStrings> ();
+			var model = new Torritix.PrintStand.Mobile.ViewModels.RegistrationViewModel (factory) { Password = "secret123", PasswordAgain = "secret123" };
+			model.User.FirstName = "Ann";
+			model.User.LastName = "Reader";
+			model.User.Email = "not-an-address";
+			Assert.False (model.Validate ().IsValid);
+
+			model.User.Email = NewEmail ();
+			Assert.NotEmpty (model.RegisterAsync ().Result);
+			Assert.Equal (model.User.Email, factory.Users.GetUser ().Email);
+		}
+
+		[Fact]
 		public void LoginWithTheRightPasswordGivesTheUser ()
 		{
 			var factory = server.Factory ();

@@ -94,13 +94,12 @@ namespace Torritix.PrintStand.Mobile.ViewModels
 		}
 		
 		/// <summary>
-		/// Validates first only if Validate was never called. A result from an earlier call is
-		/// reused even if fields have changed since.
+		/// Validates the fields as they are now first, so a form changed after an earlier check
+		/// is judged again.
 		/// </summary>
 		public System.Threading.Tasks.Task<string> RegisterAsync()
 		{
-			if(this.lastValidationResult == null)
-				this.Validate();
+			this.Validate();
 			return System.Threading.Tasks.Task.Factory.StartNew(() =>
                                                                   	{
 			                                                             	string result = string.Empty;
