@@ -358,6 +358,7 @@ namespace Torritix.PrintStand.Mobile.Services
 				var canCleanDestination = EnsureCleanDownloadDestination (currentVideo.Destination);
 
 				if (canCleanTemp && canCleanDestination) {
+					currentVideoPercentage = 0;
 					videosDownloader.DownloadFileAsync (new System.Uri (currentVideo.Url), currentVideo.TempDestination);
 				} else {
 					lock(percentCompletedLock) {
@@ -420,12 +421,14 @@ namespace Torritix.PrintStand.Mobile.Services
         void OnVideoCompleted (object sender, AsyncCompletedEventArgs args)
         {
             var currentVideo = videos [currentVideoIndex];
-            currentVideoPercentage = 0; // reseting percentages
 
             lock(percentCompletedLock) {
                 // Snaps to the exact share of finished videos, which discards drift from the
                 // incremental updates. For example, the second of 4 videos gives 50.
                 videosPercentage = 100d * (currentVideoIndex + 1) / videos.Count;
+                // A progress event of this video that arrives late adds nothing; the next video
+                // starts again from 0.
+                currentVideoPercentage = 100;
             }
 
             if (args.Cancelled) {
