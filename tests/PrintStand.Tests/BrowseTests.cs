@@ -189,6 +189,9 @@ namespace PrintStand.Tests
 				OpenWeeklyOne (device);
 				device.Send ("tap btnTOC");
 				var toc = Dialog (device.Send ("wait"));
+				// The thumbnails come one download after another, and `wait` can end between two of them.
+				for (int i = 0; i < 20 && !toc.Contains ("image thumb3.jpg"); i++)
+					toc = Dialog (device.Send ("wait"));
 				Assert.StartsWith ("dialog TocFragmentDialog", toc);
 				Assert.Contains ("tocFragmentListView ListView rows 3", toc);
 				Assert.Contains ("thumbnail ImageView image thumb1.jpg\n          circle LinearLayout\n            lblPageNumber TextView \"1\"\n          lblTitle TextView \"Cover story\"", toc);
