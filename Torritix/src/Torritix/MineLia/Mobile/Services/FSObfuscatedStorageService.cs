@@ -38,9 +38,7 @@ namespace Torritix.MineLia.Mobile.Services
 		public override string GetIssueItemPath(Issue issue, IssueFileItemTypes itemType, int index)
 		{
             string itemPathSuffixName = null;
-            // The hash is computed from the characters alone (not string.GetHashCode, which may
-            // change from one process to the next), so every run finds the files stored before.
-            var folderHash = issue.ContentFolderName.Aggregate(0, (hash, c) => unchecked(hash * 31 + c));
+            var folderHash = StableHash(issue.ContentFolderName);
 			switch (itemType)
 			{
 				case IssueFileItemTypes.Document:
@@ -120,9 +118,18 @@ namespace Torritix.MineLia.Mobile.Services
             var fileNameWithoutExt = Path.GetFileNameWithoutExtension(fileName);
             // Path.GetExtension keeps its leading dot, so a hash of 123 and an extension of .mp4
             // give 123..mp4.
-            var fileNameHashed = string.Format("{0}.{1}",fileNameWithoutExt.Aggregate(0, (hash, c) => unchecked(hash * 31 + c)),extension);
+            var fileNameHashed = string.Format("{0}.{1}",StableHash(fileNameWithoutExt),extension);
 
             return Path.Combine(GetIssueDirectory(issue), "." + fileNameHashed);
+        }
+
+        /// <summary>
+        /// A hash of the characters alone (not string.GetHashCode, which may change from one
+        /// process to the next), so every run finds the files stored before.
+        /// </summary>
+        static int StableHash(string value)
+        {
+            return value.Aggregate(0, (hash, c) => unchecked(hash * 31 + c));
         }
     }
 }
