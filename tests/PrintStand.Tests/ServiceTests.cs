@@ -360,6 +360,20 @@ namespace PrintStand.Tests
 		}
 
 		[Fact]
+		public void FullIssueCancelledBeforeItsDownloaderIsQueuedDownloadsNothing ()
+		{
+			var factory = server.Factory ();
+			var issue = factory.Issues.ById (3);
+			ServerFixture.Eventually (() => !factory.CDN.IsFullIssueDownloading (issue));
+
+			// The cancel comes while the download's lists (and the issue's videos) are still fetched.
+			factory.CDN.DownloadFullIssueAsync (issue);
+			factory.CDN.CancelFullIssueDownload (issue);
+			System.Threading.Thread.Sleep (3000);
+			Assert.False (factory.Storage.IsIssueDocumentDownloaded (issue));
+		}
+
+		[Fact]
 		public void PageThumbnailOfAnIssueWithNoFormatOfItsOwnComesByTheConfiguredOne ()
 		{
 			var factory = server.Factory ();

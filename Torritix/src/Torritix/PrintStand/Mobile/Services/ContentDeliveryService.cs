@@ -27,6 +27,12 @@ namespace Torritix.PrintStand.Mobile.Services
 
 		List<IIssueCDNListener> issueCDNlisteners = new List<IIssueCDNListener>();
 
+		/// <summary>
+		/// Each issue's last full download start, which queues its downloader once the lists are
+		/// built; a cancel waits for it.
+		/// </summary>
+		Dictionary<int, Task> fullIssueStarts = new Dictionary<int, Task>();
+
 		string coverFormat;
 		string pdfFormat;
 		string thumbFormat;
@@ -392,7 +398,7 @@ namespace Torritix.PrintStand.Mobile.Services
 			
 			// Building the lists runs on a worker task because the video list comes from the
 			// issues service and would otherwise block the caller.
-			Task.Factory.StartNew( 
+			fullIssueStarts[issue.Id] = Task.Factory.StartNew( 
 			                      () => {
 					var thumbsDownloadList = CreateIssueThumnailDownloadList( issue );
 				    var issueDownloadItem = CreateIssueDocumentDownloadItem ( issue );
@@ -439,7 +445,11 @@ namespace Torritix.PrintStand.Mobile.Services
 			// find it.
 			IssueCDNToken issueToken = new IssueCDNToken {Index = -1, Issue = issue, ItemType = IssueFileItemTypes.FullIssueDirectory, ResultPath = storage.GetIssueDirectory(issue)};
 
-			manager.CancelDownload ( issueToken );
+			// A cancel made while the download's lists are still being built runs once its
+			// downloader is queued; otherwise it runs at once.
+			Task start;
+			fullIssueStarts.TryGetValue(issue.Id, out start);
+			(start ?? Task.FromResult(0)).ContinueWith(t => manager.CancelDownload ( issueToken ), TaskContinuationOptions.ExecuteSynchronously);
 
 			EnsureDeviceIdleState();
 		}
